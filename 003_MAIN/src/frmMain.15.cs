@@ -65,14 +65,14 @@ namespace MAIN
             }
         }
 
-        private void PanelERDPE_SetEnabled(bool pbool)
+        private void PanelERDPE_SetEnabled(bool enabled)
         {
-            this.panelERDPE.Enabled = pbool;
-            this.numPXE.Enabled = pbool;
-            this.numBPE.Enabled = pbool;
-            this.numBME.Enabled = pbool;
-            this.numMR.Enabled = pbool;
-            if (pbool)
+            this.panelERDPE.Enabled = enabled;
+            this.numPXE.Enabled = enabled;
+            this.numBPE.Enabled = enabled;
+            this.numBME.Enabled = enabled;
+            this.numMR.Enabled = enabled;
+            if (enabled)
             {
                 panelERDPE.BackColor = System.Drawing.Color.FromArgb(226, 238, 251);
             }

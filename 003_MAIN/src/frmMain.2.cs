@@ -16,7 +16,6 @@ namespace MAIN
 {
     public partial class frmMain : BRARERIX.EVLAREL.COMMON.Forms.frmBase
     {
-        private BRARERIX.EVLAREL.COMMON.Controls.NumericUpDownWitoutButtons numTDS;
 
         /// <summary>
         /// Reacts only when the edited column is bound to COLUMN0. The row counts as checked only
@@ -601,12 +600,12 @@ namespace MAIN
         /// 2015-01-27
         /// ERD,Pilot 테스트 체크/언체크 이벤트
         /// </summary>
-        private void fpP1ERD_CheckChanged(int iCheckedRow, bool bChecked)
+        private void fpP1ERD_CheckChanged(int iCheckedRow, bool chk)
         {
             int iRows = iCheckedRow;
             bool bLocked = false;
 
-            if (bChecked)
+            if (chk)
             {
                 bLocked = false;
             }
@@ -624,12 +623,12 @@ namespace MAIN
         /// 2015-01-27
         /// ERD,Pilot 테스트 체크/언체크 이벤트
         /// </summary>
-        private void fpP2ERD_CheckChanged(int iCheckedRow, bool bChecked)
+        private void fpP2ERD_CheckChanged(int iCheckedRow, bool chk)
         {
             int iRows = iCheckedRow;
             bool bLocked = false;
 
-            if (bChecked)
+            if (chk)
             {
                 bLocked = false;
             }

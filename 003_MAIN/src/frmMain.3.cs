@@ -16,45 +16,8 @@ namespace MAIN
 {
     public partial class frmMain : frmBase
     {
-        private BRARERIX.EVLAREL.COMMON.Controls.ComboBox cboCaseCount;
-        private TextBox txtProjectNote;
-        private TextBox txtWebSite;
-        private TextBox txtProjectedBy;
-        private CheckBox chkSameElementtype;
-        private FarPoint.Win.Spread.FpSpread fpP1Oper1;
-        private FarPoint.Win.Spread.FpSpread fpPass;
-        private CheckBox chkHybrid;
-        private CheckBox chk2ndPasspH;
-        private CheckBox chkPostTrement;
-        private CheckBox chk1PassConcentrate;
-        private CheckBox chk2PassConcentrate;
-        private CheckBox chkSplit;
-        private BRARERIX.EVLAREL.COMMON.Controls.ComboBox cbo2ndChemical;
-        private BRARERIX.EVLAREL.COMMON.Controls.ComboBox cboPostChemical;
-        private CheckBox chkAutoArrayDesign;
-        private BRARERIX.EVLAREL.COMMON.Controls.NumericUpDownWitoutButtons num2ndConcentration;
-        private BRARERIX.EVLAREL.COMMON.Controls.NumericUpDownWitoutButtons numPostConcentration;
-        private BRARERIX.EVLAREL.COMMON.Controls.PanelOnly panelHybrid;
-        private FarPoint.Win.Spread.FpSpread fpP1Oper2;
-        private BRARERIX.EVLAREL.COMMON.Controls.PanelOnly panelERD;
-        private BRARERIX.EVLAREL.COMMON.Controls.FpSpread fpHybrid2;
-        private BRARERIX.EVLAREL.COMMON.Controls.FpSpread fpHybrid1;
-        private TextBox txtTotalAnion;
-        private TextBox txtTotalCation;
-        private FarPoint.Win.Spread.FpSpread fpP2Oper1;
-        private FarPoint.Win.Spread.FpSpread fpP2Oper2;
-        private TextBox lbl1PassConcentrate;
-        private TextBox lblAutoArrayDesign;
-        private TextBox lblSplit;
-        private TextBox lblPostTrement;
-        private TextBox lbl2ndPasspH;
-        private TextBox lbl2PassConcentrate;
-        private TextBox txtProjectName;
-        private TextBox txtEmail;
-        private TextBox txtCompany;
         #region eventregion
 
-        bool hybridcheck = false;
         #endregion
 
         #region Event Logic
