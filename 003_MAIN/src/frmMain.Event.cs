@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using BRARERIX.EVLAREL.COMMON.Class;
 using BRARERIX.EVLAREL.COMMON.Base;
-using BRARERIX.EVLAREL.COMMON.Control.Popup;
+using BRARERIX.EVLAREL.COMMON.Controls;
 
 namespace MAIN
 {

@@ -42,6 +42,17 @@ namespace BRARERIX.EVLAREL.RESULT.Forms
         private void frmAbout_Load(object sender, System.EventArgs e)
         {
             // Network 설치 버전 Load
+            // The ClickOnce check is kept in its own method: Mono's System.Deployment has no
+            // ApplicationDeployment, so that method fails to compile at run time there and the
+            // About box keeps the designer text instead of failing to open.
+            try { ShowPublishedVersion(); }
+            catch (Exception) { }
+            MsgShow();
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void ShowPublishedVersion()
+        {
             if (System.Deployment.Application.ApplicationDeployment.IsNetworkDeployed)
             {
                 // CurrentDeployment is read only inside the IsNetworkDeployed check because it
@@ -50,7 +61,6 @@ namespace BRARERIX.EVLAREL.RESULT.Forms
                 this.lblVersion.Text = string.Concat("published Version"
                     ,"[" , string.Format("{0}.{1}.{2}.{3}", curVer.Major,curVer.Minor,curVer.Build, curVer.Revision.ToString()+ "]"));
             }
-            MsgShow();
         }
 
         private void btn_Close_Click(object sender, System.EventArgs e)

@@ -12,7 +12,7 @@ namespace BRARERIX.EVLAREL.RESULT.Forms
 
     using BRARERIX.EVLAREL.COMMON.Controls;
 
-    using BRARERIX.EVLAREL.COMMON.Util;
+    using static BRARERIX.EVLAREL.COMMON.Base.Util;
 
     using FarPoint.Win.Spread;
     using FarPoint.Win.Spread.CellType;

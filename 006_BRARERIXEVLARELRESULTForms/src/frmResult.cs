@@ -7,6 +7,8 @@ namespace BRARERIX.EVLAREL.RESULT.Forms
   using BRARERIX.EVLAREL.COMMON.Base;
   using BRARERIX.EVLAREL.COMMON.Controls;
   using BRARERIX.EVLAREL.COMMON.Forms;
+  using FpSpread = BRARERIX.EVLAREL.COMMON.Controls.FpSpread;
+  using SheetView = BRARERIX.EVLAREL.COMMON.Controls.SheetView;
 
   public partial class frmResult : frmBase
   {

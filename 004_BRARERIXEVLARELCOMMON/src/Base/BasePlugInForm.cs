@@ -1,4 +1,4 @@
-using BRARERIX.EVLAREL.COMMON.Util;
+using static BRARERIX.EVLAREL.COMMON.Base.Util;
 using BRARERIX.EVLAREL.COMMON.Base;
 using System.Windows.Forms;
 

@@ -4,7 +4,7 @@ using System.Data;
 using System.Windows.Forms;
 using BRARERIX.EVLAREL.COMMON.Biz;
 using BRARERIX.EVLAREL.COMMON.Data;
-using static BRARERIX.EVLAREL.COMMON.Config;
+using static BRARERIX.EVLAREL.COMMON.Base.Config;
 using System.Data.SqlClient;
 
 namespace BRARERIX.EVLAREL.COMMON.Base

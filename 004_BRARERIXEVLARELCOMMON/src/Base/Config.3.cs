@@ -400,6 +400,8 @@ namespace BRARERIX.EVLAREL.COMMON.Base
             SetdtResCapital_0();
             SetdtResCapital1_0();
 
+            // The working arrays take the sizes of the tables built above.
+            SetWorkArrays();
         }
 
 

@@ -87,7 +87,7 @@ namespace BRARERIX.EVLAREL.COMMON.Base
         /// shows a message, clears the panels and draws nothing. The graph is drawn only when the
         /// parent is a PanelOnly and Funcdef.gblnInitGraph is set.
         /// </summary>
-        public static void showSummaryGraph(Object pParentObj, TextBox pBox, bool bSummaryGraph, Object pResultObj, Object pPrintObj)
+        public static void showSummaryGraph(Object pParentObj, TextBox pBox, bool bSummaryGraph = true, Object pResultObj = null, Object pPrintObj = null)
         {
             #region 변수 선언
 

@@ -259,7 +259,7 @@ namespace BRARERIX.EVLAREL.COMMON.Base
         /// <summary>
         /// 단위 조정
         /// </summary>
-        public static double MChangeUnit(int anUnitGbn, double adVal, bool ablnReverse)
+        public static double MChangeUnit(int anUnitGbn, double adVal, bool ablnReverse = false)
         {
             double dReturn = 0;
             double dblUnConverVal = 0;
@@ -1261,7 +1261,9 @@ namespace BRARERIX.EVLAREL.COMMON.Base
         /// </summary>
         public static void MViewGridSet()
         {
-
+            // The calculation works on the gArr* working arrays; their values are copied into the
+            // tables the result window reads (column 0 keeps the table's own labels).
+            GResult.MCopyArrays();
         }
 
         public static void GUnitSetValue(int aintCol, int aintRow, string astrFormName)
