@@ -983,7 +983,7 @@
             // panelOnly4
             // 
             this.panelOnly4.Location = new System.Drawing.Point(5, 5);
-            this.panelOnly4.Size = new System.Drawing.Size(330, 24);
+            this.panelOnly4.Size = new System.Drawing.Size(300, 24);
             this.panelOnly4.Name = "panelOnly4";
             this.panelOnly4.TabIndex = 0;
             this.panelOnly4.Controls.Add(this.label14);
@@ -1002,7 +1002,7 @@
             // 
             this.lblFeed.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.lblFeed.Location = new System.Drawing.Point(16, 4);
-            this.lblFeed.Size = new System.Drawing.Size(300, 16);
+            this.lblFeed.Size = new System.Drawing.Size(280, 16);
             this.lblFeed.Name = "lblFeed";
             this.lblFeed.TabIndex = 1;
             this.lblFeed.Tag = "MAIN.LBLFEED";
@@ -1011,7 +1011,7 @@
             // panelOnly2
             // 
             this.panelOnly2.Location = new System.Drawing.Point(5, 31);
-            this.panelOnly2.Size = new System.Drawing.Size(330, 160);
+            this.panelOnly2.Size = new System.Drawing.Size(300, 160);
             this.panelOnly2.Name = "panelOnly2";
             this.panelOnly2.TabIndex = 1;
             this.panelOnly2.Controls.Add(this.lblWaterSource);
@@ -1042,7 +1042,7 @@
             this.cboFeed.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboFeed.FormattingEnabled = true;
             this.cboFeed.Location = new System.Drawing.Point(130, 5);
-            this.cboFeed.Size = new System.Drawing.Size(192, 21);
+            this.cboFeed.Size = new System.Drawing.Size(165, 21);
             this.cboFeed.Name = "cboFeed";
             this.cboFeed.TabIndex = 1;
             this.cboFeed.SelectedValueChanged += new System.EventHandler(this.cboFeed_SelectedValueChanged);
@@ -1162,7 +1162,7 @@
             // 
             this.chkIonAnalysis.UseVisualStyleBackColor = true;
             this.chkIonAnalysis.Location = new System.Drawing.Point(5, 136);
-            this.chkIonAnalysis.Size = new System.Drawing.Size(300, 20);
+            this.chkIonAnalysis.Size = new System.Drawing.Size(285, 20);
             this.chkIonAnalysis.Name = "chkIonAnalysis";
             this.chkIonAnalysis.TabIndex = 11;
             this.chkIonAnalysis.Tag = "MAIN.CHKIONANALYSIS";
@@ -1172,7 +1172,7 @@
             // panelOnly13
             // 
             this.panelOnly13.Location = new System.Drawing.Point(5, 195);
-            this.panelOnly13.Size = new System.Drawing.Size(330, 32);
+            this.panelOnly13.Size = new System.Drawing.Size(300, 32);
             this.panelOnly13.Name = "panelOnly13";
             this.panelOnly13.TabIndex = 2;
             this.panelOnly13.Controls.Add(this.btn_OpenWaterProfile);
@@ -1181,8 +1181,8 @@
             // btn_OpenWaterProfile
             // 
             this.btn_OpenWaterProfile.UseVisualStyleBackColor = true;
-            this.btn_OpenWaterProfile.Location = new System.Drawing.Point(5, 4);
-            this.btn_OpenWaterProfile.Size = new System.Drawing.Size(155, 25);
+            this.btn_OpenWaterProfile.Location = new System.Drawing.Point(3, 4);
+            this.btn_OpenWaterProfile.Size = new System.Drawing.Size(145, 25);
             this.btn_OpenWaterProfile.Name = "btn_OpenWaterProfile";
             this.btn_OpenWaterProfile.TabIndex = 0;
             this.btn_OpenWaterProfile.Tag = "MAIN.BTN_OPENWATERPROFILE";
@@ -1192,8 +1192,8 @@
             // btn_SaveWaterProfile
             // 
             this.btn_SaveWaterProfile.UseVisualStyleBackColor = true;
-            this.btn_SaveWaterProfile.Location = new System.Drawing.Point(166, 4);
-            this.btn_SaveWaterProfile.Size = new System.Drawing.Size(155, 25);
+            this.btn_SaveWaterProfile.Location = new System.Drawing.Point(152, 4);
+            this.btn_SaveWaterProfile.Size = new System.Drawing.Size(145, 25);
             this.btn_SaveWaterProfile.Name = "btn_SaveWaterProfile";
             this.btn_SaveWaterProfile.TabIndex = 1;
             this.btn_SaveWaterProfile.Tag = "MAIN.BTN_SAVEWATERPROFILE";
@@ -1203,7 +1203,7 @@
             // panelOnly12
             // 
             this.panelOnly12.Location = new System.Drawing.Point(5, 231);
-            this.panelOnly12.Size = new System.Drawing.Size(330, 138);
+            this.panelOnly12.Size = new System.Drawing.Size(300, 138);
             this.panelOnly12.Name = "panelOnly12";
             this.panelOnly12.TabIndex = 3;
             this.panelOnly12.Controls.Add(this.lblAutoBalance);
@@ -1224,7 +1224,7 @@
             // 
             this.lblAutoBalance.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.lblAutoBalance.Location = new System.Drawing.Point(5, 5);
-            this.lblAutoBalance.Size = new System.Drawing.Size(320, 16);
+            this.lblAutoBalance.Size = new System.Drawing.Size(290, 16);
             this.lblAutoBalance.Name = "lblAutoBalance";
             this.lblAutoBalance.TabIndex = 0;
             this.lblAutoBalance.Tag = "MAIN.LBLAUTOBALANCE";
@@ -1233,8 +1233,8 @@
             // btn_AdjustNa
             // 
             this.btn_AdjustNa.UseVisualStyleBackColor = true;
-            this.btn_AdjustNa.Location = new System.Drawing.Point(5, 24);
-            this.btn_AdjustNa.Size = new System.Drawing.Size(78, 25);
+            this.btn_AdjustNa.Location = new System.Drawing.Point(3, 24);
+            this.btn_AdjustNa.Size = new System.Drawing.Size(70, 25);
             this.btn_AdjustNa.Name = "btn_AdjustNa";
             this.btn_AdjustNa.TabIndex = 1;
             this.btn_AdjustNa.Text = "Na+";
@@ -1243,8 +1243,8 @@
             // btn_AdjustCl
             // 
             this.btn_AdjustCl.UseVisualStyleBackColor = true;
-            this.btn_AdjustCl.Location = new System.Drawing.Point(87, 24);
-            this.btn_AdjustCl.Size = new System.Drawing.Size(78, 25);
+            this.btn_AdjustCl.Location = new System.Drawing.Point(76, 24);
+            this.btn_AdjustCl.Size = new System.Drawing.Size(70, 25);
             this.btn_AdjustCl.Name = "btn_AdjustCl";
             this.btn_AdjustCl.TabIndex = 2;
             this.btn_AdjustCl.Text = "Cl-";
@@ -1253,8 +1253,8 @@
             // btn_AdjustNaCl
             // 
             this.btn_AdjustNaCl.UseVisualStyleBackColor = true;
-            this.btn_AdjustNaCl.Location = new System.Drawing.Point(169, 24);
-            this.btn_AdjustNaCl.Size = new System.Drawing.Size(78, 25);
+            this.btn_AdjustNaCl.Location = new System.Drawing.Point(149, 24);
+            this.btn_AdjustNaCl.Size = new System.Drawing.Size(70, 25);
             this.btn_AdjustNaCl.Name = "btn_AdjustNaCl";
             this.btn_AdjustNaCl.TabIndex = 3;
             this.btn_AdjustNaCl.Text = "NaCl";
@@ -1263,7 +1263,7 @@
             // btn_Initialization
             // 
             this.btn_Initialization.UseVisualStyleBackColor = true;
-            this.btn_Initialization.Location = new System.Drawing.Point(251, 24);
+            this.btn_Initialization.Location = new System.Drawing.Point(222, 24);
             this.btn_Initialization.Size = new System.Drawing.Size(74, 25);
             this.btn_Initialization.Name = "btn_Initialization";
             this.btn_Initialization.TabIndex = 4;
@@ -1372,7 +1372,7 @@
             this.fpQuality.HorizontalScrollBarPolicy = FarPoint.Win.Spread.ScrollBarPolicy.AsNeeded;
             this.fpQuality.VerticalScrollBarPolicy = FarPoint.Win.Spread.ScrollBarPolicy.AsNeeded;
             this.fpQuality.Location = new System.Drawing.Point(5, 394);
-            this.fpQuality.Size = new System.Drawing.Size(330, 150);
+            this.fpQuality.Size = new System.Drawing.Size(300, 150);
             this.fpQuality.Name = "fpQuality";
             this.fpQuality.TabIndex = 6;
             // 
@@ -1401,8 +1401,8 @@
             this.fpCation.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.fpCation.HorizontalScrollBarPolicy = FarPoint.Win.Spread.ScrollBarPolicy.AsNeeded;
             this.fpCation.VerticalScrollBarPolicy = FarPoint.Win.Spread.ScrollBarPolicy.AsNeeded;
-            this.fpCation.Location = new System.Drawing.Point(340, 5);
-            this.fpCation.Size = new System.Drawing.Size(330, 540);
+            this.fpCation.Location = new System.Drawing.Point(310, 5);
+            this.fpCation.Size = new System.Drawing.Size(366, 540);
             this.fpCation.Name = "fpCation";
             this.fpCation.TabIndex = 7;
             this.fpCation.Sheets.AddRange(new FarPoint.Win.Spread.SheetView[] { this.fpCation_Sv_IonAnalysis });
@@ -1458,8 +1458,8 @@
             // 
             // panelOnly6
             // 
-            this.panelOnly6.Location = new System.Drawing.Point(675, 5);
-            this.panelOnly6.Size = new System.Drawing.Size(320, 24);
+            this.panelOnly6.Location = new System.Drawing.Point(680, 5);
+            this.panelOnly6.Size = new System.Drawing.Size(316, 24);
             this.panelOnly6.Name = "panelOnly6";
             this.panelOnly6.TabIndex = 8;
             this.panelOnly6.Controls.Add(this.label15);
@@ -1486,8 +1486,8 @@
             // 
             // panelOnly5
             // 
-            this.panelOnly5.Location = new System.Drawing.Point(675, 31);
-            this.panelOnly5.Size = new System.Drawing.Size(320, 170);
+            this.panelOnly5.Location = new System.Drawing.Point(680, 31);
+            this.panelOnly5.Size = new System.Drawing.Size(316, 170);
             this.panelOnly5.Name = "panelOnly5";
             this.panelOnly5.TabIndex = 9;
             this.panelOnly5.Controls.Add(this.chkScale_0);
@@ -1645,8 +1645,8 @@
             // 
             // panelOnly7
             // 
-            this.panelOnly7.Location = new System.Drawing.Point(675, 205);
-            this.panelOnly7.Size = new System.Drawing.Size(320, 92);
+            this.panelOnly7.Location = new System.Drawing.Point(680, 205);
+            this.panelOnly7.Size = new System.Drawing.Size(316, 92);
             this.panelOnly7.Name = "panelOnly7";
             this.panelOnly7.TabIndex = 10;
             this.panelOnly7.Controls.Add(this.chkScale_1);
@@ -1777,8 +1777,8 @@
             this.fpScale.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.fpScale.HorizontalScrollBarPolicy = FarPoint.Win.Spread.ScrollBarPolicy.AsNeeded;
             this.fpScale.VerticalScrollBarPolicy = FarPoint.Win.Spread.ScrollBarPolicy.AsNeeded;
-            this.fpScale.Location = new System.Drawing.Point(675, 301);
-            this.fpScale.Size = new System.Drawing.Size(320, 210);
+            this.fpScale.Location = new System.Drawing.Point(680, 301);
+            this.fpScale.Size = new System.Drawing.Size(316, 210);
             this.fpScale.Name = "fpScale";
             this.fpScale.TabIndex = 11;
             this.fpScale.EditChange += new FarPoint.Win.Spread.EditorNotifyEventHandler(this.fpScale_EditChange);
@@ -1810,7 +1810,7 @@
             // btn_Calculation
             // 
             this.btn_Calculation.UseVisualStyleBackColor = true;
-            this.btn_Calculation.Location = new System.Drawing.Point(675, 516);
+            this.btn_Calculation.Location = new System.Drawing.Point(680, 516);
             this.btn_Calculation.Size = new System.Drawing.Size(155, 28);
             this.btn_Calculation.Name = "btn_Calculation";
             this.btn_Calculation.TabIndex = 12;
@@ -2628,8 +2628,8 @@
             this.lblSameBackPressure.ForeColor = System.Drawing.Color.FromArgb(31, 88, 178);
             this.lblSameBackPressure.ReadOnly = true;
             this.lblSameBackPressure.TabStop = false;
-            this.lblSameBackPressure.Location = new System.Drawing.Point(26, 6);
-            this.lblSameBackPressure.Size = new System.Drawing.Size(265, 18);
+            this.lblSameBackPressure.Location = new System.Drawing.Point(26, 5);
+            this.lblSameBackPressure.Size = new System.Drawing.Size(265, 20);
             this.lblSameBackPressure.Name = "lblSameBackPressure";
             this.lblSameBackPressure.TabIndex = 1;
             this.lblSameBackPressure.Tag = "MAIN.LBLSAMEBACKPRESSURE";
@@ -2653,8 +2653,8 @@
             this.lblSameElementtype.ForeColor = System.Drawing.Color.FromArgb(31, 88, 178);
             this.lblSameElementtype.ReadOnly = true;
             this.lblSameElementtype.TabStop = false;
-            this.lblSameElementtype.Location = new System.Drawing.Point(26, 30);
-            this.lblSameElementtype.Size = new System.Drawing.Size(265, 18);
+            this.lblSameElementtype.Location = new System.Drawing.Point(26, 29);
+            this.lblSameElementtype.Size = new System.Drawing.Size(265, 20);
             this.lblSameElementtype.Name = "lblSameElementtype";
             this.lblSameElementtype.TabIndex = 3;
             this.lblSameElementtype.Tag = "MAIN.LBLSAMEELEMENTTYPE";
@@ -2678,8 +2678,8 @@
             this.lblSameVessellength.ForeColor = System.Drawing.Color.FromArgb(31, 88, 178);
             this.lblSameVessellength.ReadOnly = true;
             this.lblSameVessellength.TabStop = false;
-            this.lblSameVessellength.Location = new System.Drawing.Point(26, 54);
-            this.lblSameVessellength.Size = new System.Drawing.Size(265, 18);
+            this.lblSameVessellength.Location = new System.Drawing.Point(26, 53);
+            this.lblSameVessellength.Size = new System.Drawing.Size(265, 20);
             this.lblSameVessellength.Name = "lblSameVessellength";
             this.lblSameVessellength.TabIndex = 5;
             this.lblSameVessellength.Tag = "MAIN.LBLSAMEVESSELLENGTH";
@@ -2703,8 +2703,8 @@
             this.lblNoHPumpin.ForeColor = System.Drawing.Color.FromArgb(31, 88, 178);
             this.lblNoHPumpin.ReadOnly = true;
             this.lblNoHPumpin.TabStop = false;
-            this.lblNoHPumpin.Location = new System.Drawing.Point(26, 78);
-            this.lblNoHPumpin.Size = new System.Drawing.Size(265, 18);
+            this.lblNoHPumpin.Location = new System.Drawing.Point(26, 77);
+            this.lblNoHPumpin.Size = new System.Drawing.Size(265, 20);
             this.lblNoHPumpin.Name = "lblNoHPumpin";
             this.lblNoHPumpin.TabIndex = 7;
             this.lblNoHPumpin.Tag = "MAIN.LBLNOHPUMPIN";
@@ -2729,8 +2729,8 @@
             this.lblHybrid.ForeColor = System.Drawing.Color.FromArgb(31, 88, 178);
             this.lblHybrid.ReadOnly = true;
             this.lblHybrid.TabStop = false;
-            this.lblHybrid.Location = new System.Drawing.Point(26, 102);
-            this.lblHybrid.Size = new System.Drawing.Size(218, 18);
+            this.lblHybrid.Location = new System.Drawing.Point(26, 101);
+            this.lblHybrid.Size = new System.Drawing.Size(218, 20);
             this.lblHybrid.Name = "lblHybrid";
             this.lblHybrid.TabIndex = 9;
             this.lblHybrid.Tag = "MAIN.LBLHYBRID";
@@ -2764,8 +2764,8 @@
             this.lblERD.ForeColor = System.Drawing.Color.FromArgb(31, 88, 178);
             this.lblERD.ReadOnly = true;
             this.lblERD.TabStop = false;
-            this.lblERD.Location = new System.Drawing.Point(26, 126);
-            this.lblERD.Size = new System.Drawing.Size(218, 18);
+            this.lblERD.Location = new System.Drawing.Point(26, 125);
+            this.lblERD.Size = new System.Drawing.Size(218, 20);
             this.lblERD.Name = "lblERD";
             this.lblERD.TabIndex = 12;
             this.lblERD.Tag = "MAIN.LBLERD";
@@ -2799,8 +2799,8 @@
             this.lblPermeateBlending.ForeColor = System.Drawing.Color.FromArgb(31, 88, 178);
             this.lblPermeateBlending.ReadOnly = true;
             this.lblPermeateBlending.TabStop = false;
-            this.lblPermeateBlending.Location = new System.Drawing.Point(26, 150);
-            this.lblPermeateBlending.Size = new System.Drawing.Size(265, 18);
+            this.lblPermeateBlending.Location = new System.Drawing.Point(26, 149);
+            this.lblPermeateBlending.Size = new System.Drawing.Size(265, 20);
             this.lblPermeateBlending.Name = "lblPermeateBlending";
             this.lblPermeateBlending.TabIndex = 15;
             this.lblPermeateBlending.Tag = "MAIN.LBLPERMEATEBLENDING";
@@ -2825,8 +2825,8 @@
             this.lblSplit.ForeColor = System.Drawing.Color.FromArgb(31, 88, 178);
             this.lblSplit.ReadOnly = true;
             this.lblSplit.TabStop = false;
-            this.lblSplit.Location = new System.Drawing.Point(26, 174);
-            this.lblSplit.Size = new System.Drawing.Size(265, 18);
+            this.lblSplit.Location = new System.Drawing.Point(26, 173);
+            this.lblSplit.Size = new System.Drawing.Size(265, 20);
             this.lblSplit.Name = "lblSplit";
             this.lblSplit.TabIndex = 17;
             this.lblSplit.Tag = "MAIN.LBLSPLIT";
@@ -2851,8 +2851,8 @@
             this.lblAutoArrayDesign.ForeColor = System.Drawing.Color.FromArgb(31, 88, 178);
             this.lblAutoArrayDesign.ReadOnly = true;
             this.lblAutoArrayDesign.TabStop = false;
-            this.lblAutoArrayDesign.Location = new System.Drawing.Point(26, 198);
-            this.lblAutoArrayDesign.Size = new System.Drawing.Size(265, 18);
+            this.lblAutoArrayDesign.Location = new System.Drawing.Point(26, 197);
+            this.lblAutoArrayDesign.Size = new System.Drawing.Size(265, 20);
             this.lblAutoArrayDesign.Name = "lblAutoArrayDesign";
             this.lblAutoArrayDesign.TabIndex = 19;
             this.lblAutoArrayDesign.Tag = "MAIN.LBLAUTOARRAYDESIGN";
@@ -2876,8 +2876,8 @@
             this.lbl1PassConcentrate.ForeColor = System.Drawing.Color.FromArgb(31, 88, 178);
             this.lbl1PassConcentrate.ReadOnly = true;
             this.lbl1PassConcentrate.TabStop = false;
-            this.lbl1PassConcentrate.Location = new System.Drawing.Point(26, 222);
-            this.lbl1PassConcentrate.Size = new System.Drawing.Size(265, 18);
+            this.lbl1PassConcentrate.Location = new System.Drawing.Point(26, 221);
+            this.lbl1PassConcentrate.Size = new System.Drawing.Size(265, 20);
             this.lbl1PassConcentrate.Name = "lbl1PassConcentrate";
             this.lbl1PassConcentrate.TabIndex = 21;
             this.lbl1PassConcentrate.Tag = "MAIN.LBL1PASSCONCENTRATE";
@@ -2901,8 +2901,8 @@
             this.lbl2PassConcentrate.ForeColor = System.Drawing.Color.FromArgb(31, 88, 178);
             this.lbl2PassConcentrate.ReadOnly = true;
             this.lbl2PassConcentrate.TabStop = false;
-            this.lbl2PassConcentrate.Location = new System.Drawing.Point(26, 246);
-            this.lbl2PassConcentrate.Size = new System.Drawing.Size(265, 18);
+            this.lbl2PassConcentrate.Location = new System.Drawing.Point(26, 245);
+            this.lbl2PassConcentrate.Size = new System.Drawing.Size(265, 20);
             this.lbl2PassConcentrate.Name = "lbl2PassConcentrate";
             this.lbl2PassConcentrate.TabIndex = 23;
             this.lbl2PassConcentrate.Tag = "MAIN.LBL2PASSCONCENTRATE";
@@ -2926,8 +2926,8 @@
             this.lbl2ndPasspH.ForeColor = System.Drawing.Color.FromArgb(31, 88, 178);
             this.lbl2ndPasspH.ReadOnly = true;
             this.lbl2ndPasspH.TabStop = false;
-            this.lbl2ndPasspH.Location = new System.Drawing.Point(26, 270);
-            this.lbl2ndPasspH.Size = new System.Drawing.Size(265, 18);
+            this.lbl2ndPasspH.Location = new System.Drawing.Point(26, 269);
+            this.lbl2ndPasspH.Size = new System.Drawing.Size(265, 20);
             this.lbl2ndPasspH.Name = "lbl2ndPasspH";
             this.lbl2ndPasspH.TabIndex = 25;
             this.lbl2ndPasspH.Tag = "MAIN.LBL2NDPASSPH";
@@ -3045,8 +3045,8 @@
             this.num2ndChemDoRate.Minimum = new decimal(new int[] { 999999999, 0, 0, -2147483648 });
             this.num2ndChemDoRate.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.num2ndChemDoRate.ReadOnly = true;
-            this.num2ndChemDoRate.Location = new System.Drawing.Point(204, 75);
-            this.num2ndChemDoRate.Size = new System.Drawing.Size(80, 21);
+            this.num2ndChemDoRate.Location = new System.Drawing.Point(202, 75);
+            this.num2ndChemDoRate.Size = new System.Drawing.Size(52, 21);
             this.num2ndChemDoRate.Name = "num2ndChemDoRate";
             this.num2ndChemDoRate.TabIndex = 8;
             this.num2ndChemDoRate.ValueChanged += new System.EventHandler(this.num2ndChemDoRate_ValueChanged);
@@ -3069,8 +3069,8 @@
             this.lblPostTrement.ForeColor = System.Drawing.Color.FromArgb(31, 88, 178);
             this.lblPostTrement.ReadOnly = true;
             this.lblPostTrement.TabStop = false;
-            this.lblPostTrement.Location = new System.Drawing.Point(26, 408);
-            this.lblPostTrement.Size = new System.Drawing.Size(265, 18);
+            this.lblPostTrement.Location = new System.Drawing.Point(26, 407);
+            this.lblPostTrement.Size = new System.Drawing.Size(265, 20);
             this.lblPostTrement.Name = "lblPostTrement";
             this.lblPostTrement.TabIndex = 28;
             this.lblPostTrement.Tag = "MAIN.LBLPOSTTREMENT";
@@ -3199,8 +3199,8 @@
             this.numPostChemDoRate.Minimum = new decimal(new int[] { 999999999, 0, 0, -2147483648 });
             this.numPostChemDoRate.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.numPostChemDoRate.ReadOnly = true;
-            this.numPostChemDoRate.Location = new System.Drawing.Point(204, 75);
-            this.numPostChemDoRate.Size = new System.Drawing.Size(60, 21);
+            this.numPostChemDoRate.Location = new System.Drawing.Point(202, 75);
+            this.numPostChemDoRate.Size = new System.Drawing.Size(52, 21);
             this.numPostChemDoRate.Name = "numPostChemDoRate";
             this.numPostChemDoRate.TabIndex = 9;
             this.numPostChemDoRate.ValueChanged += new System.EventHandler(this.numPostChemDoRate_ValueChanged);
@@ -3208,8 +3208,8 @@
             // label75
             // 
             this.label75.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.label75.Location = new System.Drawing.Point(266, 78);
-            this.label75.Size = new System.Drawing.Size(22, 16);
+            this.label75.Location = new System.Drawing.Point(255, 78);
+            this.label75.Size = new System.Drawing.Size(34, 16);
             this.label75.Name = "label75";
             this.label75.TabIndex = 10;
             this.label75.Text = "mg/L";
