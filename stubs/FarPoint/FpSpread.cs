@@ -431,7 +431,11 @@ namespace FarPoint.Win.Spread
                 sv.Cells[e.RowIndex, e.ColumnIndex].Value = v;
             }
             else sv.Cells[e.RowIndex, e.ColumnIndex].Text = e.Value?.ToString() ?? "";
-            if (sv.GetText(Area.Data, r, c) != before) Change?.Invoke(this, new ChangeEventArgs(View, e.RowIndex, e.ColumnIndex));
+            if (sv.GetText(Area.Data, r, c) == before) return;
+            Change?.Invoke(this, new ChangeEventArgs(View, e.RowIndex, e.ColumnIndex));
+            // The handlers read the edited cell's Text, so the edit is reported once it is in the cell.
+            if (!(grid.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn))
+                EditChange?.Invoke(this, new EditorNotifyEventArgs(View, editingControl, e.RowIndex, e.ColumnIndex));
         }
 
         private void Grid_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
@@ -561,20 +565,11 @@ namespace FarPoint.Win.Spread
         {
             if (editingControl != null)
             {
-                editingControl.TextChanged -= Editor_TextChanged;
                 if (editingControl is ComboBox old) old.SelectionChangeCommitted -= Editor_ComboSel;
             }
             editingControl = e.Control;
             if (editingControl == null) return;
-            editingControl.TextChanged += Editor_TextChanged;
             if (editingControl is ComboBox cb) cb.SelectionChangeCommitted += Editor_ComboSel;
-        }
-
-        private void Editor_TextChanged(object sender, EventArgs e)
-        {
-            var cc = grid.CurrentCell;
-            if (syncing || cc == null || !grid.IsCurrentCellInEditMode) return;
-            EditChange?.Invoke(this, new EditorNotifyEventArgs(View, editingControl, cc.RowIndex, cc.ColumnIndex));
         }
 
         private void Editor_ComboSel(object sender, EventArgs e)

@@ -220,9 +220,13 @@ namespace BRARERIX.EVLAREL.COMMON.Base
         /// </summary>
         public static void SetDataTable()
         {
-            // This must run once, before any of the tables are used. Each Set method adds columns,
-            // so calling it a second time on the same tables would add duplicate columns and
-            // throw.
+            // This must run before any of the tables are used. Each Set method adds columns, so
+            // every table is first replaced by an empty one of the same name; a second call then
+            // rebuilds the tables instead of adding duplicate columns.
+            foreach (System.Reflection.FieldInfo f in typeof(Config).GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static))
+            {
+                if (f.FieldType == typeof(System.Data.DataTable) && !f.IsInitOnly) f.SetValue(null, new System.Data.DataTable(f.GetValue(null) is System.Data.DataTable dt ? dt.TableName : ""));
+            }
             SetdtPopModel();
             SetdtCnt();
             SetdtCase();

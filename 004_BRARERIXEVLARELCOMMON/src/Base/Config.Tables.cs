@@ -42,7 +42,8 @@ namespace BRARERIX.EVLAREL.COMMON.Base
         public static DataTable dtBase_3 = new DataTable();
         public static DataTable dtBase_4 = new DataTable();
         public static DataTable dtBase_5 = new DataTable();
-        public static DataTable dtCase = new DataTable();
+        // Named: the project file is written with dtCase.WriteXml, which needs a table name.
+        public static DataTable dtCase = new DataTable("dtCase");
         public static DataTable dtCaseManageInfo = new DataTable();
         public static DataTable dtCaseTarget = new DataTable();
         public static DataTable dtCase_copy = new DataTable();
@@ -74,13 +75,14 @@ namespace BRARERIX.EVLAREL.COMMON.Base
         public static DataTable dtP1ERD = new DataTable();
         public static DataTable dtP1Oper0 = new DataTable();
         public static DataTable dtP1Oper1 = new DataTable();
-        public static DataTable dtP1Oper2 = new DataTable();
+        // GCost.MCostInputDataCheck tells the chemical tables by these names.
+        public static DataTable dtP1Oper2 = new DataTable("dtP1Oper2");
         public static DataTable dtP1Oper3 = new DataTable();
         public static DataTable dtP2CapitalCost = new DataTable();
         public static DataTable dtP2ERD = new DataTable();
         public static DataTable dtP2Oper0 = new DataTable();
         public static DataTable dtP2Oper1 = new DataTable();
-        public static DataTable dtP2Oper2 = new DataTable();
+        public static DataTable dtP2Oper2 = new DataTable("dtP2Oper2");
         public static DataTable dtP2Oper3 = new DataTable();
         public static DataTable dtPass = new DataTable();
         public static DataTable dtPassRes_0 = new DataTable();

@@ -869,11 +869,13 @@ namespace BRARERIX.EVLAREL.COMMON.Base
 
                         DataRow dr = ds.Tables[i].NewRow();
 
-                        // The last worksheet column is never read because the bound is Count - 1.
+                        // Columns are read while the table has room for them, so a spare last
+                        // worksheet column beyond the table is skipped, and a workbook saved by the
+                        // editor (no spare column) keeps its last column.
                         // y is the worksheet column index, while xValue is the table column index.
                         // The two differ by jValue, so the decimal rules below use worksheet
                         // positions.
-                        for (int y = jValue; y < fpData.Sheets[i].Columns.Count - 1; y++) //Worksheet Column
+                        for (int y = jValue; y < fpData.Sheets[i].Columns.Count && xValue < ds.Tables[i].Columns.Count; y++) //Worksheet Column
                         {
                             // An empty cell in any column other than 1 leaves that table cell as
                             // DBNull, and xValue still advances so later values keep their
@@ -918,9 +920,6 @@ namespace BRARERIX.EVLAREL.COMMON.Base
 
                                 }
 
-                                // xValue assumes the table has at least as many columns as the
-                                // worksheet columns read. A wider worksheet would throw here and
-                                // the whole load would return null.
                                 dr[xValue] = szValue;
                             }
                             else if (y == 1) //값이없으면 행종료
@@ -943,9 +942,11 @@ namespace BRARERIX.EVLAREL.COMMON.Base
                     #endregion
                 }
 
-                // Water Type ("column01") becomes the key of the water-type table. Duplicate or
-                // empty names in the workbook make this assignment throw, so the load returns null
-                // instead of a table with ambiguous rows.
+                // "column01" becomes the key of the water-type table. The check column of that
+                // sheet is "column00", not "CHECK", so it is kept: without bCheck the table's
+                // column00 holds the Water Type and column01 the Code; with bCheck, column01 holds
+                // the Water Type. Duplicate or empty keys make this assignment throw, so the load
+                // returns null instead of a table with ambiguous rows.
                 DataColumn[] PrimaryKey = new DataColumn[1];
                 PrimaryKey[0] = ds.Tables["dtWaterType"].Columns["column01"];
                 ds.Tables["dtWaterType"].PrimaryKey = PrimaryKey;

@@ -722,7 +722,8 @@ namespace BRARERIX.EVLAREL.COMMON.Base
                 adblAN3 = 1.5707963;
                 if (adblS != 0)
                 {
-                    adblAN3 = Math.Atan(adblP / adblS);
+                    // The angle must lie in 0..pi; Atan alone gives the wrong roots when adblS < 0.
+                    adblAN3 = Math.Atan2(adblP, adblS);
                 }
                 adblP = 2 * Math.Sqrt(-1 * adblR);
                 Xn[0] = adblP * Math.Cos(adblAN3 / 3) - adblF;

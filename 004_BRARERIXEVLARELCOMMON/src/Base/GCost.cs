@@ -878,12 +878,12 @@ namespace BRARERIX.EVLAREL.COMMON.Base
             Config.dtResTemp1_31.Clear();
             Config.dtResTemp1_40.Clear();
 
-            // Any unit other than "SI" divides the flow by 0.264172052 in every per-volume cost.
-            // Example: a flow of 10 becomes 37.854.
+            // Any unit other than "SI" ($/kgal) divides the flow in m3 by the m3 per kgal
+            // (1 / 0.264172052) in every per-volume cost. Example: a flow of 10 m3 becomes 2.64 kgal.
             if (astrUnit == "SI")
                 dblCo2SF = 1;
             else
-                dblCo2SF = 0.264172052;
+                dblCo2SF = 1 / 0.264172052;
 
             //PASS1
             //Capital

@@ -192,12 +192,12 @@ namespace BRARERIX.EVLAREL.COMMON.Base
                 double dQp1 = InFlow(0, 1);
                 double dRec1 = Util.String2Double(Util.GetDtValue(Config.dtPass, 1, 1)) / 100.0;
                 if (dRec1 <= 0 || dRec1 >= 1) dRec1 = 0.5;
-                double dBlend1 = InFlow(7, 1);
+                double dBlend1 = Config.bchkPermeateBlending ? InFlow(7, 1) : 0;   // the row keeps its value when blending is switched off
                 double dRecycle1 = Config.bchk1PassConcentrate ? InFlow(8, 1) : 0;
                 double dSplit = Config.bchkSplit ? InFlow(16, 1) : 0;
                 double dRec2 = Util.String2Double(Util.GetDtValue(Config.dtPass, 1, 2)) / 100.0;
                 if (dRec2 <= 0 || dRec2 >= 1) dRec2 = 0.85;
-                double dBlend2 = intPassQty == 2 ? InFlow(7, 2) : 0;
+                double dBlend2 = intPassQty == 2 && Config.bchkPermeateBlending ? InFlow(7, 2) : 0;
                 if (dQp1 <= 0) { lstMsg.Add("Permeate flow is zero."); return lstMsg.ToArray(); }
 
                 sdFD = Util.String2Double(Util.GetDtValue(Config.dtPass, 3, 1));
