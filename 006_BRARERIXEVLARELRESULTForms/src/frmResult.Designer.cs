@@ -322,7 +322,7 @@ namespace BRARERIX.EVLAREL.RESULT.Forms
             this.tabControlResult.Controls.Add(this.tabCost);
             this.tabControlResult.Location = new System.Drawing.Point(0, 0);
             this.tabControlResult.Name = "tabControlResult";
-            this.tabControlResult.Size = new System.Drawing.Size(1100, 705);
+            this.tabControlResult.Size = new System.Drawing.Size(1100, 760);
             this.tabControlResult.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
             // 
             // tabesultScan
@@ -372,7 +372,7 @@ namespace BRARERIX.EVLAREL.RESULT.Forms
             // 
             // btn_Print
             // 
-            this.btn_Print.Location = new System.Drawing.Point(890, 712);
+            this.btn_Print.Location = new System.Drawing.Point(890, 767);
             this.btn_Print.Name = "btn_Print";
             this.btn_Print.Size = new System.Drawing.Size(100, 27);
             this.btn_Print.BackColor = System.Drawing.Color.White;
@@ -384,7 +384,7 @@ namespace BRARERIX.EVLAREL.RESULT.Forms
             // 
             // btn_Close
             // 
-            this.btn_Close.Location = new System.Drawing.Point(995, 712);
+            this.btn_Close.Location = new System.Drawing.Point(995, 767);
             this.btn_Close.Name = "btn_Close";
             this.btn_Close.Size = new System.Drawing.Size(100, 27);
             this.btn_Close.BackColor = System.Drawing.Color.White;
@@ -416,7 +416,7 @@ namespace BRARERIX.EVLAREL.RESULT.Forms
             this.panelOnly1.Controls.Add(this.btn_Pass1);
             this.panelOnly1.Location = new System.Drawing.Point(5, 5);
             this.panelOnly1.Name = "panelOnly1";
-            this.panelOnly1.Size = new System.Drawing.Size(150, 668);
+            this.panelOnly1.Size = new System.Drawing.Size(150, 725);
             this.panelOnly1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             // 
             // btn_Pass1
@@ -2027,9 +2027,9 @@ namespace BRARERIX.EVLAREL.RESULT.Forms
             this.panelOnly6.Controls.Add(this.textBox7);
             this.panelOnly6.Controls.Add(this.imgElementPath);
             this.panelOnly6.Controls.Add(this.label2);
-            this.panelOnly6.Location = new System.Drawing.Point(160, 212);
+            this.panelOnly6.Location = new System.Drawing.Point(160, 365);
             this.panelOnly6.Name = "panelOnly6";
-            this.panelOnly6.Size = new System.Drawing.Size(460, 24);
+            this.panelOnly6.Size = new System.Drawing.Size(925, 24);
             this.panelOnly6.BackColor = System.Drawing.Color.FromArgb(226, 238, 251);
             // 
             // label2
@@ -2051,9 +2051,9 @@ namespace BRARERIX.EVLAREL.RESULT.Forms
             // 
             // textBox7
             // 
-            this.textBox7.Location = new System.Drawing.Point(226, 4);
+            this.textBox7.Location = new System.Drawing.Point(685, 4);
             this.textBox7.Name = "textBox7";
-            this.textBox7.Size = new System.Drawing.Size(110, 16);
+            this.textBox7.Size = new System.Drawing.Size(115, 16);
             this.textBox7.ReadOnly = true;
             this.textBox7.BorderStyle = System.Windows.Forms.BorderStyle.None;
             this.textBox7.TabStop = false;
@@ -2063,45 +2063,45 @@ namespace BRARERIX.EVLAREL.RESULT.Forms
             // 
             // cboResScanUnit
             // 
-            this.cboResScanUnit.Location = new System.Drawing.Point(340, 1);
+            this.cboResScanUnit.Location = new System.Drawing.Point(805, 1);
             this.cboResScanUnit.Name = "cboResScanUnit";
             this.cboResScanUnit.Size = new System.Drawing.Size(115, 21);
             this.cboResScanUnit.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             // 
             // fpPassArrRes
             // 
-            this.fpPassArrRes.Location = new System.Drawing.Point(160, 240);
+            this.fpPassArrRes.Location = new System.Drawing.Point(160, 391);
             this.fpPassArrRes.Name = "fpPassArrRes";
-            this.fpPassArrRes.Size = new System.Drawing.Size(925, 200);
+            this.fpPassArrRes.Size = new System.Drawing.Size(925, 170);
             this.fpPassArrRes.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.fpPassArrRes.TabStripPolicy = FarPoint.Win.Spread.TabStripPolicy.Never;
             // 
             // fpIonRes0
             // 
-            this.fpIonRes0.Location = new System.Drawing.Point(160, 446);
+            this.fpIonRes0.Location = new System.Drawing.Point(160, 565);
             this.fpIonRes0.Name = "fpIonRes0";
             this.fpIonRes0.Size = new System.Drawing.Size(925, 80);
             this.fpIonRes0.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             // 
             // fpIonRes1
             // 
-            this.fpIonRes1.Location = new System.Drawing.Point(160, 530);
+            this.fpIonRes1.Location = new System.Drawing.Point(160, 650);
             this.fpIonRes1.Name = "fpIonRes1";
             this.fpIonRes1.Size = new System.Drawing.Size(925, 80);
             this.fpIonRes1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             // 
             // fpScale
             // 
-            this.fpScale.Location = new System.Drawing.Point(160, 614);
+            this.fpScale.Location = new System.Drawing.Point(160, 212);
             this.fpScale.Name = "fpScale";
-            this.fpScale.Size = new System.Drawing.Size(300, 60);
+            this.fpScale.Size = new System.Drawing.Size(300, 148);
             this.fpScale.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             // 
             // btn_SaveWaterProfile
             // 
-            this.btn_SaveWaterProfile.Location = new System.Drawing.Point(465, 614);
+            this.btn_SaveWaterProfile.Location = new System.Drawing.Point(465, 212);
             this.btn_SaveWaterProfile.Name = "btn_SaveWaterProfile";
-            this.btn_SaveWaterProfile.Size = new System.Drawing.Size(160, 27);
+            this.btn_SaveWaterProfile.Size = new System.Drawing.Size(155, 27);
             this.btn_SaveWaterProfile.BackColor = System.Drawing.Color.White;
             this.btn_SaveWaterProfile.FormPrivilege = 0;
             this.btn_SaveWaterProfile.Cursor = System.Windows.Forms.Cursors.Hand;
@@ -2110,9 +2110,9 @@ namespace BRARERIX.EVLAREL.RESULT.Forms
             // 
             // rTextSw
             // 
-            this.rTextSw.Location = new System.Drawing.Point(630, 614);
+            this.rTextSw.Location = new System.Drawing.Point(465, 244);
             this.rTextSw.Name = "rTextSw";
-            this.rTextSw.Size = new System.Drawing.Size(455, 60);
+            this.rTextSw.Size = new System.Drawing.Size(155, 116);
             this.rTextSw.ReadOnly = true;
             this.rTextSw.Visible = false;
             // 
@@ -2120,14 +2120,14 @@ namespace BRARERIX.EVLAREL.RESULT.Forms
             // 
             this.panelpic_Graph.Location = new System.Drawing.Point(5, 5);
             this.panelpic_Graph.Name = "panelpic_Graph";
-            this.panelpic_Graph.Size = new System.Drawing.Size(1080, 330);
+            this.panelpic_Graph.Size = new System.Drawing.Size(1080, 360);
             this.panelpic_Graph.BackColor = System.Drawing.Color.White;
             this.panelpic_Graph.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.panelpic_Graph.Tag = "divPass1";
             // 
             // panelpic_Print
             // 
-            this.panelpic_Print.Location = new System.Drawing.Point(5, 340);
+            this.panelpic_Print.Location = new System.Drawing.Point(5, 370);
             this.panelpic_Print.Name = "panelpic_Print";
             this.panelpic_Print.Size = new System.Drawing.Size(970, 326);
             this.panelpic_Print.BackColor = System.Drawing.Color.White;
@@ -2136,7 +2136,7 @@ namespace BRARERIX.EVLAREL.RESULT.Forms
             // 
             // panelpic_Graph1
             // 
-            this.panelpic_Graph1.Location = new System.Drawing.Point(1000, 340);
+            this.panelpic_Graph1.Location = new System.Drawing.Point(1000, 370);
             this.panelpic_Graph1.Name = "panelpic_Graph1";
             this.panelpic_Graph1.Size = new System.Drawing.Size(20, 20);
             this.panelpic_Graph1.BackColor = System.Drawing.Color.White;
@@ -2214,7 +2214,7 @@ namespace BRARERIX.EVLAREL.RESULT.Forms
             this.panelPass1.Controls.Add(this.panelOnly9);
             this.panelPass1.Location = new System.Drawing.Point(5, 210);
             this.panelPass1.Name = "panelPass1";
-            this.panelPass1.Size = new System.Drawing.Size(530, 460);
+            this.panelPass1.Size = new System.Drawing.Size(530, 520);
             // 
             // panelOnly9
             // 
@@ -2281,7 +2281,7 @@ namespace BRARERIX.EVLAREL.RESULT.Forms
             // 
             this.fpResOper_0.Location = new System.Drawing.Point(0, 178);
             this.fpResOper_0.Name = "fpResOper_0";
-            this.fpResOper_0.Size = new System.Drawing.Size(530, 280);
+            this.fpResOper_0.Size = new System.Drawing.Size(530, 330);
             this.fpResOper_0.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             // 
             // panelPass2Title
@@ -2319,7 +2319,7 @@ namespace BRARERIX.EVLAREL.RESULT.Forms
             this.panelPass2.Controls.Add(this.panelOnly12);
             this.panelPass2.Location = new System.Drawing.Point(545, 64);
             this.panelPass2.Name = "panelPass2";
-            this.panelPass2.Size = new System.Drawing.Size(540, 606);
+            this.panelPass2.Size = new System.Drawing.Size(540, 666);
             // 
             // panelOnly12
             // 
@@ -2463,7 +2463,7 @@ namespace BRARERIX.EVLAREL.RESULT.Forms
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackColor = System.Drawing.Color.White;
-            this.ClientSize = new System.Drawing.Size(1100, 745);
+            this.ClientSize = new System.Drawing.Size(1100, 800);
             this.Controls.Add(this.btn_Close);
             this.Controls.Add(this.btn_Print);
             this.Controls.Add(this.tabControlResult);
