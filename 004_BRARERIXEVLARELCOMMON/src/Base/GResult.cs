@@ -521,6 +521,9 @@ namespace BRARERIX.EVLAREL.COMMON.Base
         /// <summary>
         /// One element: solution-diffusion with concentration polarisation, temperature, pressure,
         /// concentration, pH and fouling corrections (formulas of the element-constant calibration).
+        /// The permeate flow is the root of qp = A·NDP(qp)·S (Illinois on [0, 0.9·feed]); for a given
+        /// qp every ion's permeate and concentrate follow in closed form from the mass balance, so
+        /// the element never reports a permeate saltier than its membrane-side feed.
         /// </summary>
         private static ElemRes RunElement(Elem e, Stream aF, double adPp)
         {
@@ -537,18 +540,33 @@ namespace BRARERIX.EVLAREL.COMMON.Base
             double sigma = e.C > 0 ? e.C : 1;
             double[] cp = new double[NION], cc = new double[NION], cm = new double[NION];
             double qf = Math.Max(aF.Q, 1e-9);
-            double qp = 0.05 * qf, j = 0, beta = 1, ndp = 0, pim = 0, pip = 0, dp = 0;
-            for (int it = 0; it < 80; it++)
+            double beta = 1, ndp = 0, pim = 0, pip = 0, dp = 0;
+
+            // permeate flow the membrane gives when qp flows through it (all element values for that qp)
+            Func<double, double> flow = qp =>
             {
                 double qc = qf - qp;
-                double tdsfc = 0;
-                for (int i = 0; i < NION; i++)
-                {
-                    cc[i] = Math.Max(0, (qf * aF.C[i] - qp * cp[i]) / qc);
-                    cm[i] = 0.5 * (aF.C[i] + cc[i]);
-                    if (i != 16 && i != 17 && i != 20) tdsfc += cm[i];
-                }
+                double jq = qp * 1440.0 / e.S;
                 beta = Math.Exp(e.Theta * qp / qf);
+                double tdsfc = 0;
+                for (int i = 0; i < NION; i++) if (i != 16 && i != 17 && i != 20) tdsfc += aF.C[i];
+                for (int k = 0; k < 4; k++)
+                {
+                    double ccfB = 1 + e.a1 * Math.Pow(tdsfc / 1000.0, e.y1);
+                    if (double.IsNaN(ccfB) || ccfB <= 0) ccfB = 1;
+                    double t = 0;
+                    for (int i = 0; i < NION; i++)
+                    {
+                        double bi = Math.Max(0, e.Bi[i]) * ccfB * tcf * bph * spf;
+                        // cp = f·(cf + cc)/2 with f = β·B/(J + B) and cc = (qf·cf − qp·cp)/qc
+                        double f = (jq + bi) > 0 ? beta * bi / (jq + bi) : 0;
+                        cp[i] = qp > 0 ? f * aF.C[i] * (qc + qf) / (2 * qc + f * qp) : 0;
+                        cc[i] = Math.Max(0, (qf * aF.C[i] - qp * cp[i]) / qc);
+                        cm[i] = 0.5 * (aF.C[i] + cc[i]);
+                        if (i != 16 && i != 17 && i != 20) t += cm[i];
+                    }
+                    tdsfc = t;
+                }
                 for (int i = 0; i < NION; i++) cm[i] *= beta;
                 double qavg = 0.5 * (qf + qc);
                 dp = e.DpCoef > 0 ? e.DpCoef * Math.Pow(qavg, e.DpAlpha > 0 ? e.DpAlpha : 1.7) : 0;
@@ -556,36 +574,47 @@ namespace BRARERIX.EVLAREL.COMMON.Base
                 pip = Osmotic(cp, tk, e);
                 ndp = aF.P - 0.5 * dp - adPp - sigma * (pim - pip);
                 double ccfA = Math.Exp(-e.a * Math.Pow(tdsfc / 1000.0, e.b));
-                double ccfB = 1 + e.a1 * Math.Pow(tdsfc / 1000.0, e.y1);
                 if (double.IsNaN(ccfA) || ccfA <= 0) ccfA = 1;
-                if (double.IsNaN(ccfB) || ccfB <= 0) ccfB = 1;
                 double aCorr = e.A0 * ccfA * ap * tcf * ff;
-                double qpn = Math.Min(Math.Max(0, aCorr * ndp) * e.S / 1440.0, 0.9 * qf);
-                double jn = qpn * 1440.0 / e.S;
-                for (int i = 0; i < NION; i++)
+                return Math.Max(0, aCorr * ndp) * e.S / 1440.0;
+            };
+
+            double lo = 0, hi = 0.9 * qf, q = 0;
+            double glo = flow(lo) - lo;
+            if (glo > 0)
+            {
+                double ghi = flow(hi) - hi;
+                if (ghi >= 0) q = hi;
+                else
                 {
-                    double bi = Math.Max(0, e.Bi[i]) * ccfB * tcf * bph * spf;
-                    cp[i] = (jn + bi) > 0 ? cm[i] * bi / (jn + bi) : 0;
+                    int side = 0;
+                    for (int it = 0; it < 100; it++)
+                    {
+                        double mid = lo - glo * (hi - lo) / (ghi - glo);
+                        if (!(mid > lo && mid < hi)) mid = 0.5 * (lo + hi);
+                        double gm = flow(mid) - mid;
+                        q = mid;
+                        if (Math.Abs(gm) < 1e-10 * qf || hi - lo < 1e-12 * qf) break;
+                        if (gm > 0) { lo = mid; glo = gm; if (side == 1) ghi /= 2; side = 1; }
+                        else { hi = mid; ghi = gm; if (side == -1) glo /= 2; side = -1; }
+                    }
                 }
-                double qnew = it < 3 ? qpn : 0.5 * (qp + qpn);
-                bool done = Math.Abs(qnew - qp) < 1e-8 * qf;
-                qp = qnew; j = qp * 1440.0 / e.S;
-                if (done && it > 2) break;
             }
-            double qcf = qf - qp;
-            r.Pm = aF.Part(qp);
+            flow(q);    // leaves cp, NDP, β … of the root
+            double qcf = qf - q;
+            r.Pm = aF.Part(q);
             r.Cc = aF.Part(qcf);
             for (int i = 0; i < NION; i++)
             {
-                r.Pm.C[i] = qp > 0 ? cp[i] : 0;
+                r.Pm.C[i] = q > 0 ? cp[i] : 0;
                 // the mass balance is closed exactly on the concentrate
-                r.Cc.C[i] = qcf > 0 ? Math.Max(0, (qf * aF.C[i] - qp * r.Pm.C[i]) / qcf) : aF.C[i];
+                r.Cc.C[i] = qcf > 0 ? Math.Max(0, (qf * aF.C[i] - q * r.Pm.C[i]) / qcf) : aF.C[i];
             }
             r.Pm.P = adPp;
             r.Cc.P = Math.Max(0, aF.P - dp);
             r.Pm.pH = StreamPH(r.Pm, aF.pH);
             r.Cc.pH = StreamPH(r.Cc, aF.pH);
-            r.Ndp = ndp; r.Flux = j; r.Beta = beta; r.PiF = pim; r.PiC = pip; r.Rec = qp / qf;
+            r.Ndp = ndp; r.Flux = q * 1440.0 / e.S; r.Beta = beta; r.PiF = pim; r.PiC = pip; r.Rec = q / qf;
             return r;
         }
 
