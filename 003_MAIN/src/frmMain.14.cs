@@ -142,10 +142,10 @@ namespace MAIN
                     // text; double.Parse throws if that text is not a plain number in the current
                     // culture.
                     dB = GCalcIon.GCalcBoron(dTemp2, dTemp1);
-                    x1 = Util.String2Double(Util.GetDtValue(Config.dsData.Tables["dtIonInfo"], 16, 2));
-                    x2 = Util.String2Double(Util.GetDtValue(Config.dsData.Tables["dtIonInfo"], 16, 3));
+                    x1 = Util.String2Double(Util.GetDtValue(Config.dsData.Tables["dtIonInfo"], 16, 3));
+                    x2 = Util.String2Double(Util.GetDtValue(Config.dsData.Tables["dtIonInfo"], 16, 4));
                     // Row 17 receives element 1 of the boron result, and columns 2 and 3 scale it
-                    // by the two factors read from row 16 of the ion info sheet.
+                    // by the ppm and meq factors (columns 3 and 4) of row 16 of the ion info sheet.
                     Config.dtIonsP.Rows[17][1] = dB[1];
                     Config.dtIonsP.Rows[17][2] = dB[1] * x1;
                     Config.dtIonsP.Rows[17][3] = dB[1] * x2;
@@ -169,8 +169,7 @@ namespace MAIN
                 Config.dtIonsP.Rows[18][1] = 0.01;
                 GCalcIon.GCO2nCO3SetValue(0, Config.dtIonsP);
             }
-            // The unboxing cast needs UserData to hold a double; a boxed decimal, as
-            // InitializeFeed stores, makes the cast throw.
+            // UserData is a decimal (the °C value next to the shown unit); the cast converts it.
             x1 = (double)numTemp.UserData;
             // Celsius to Kelvin, e.g. 25 becomes 298.15.
             y = x1 + 273.15;

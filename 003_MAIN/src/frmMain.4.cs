@@ -74,11 +74,11 @@ namespace MAIN
 
                     double[] arrResult = GCalcIon.GCalcBoron(dValue, dValue1);
 
-                    dbR1 = Util.String2Double(Util.GetDtValue(Config.dsData.Tables["dtIonInfo"], 16, 2));
-                    dbR2 = Util.String2Double(Util.GetDtValue(Config.dsData.Tables["dtIonInfo"], 16, 3));
+                    dbR1 = Util.String2Double(Util.GetDtValue(Config.dsData.Tables["dtIonInfo"], 16, 3));
+                    dbR2 = Util.String2Double(Util.GetDtValue(Config.dsData.Tables["dtIonInfo"], 16, 4));
 
-                    // Derived boron goes to row 17. Columns 2 and 3 are scaled by dtIonInfo row
-                    // 16, columns 2 and 3.
+                    // Derived boron goes to row 17. Columns 2 and 3 are scaled by the ppm and meq
+                    // factors of dtIonInfo row 16 (columns 3 and 4, as in GGlobalFunc.GUnitSetValue).
                     Config.dtIonsP.Rows[17][1] = arrResult[1];
                     Config.dtIonsP.Rows[17][2] = (arrResult[1] * dbR1);
                     Config.dtIonsP.Rows[17][3] = (arrResult[1] * dbR2);
@@ -183,8 +183,8 @@ namespace MAIN
 
                     double[] arrResult = GCalcIon.GCalcBoron(dbFeedpH, dbResult2);
 
-                    dbResult3 = Util.String2Double(Util.GetDtValue(Config.dsData.Tables["dtIonInfo"], 16, 2));
-                    dbTemp = Util.String2Double(Util.GetDtValue(Config.dsData.Tables["dtIonInfo"], 16, 3));
+                    dbResult3 = Util.String2Double(Util.GetDtValue(Config.dsData.Tables["dtIonInfo"], 16, 3));
+                    dbTemp = Util.String2Double(Util.GetDtValue(Config.dsData.Tables["dtIonInfo"], 16, 4));
 
                     Config.dtIonsP.Rows[17][1] = arrResult[1];
                     Config.dtIonsP.Rows[17][2] = (arrResult[1] * dbResult3);
@@ -563,9 +563,10 @@ namespace MAIN
                 // check min/max
                 string[] valChk = GGlobalFunc.GValidateCheck(numTemp.Value.ToString(), 0, 999.99);
 
-                // Index 0 is Celsius and anything else is Fahrenheit. dTemp and dSystemTemp keep
-                // the entered unit, while the UserData fields always hold Celsius.
-                if (cboTemp.SelectedIndex == 0)
+                // Index 0 is Celsius and 1 is Fahrenheit; before the unit list is filled (-1, while
+                // the designer sets the value) the default Celsius applies. dTemp and dSystemTemp
+                // keep the entered unit, while the UserData fields always hold Celsius.
+                if (cboTemp.SelectedIndex <= 0)
                 {
                     Config.dTempUserData = Config.dSystemTemp;
                     Config.dSystemTempUserData = Config.dSystemTemp;

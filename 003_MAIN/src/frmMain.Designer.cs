@@ -1433,6 +1433,9 @@
             this.fpCation_Sv_IonAnalysis.Columns.Get(3).Label = "meq/L";
             this.fpCation_Sv_IonAnalysis.Columns.Get(3).Locked = true;
             this.fpCation_Sv_IonAnalysis.Columns.Get(3).Width = 65F;
+            this.fpCation_Sv_IonAnalysis.Columns.Get(1).CellType = new FarPoint.Win.Spread.CellType.NumberCellType() { DecimalPlaces = 2 };
+            this.fpCation_Sv_IonAnalysis.Columns.Get(2).CellType = new FarPoint.Win.Spread.CellType.NumberCellType() { DecimalPlaces = 2 };
+            this.fpCation_Sv_IonAnalysis.Columns.Get(3).CellType = new FarPoint.Win.Spread.CellType.NumberCellType() { DecimalPlaces = 2 };
             this.fpCation_Sv_IonAnalysis.Columns.Get(4).DataField = "OUTUNIT";
             this.fpCation_Sv_IonAnalysis.Columns.Get(4).Label = "Unit";
             this.fpCation_Sv_IonAnalysis.Columns.Get(4).Locked = true;
@@ -1805,6 +1808,9 @@
             this.fpScale_Sv_ScalingCAlculations.Columns.Get(3).Label = "Concentrate";
             this.fpScale_Sv_ScalingCAlculations.Columns.Get(3).Locked = true;
             this.fpScale_Sv_ScalingCAlculations.Columns.Get(3).Width = 0F;
+            this.fpScale_Sv_ScalingCAlculations.Columns.Get(1).CellType = new FarPoint.Win.Spread.CellType.NumberCellType() { DecimalPlaces = 2 };
+            this.fpScale_Sv_ScalingCAlculations.Columns.Get(2).CellType = new FarPoint.Win.Spread.CellType.NumberCellType() { DecimalPlaces = 2 };
+            this.fpScale_Sv_ScalingCAlculations.Columns.Get(3).CellType = new FarPoint.Win.Spread.CellType.NumberCellType() { DecimalPlaces = 2 };
             this.fpScale_Sv_ScalingCAlculations.Protect = true;
             // 
             // btn_Calculation
