@@ -5,9 +5,11 @@ cd "$(dirname "$0")/.."
 dotnet build EVLAREL.slnx -nologo -v q -clp:NoSummary
 export MONO_IOMAP=all
 set +e
-mono out/xunit/xunit.console.exe out/EVLAREL.Tests.dll -noshadow -parallel none -xml out/test-results.xml
+rm -f out/test-results.xml
+timeout 1500 mono out/xunit/xunit.console.exe out/EVLAREL.Tests.dll -noshadow -parallel none -xml out/test-results.xml
 rc=$?
 set -e
+[ -f out/test-results.xml ] || { echo "0 passed, 1 failed (the test run did not finish)"; exit 1; }
 python3 - <<'PY'
 import xml.etree.ElementTree as ET
 a = ET.parse("out/test-results.xml").getroot().find("assembly")

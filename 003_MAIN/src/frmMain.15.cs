@@ -141,6 +141,8 @@ namespace MAIN
                 
                 string strHeader  = HeaderFileNameLength(sFilePath);
                 this.Text = "EVLAREL ver" + Config.EVLAREL_Version + " - " + strHeader;
+                // As after File › Open: a later save overwrites the file in this folder.
+                Util.WriteRegistry(Config.sREG_Dir, Path.GetDirectoryName(sFilePath));
                 CSMFileShotCut(sFilePath);
             }
             catch (Exception)

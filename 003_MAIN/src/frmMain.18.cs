@@ -691,8 +691,7 @@ namespace MAIN
 
         /// <summary>
         /// The count of processes named MAIN includes this one. With five already running, the
-        /// count is 5 and no new window starts. MAIN.EXE is started by a path relative to the
-        /// working directory.
+        /// count is 5 and no new window starts.
         /// </summary>
         private void Menu_New_1_Click(object sender, EventArgs e)
         {
@@ -711,7 +710,8 @@ namespace MAIN
             }
             else
             {
-                Process.Start("MAIN.EXE");
+                // The program's own file, wherever it was started from.
+                Process.Start(System.Reflection.Assembly.GetExecutingAssembly().Location);
             }
         }
 
@@ -743,14 +743,14 @@ namespace MAIN
         {
             string sPath;
             sPath = di_MANUAL.FullName;
-            Process.Start(sPath);
+            OpenDocument(sPath);
         }
 
         private void Menu_Contents_1_Click(object sender, EventArgs e)
         {
             string sPath;
             sPath = di_GUIDE.FullName;
-            Process.Start(sPath);
+            OpenDocument(sPath);
         }
         #endregion MenuBar
 

@@ -254,6 +254,8 @@ namespace MAIN
                     // succeeds.
                     if (WriteXmlData(dlgSave.FileName))
                     {
+                        // The saved case table becomes the new baseline, as after an overwrite.
+                        Config.dtCase_copy = Config.dtCase.Copy();
                         txtFile.Text = Path.GetFileNameWithoutExtension(sPathFile);
                         Util.WriteRegistry(Config.sREG_Dir, Path.GetDirectoryName(sPathFile));
                         CSMFileShotCut(sPath);

@@ -199,14 +199,15 @@ namespace MAIN
                 int vcase = Config.dtCnt.Rows.Count + 1;
 
                 int vcasesel = cboCaseCount.SelectedIndex + 1;
-                Config.dtCnt.Rows.Add(vcase, "Case" + vcase.ToString(), "N");
 
                 // If the selected case already has a column in dtCase, its data is stored before
-                // the selection moves to the new case.
+                // the selection moves to the new case. This runs before the row is added, as the
+                // bound list may drop its selection when it grows.
                 if (Config.dtCase.Columns.Contains("COLUMN_" + vcasesel.ToString()))
                 {
                     SetCaseDataBind(vcasesel);
                 }
+                Config.dtCnt.Rows.Add(vcase, "Case" + vcase.ToString(), "N");
 
                 // The case that was previously last is marked "Y" in CHK. The new row starts as
                 // "N".

@@ -224,6 +224,11 @@ namespace MAIN
                 Menu_technical_1.Text = Util.GetMessage(Menu_technical_1.Tag.ToString());
                 Menu_Contents_1.Text = Util.GetMessage(Menu_Contents_1.Tag.ToString());
                 Menu_About_1.Text = Util.GetMessage(Menu_About_1.Tag.ToString());
+                // Top-level items not listed above (the Result menu) by their Tag.
+                foreach (ToolStripItem item in menuStripMain.Items)
+                {
+                    if (item.Tag != null && !string.IsNullOrEmpty(Util.GetMessage(item.Tag.ToString()))) item.Text = Util.GetMessage(item.Tag.ToString());
+                }
 
                 foreach (Control ctrl in ctrls)
                 {
@@ -268,7 +273,29 @@ namespace MAIN
 
         private void webSiteToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Process.Start("http://www.filtermaker.example/");
+            OpenDocument("http://www.filtermaker.example/");
+        }
+
+        /// <summary>
+        /// Opens a help document (file or folder) or the web site with the shell. A document that
+        /// is not there, or a start that fails (no program for it), gets a message instead of
+        /// ending the program.
+        /// </summary>
+        private void OpenDocument(string sPath)
+        {
+            try
+            {
+                if (!sPath.StartsWith("http") && !File.Exists(sPath) && !Directory.Exists(sPath))
+                {
+                    MessageBox.Show(Util.GetMessage("MESSAGE.PMSG018") + Environment.NewLine + sPath, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
+                Process.Start(sPath);
+            }
+            catch (Exception)
+            {
+                MessageBox.Show(Util.GetMessage("MESSAGE.HMSG001").Replace("$01$", sPath), this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         private void btn_OpenWaterProfile_Click(object sender, EventArgs e)

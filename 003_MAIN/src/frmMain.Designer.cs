@@ -1493,7 +1493,7 @@
             this.panelOnly5.Size = new System.Drawing.Size(316, 170);
             this.panelOnly5.Name = "panelOnly5";
             this.panelOnly5.TabIndex = 9;
-            this.panelOnly5.Controls.Add(this.chkScale_0);
+            this.panelOnly5.Controls.Add(this.chkScale_1);
             this.panelOnly5.Controls.Add(this.panelOnly10);
             this.panelOnly5.Controls.Add(this.panelPh);
             // 
@@ -1565,6 +1565,7 @@
             // 
             this.cboDosingChemical.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboDosingChemical.FormattingEnabled = true;
+            this.cboDosingChemical.Enabled = false;
             this.cboDosingChemical.Location = new System.Drawing.Point(160, 5);
             this.cboDosingChemical.Size = new System.Drawing.Size(100, 21);
             this.cboDosingChemical.Name = "cboDosingChemical";
@@ -1587,6 +1588,7 @@
             this.numChemicalConcentration.Maximum = new decimal(new int[] { 999999999, 0, 0, 0 });
             this.numChemicalConcentration.Minimum = new decimal(new int[] { 999999999, 0, 0, -2147483648 });
             this.numChemicalConcentration.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.numChemicalConcentration.Enabled = false;
             this.numChemicalConcentration.Location = new System.Drawing.Point(160, 31);
             this.numChemicalConcentration.Size = new System.Drawing.Size(100, 21);
             this.numChemicalConcentration.Name = "numChemicalConcentration";
@@ -1652,7 +1654,7 @@
             this.panelOnly7.Size = new System.Drawing.Size(316, 92);
             this.panelOnly7.Name = "panelOnly7";
             this.panelOnly7.TabIndex = 10;
-            this.panelOnly7.Controls.Add(this.chkScale_1);
+            this.panelOnly7.Controls.Add(this.chkScale_0);
             this.panelOnly7.Controls.Add(this.panelOnly8);
             this.panelOnly7.Controls.Add(this.panelIE);
             // 
@@ -1723,6 +1725,7 @@
             this.numCaLeakage.Maximum = new decimal(new int[] { 999999999, 0, 0, 0 });
             this.numCaLeakage.Minimum = new decimal(new int[] { 999999999, 0, 0, -2147483648 });
             this.numCaLeakage.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.numCaLeakage.Enabled = false;
             this.numCaLeakage.Location = new System.Drawing.Point(160, 5);
             this.numCaLeakage.Size = new System.Drawing.Size(100, 21);
             this.numCaLeakage.Name = "numCaLeakage";
@@ -1757,6 +1760,7 @@
             this.numMgLeakage.Maximum = new decimal(new int[] { 999999999, 0, 0, 0 });
             this.numMgLeakage.Minimum = new decimal(new int[] { 999999999, 0, 0, -2147483648 });
             this.numMgLeakage.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
+            this.numMgLeakage.Enabled = false;
             this.numMgLeakage.Location = new System.Drawing.Point(160, 31);
             this.numMgLeakage.Size = new System.Drawing.Size(100, 21);
             this.numMgLeakage.Name = "numMgLeakage";

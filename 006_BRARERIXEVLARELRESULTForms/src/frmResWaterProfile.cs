@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Windows.Forms;
 using BRARERIX.EVLAREL.COMMON.Base;
@@ -10,24 +11,27 @@ namespace BRARERIX.EVLAREL.RESULT.Forms
 {
     /// <summary>
     /// Saves the water of the stream picked in the result window (Config.dtIonsPRes, filled by
-    /// frmResult.setProfileData) as a water profile file, so it can be opened later as a feed water.
-    /// The file is a DataTable XML (with schema) named "WaterProfile" whose columns are those of
-    /// Config.dtWaterProfile / dtIonsPRes: ION, MG, PPM, MEQ, OUTUNIT, IONCONC, FEED_PH, TEMPC, TEMPF,
-    /// one row per ion (Na … Hardness). DataTable.ReadXml reads it back.
+    /// frmResult.setProfileData) as a water profile file, so the main window's Open water profile
+    /// can load it as a feed water. The file is the main window's format: a DataTable XML (with
+    /// schema) named "WaterProfile" with the columns of Config.dtWaterProfile / dtIonsPRes (ION, MG,
+    /// PPM, MEQ, OUTUNIT, IONCONC, FEED_PH, TEMPC, TEMPF), one row per ion (Na … Hardness), numbers
+    /// with "." as decimal point, and the stream's pH and temperature (°C and °F) on the first row.
+    /// frmResult passes the stream's pH and its temperature in the main window's temperature unit.
     /// Mode "SAVE" (the only mode the result window uses) shows the profile and the Save button;
     /// any other mode only shows it.
     /// </summary>
     public class frmResWaterProfile : frmBase
     {
         private readonly string _Mode;
-        private readonly string _Hardness;
-        private readonly string _TotalHardness;
+        private readonly string _FeedpH;
+        private readonly string _Temp;
 
         private System.Windows.Forms.DataGridView grdProfile;
-        private System.Windows.Forms.Label lblHardness;
-        private System.Windows.Forms.TextBox txtHardness;
-        private System.Windows.Forms.Label lblTotalHardness;
-        private System.Windows.Forms.TextBox txtTotalHardness;
+        private System.Windows.Forms.Label lblFeedpH;
+        private System.Windows.Forms.TextBox txtFeedpH;
+        private System.Windows.Forms.Label lblTemp;
+        private System.Windows.Forms.TextBox txtTemp;
+        private System.Windows.Forms.Label lblTempUnit;
         private BRARERIX.EVLAREL.COMMON.Controls.Button btn_Save;
         private BRARERIX.EVLAREL.COMMON.Controls.Button btn_Close;
         private System.ComponentModel.IContainer components = null;
@@ -35,11 +39,11 @@ namespace BRARERIX.EVLAREL.RESULT.Forms
         /// <summary>True once a file has been written.</summary>
         public bool bSaved = false;
 
-        public frmResWaterProfile(string sMode, string sHardness, string sTotalHardness)
+        public frmResWaterProfile(string sMode, string sFeedpH, string sTemp)
         {
             _Mode = (sMode ?? "").ToUpper();
-            _Hardness = sHardness;
-            _TotalHardness = sTotalHardness;
+            _FeedpH = sFeedpH ?? "";
+            _Temp = sTemp ?? "";
             InitializeComponent();
         }
 
@@ -48,8 +52,9 @@ namespace BRARERIX.EVLAREL.RESULT.Forms
             try
             {
                 MultiLang();
-                txtHardness.Text = _Hardness;
-                txtTotalHardness.Text = _TotalHardness;
+                txtFeedpH.Text = _FeedpH;
+                txtTemp.Text = _Temp;
+                lblTempUnit.Text = Config.cboTempIndex != 0 ? "F" : "C";
                 btn_Save.Visible = _Mode == "SAVE";
                 grdProfile.DataSource = BuildProfile();
             }
@@ -59,12 +64,46 @@ namespace BRARERIX.EVLAREL.RESULT.Forms
             }
         }
 
-        /// <summary>Copy of dtIonsPRes under the name the profile files use.</summary>
-        private static DataTable BuildProfile()
+        /// <summary>dtIonsPRes in the file format: "." decimals, pH and temperature on the first row only.</summary>
+        private DataTable BuildProfile()
         {
             DataTable dt = Config.dtIonsPRes.Copy();
             dt.TableName = "WaterProfile";
+            string sDec = CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
+            double d;
+            foreach (DataRow dr in dt.Rows)
+            {
+                foreach (string sCol in new string[] { "MG", "PPM", "MEQ" })
+                {
+                    string sValue = dr[sCol].ToString();
+                    if (double.TryParse(sValue, NumberStyles.Float, CultureInfo.CurrentCulture, out d)) dr[sCol] = sValue.Replace(sDec, ".");
+                }
+                dr["FEED_PH"] = "";
+                dr["TEMPC"] = "";
+                dr["TEMPF"] = "";
+            }
+            if (dt.Rows.Count == 0) return dt;
+
+            if (double.TryParse(_FeedpH, NumberStyles.Float, CultureInfo.CurrentCulture, out d)) dt.Rows[0]["FEED_PH"] = Fmt(d);
+            if (double.TryParse(_Temp, NumberStyles.Float, CultureInfo.CurrentCulture, out d))
+            {
+                double dTempC = Config.cboTempIndex != 0 ? Util.Fahrenheit2Celsius(d) : d;
+                dt.Rows[0]["TEMPC"] = Fmt(dTempC);
+                dt.Rows[0]["TEMPF"] = Fmt(Util.Celsius2Fahrenheit(dTempC));
+            }
             return dt;
+        }
+
+        private static string Fmt(double d)
+        {
+            return Math.Round(d, 2).ToString("0.00", CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>Writes the profile to sFile.</summary>
+        private void SaveProfile(string sFile)
+        {
+            BuildProfile().WriteXml(sFile, XmlWriteMode.WriteSchema);
+            bSaved = true;
         }
 
         private void btn_Save_Click(object sender, EventArgs e)
@@ -78,8 +117,7 @@ namespace BRARERIX.EVLAREL.RESULT.Forms
                     dlg.RestoreDirectory = true;
                     if (dlg.ShowDialog(this) != DialogResult.OK) return;
 
-                    BuildProfile().WriteXml(dlg.FileName, XmlWriteMode.WriteSchema);
-                    bSaved = true;
+                    SaveProfile(dlg.FileName);
                     MessageBox.Show(TextOf("RESULTFORM.WPSAVED", "The water profile has been saved.") + "\r\n" + dlg.FileName,
                                     Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
@@ -105,8 +143,8 @@ namespace BRARERIX.EVLAREL.RESULT.Forms
         private void MultiLang()
         {
             Text = TextOf("RESULTFORM.WPTITLE", Text);
-            lblHardness.Text = TextOf("RESULTFORM.WPHARD", lblHardness.Text);
-            lblTotalHardness.Text = TextOf("RESULTFORM.WPTOTHARD", lblTotalHardness.Text);
+            lblFeedpH.Text = TextOf("RESULTFORM.WPPH", lblFeedpH.Text);
+            lblTemp.Text = TextOf("RESULTFORM.WPTEMP", lblTemp.Text);
             btn_Save.Text = TextOf("RESULTFORM.WPSAVE", btn_Save.Text);
             btn_Close.Text = TextOf("RESULTFORM.BTNCLOSE", btn_Close.Text);
         }
@@ -120,10 +158,10 @@ namespace BRARERIX.EVLAREL.RESULT.Forms
         private void InitializeComponent()
         {
             this.grdProfile = new System.Windows.Forms.DataGridView();
-            this.lblHardness = new System.Windows.Forms.Label();
-            this.txtHardness = new System.Windows.Forms.TextBox();
-            this.lblTotalHardness = new System.Windows.Forms.Label();
-            this.txtTotalHardness = new System.Windows.Forms.TextBox();
+            this.lblFeedpH = new System.Windows.Forms.Label();
+            this.txtFeedpH = new System.Windows.Forms.TextBox();
+            this.lblTemp = new System.Windows.Forms.Label();
+            this.txtTemp = new System.Windows.Forms.TextBox();
             this.btn_Save = new BRARERIX.EVLAREL.COMMON.Controls.Button();
             this.btn_Close = new BRARERIX.EVLAREL.COMMON.Controls.Button();
             ((System.ComponentModel.ISupportInitialize)(this.grdProfile)).BeginInit();
@@ -142,26 +180,31 @@ namespace BRARERIX.EVLAREL.RESULT.Forms
             this.grdProfile.Size = new System.Drawing.Size(620, 360);
             this.grdProfile.TabIndex = 4;
             // 
-            // lblHardness / txtHardness / lblTotalHardness / txtTotalHardness
+            // lblFeedpH / txtFeedpH / lblTemp / txtTemp
             // 
-            this.lblHardness.Location = new System.Drawing.Point(10, 12);
-            this.lblHardness.Name = "lblHardness";
-            this.lblHardness.Size = new System.Drawing.Size(90, 18);
-            this.lblHardness.Text = "Hardness";
-            this.txtHardness.Location = new System.Drawing.Point(104, 9);
-            this.txtHardness.Name = "txtHardness";
-            this.txtHardness.ReadOnly = true;
-            this.txtHardness.Size = new System.Drawing.Size(100, 21);
-            this.txtHardness.TabIndex = 0;
-            this.lblTotalHardness.Location = new System.Drawing.Point(224, 12);
-            this.lblTotalHardness.Name = "lblTotalHardness";
-            this.lblTotalHardness.Size = new System.Drawing.Size(110, 18);
-            this.lblTotalHardness.Text = "Total Hardness";
-            this.txtTotalHardness.Location = new System.Drawing.Point(338, 9);
-            this.txtTotalHardness.Name = "txtTotalHardness";
-            this.txtTotalHardness.ReadOnly = true;
-            this.txtTotalHardness.Size = new System.Drawing.Size(100, 21);
-            this.txtTotalHardness.TabIndex = 1;
+            this.lblFeedpH.Location = new System.Drawing.Point(10, 12);
+            this.lblFeedpH.Name = "lblFeedpH";
+            this.lblFeedpH.Size = new System.Drawing.Size(90, 18);
+            this.lblFeedpH.Text = "Feed pH";
+            this.txtFeedpH.Location = new System.Drawing.Point(104, 9);
+            this.txtFeedpH.Name = "txtFeedpH";
+            this.txtFeedpH.ReadOnly = true;
+            this.txtFeedpH.Size = new System.Drawing.Size(100, 21);
+            this.txtFeedpH.TabIndex = 0;
+            this.lblTemp.Location = new System.Drawing.Point(224, 12);
+            this.lblTemp.Name = "lblTemp";
+            this.lblTemp.Size = new System.Drawing.Size(110, 18);
+            this.lblTemp.Text = "Temperature";
+            this.txtTemp.Location = new System.Drawing.Point(338, 9);
+            this.txtTemp.Name = "txtTemp";
+            this.txtTemp.ReadOnly = true;
+            this.txtTemp.Size = new System.Drawing.Size(100, 21);
+            this.txtTemp.TabIndex = 1;
+            this.lblTempUnit = new System.Windows.Forms.Label();
+            this.lblTempUnit.Location = new System.Drawing.Point(442, 12);
+            this.lblTempUnit.Name = "lblTempUnit";
+            this.lblTempUnit.Size = new System.Drawing.Size(20, 18);
+            this.lblTempUnit.Text = "C";
             // 
             // btn_Save
             // 
@@ -193,10 +236,11 @@ namespace BRARERIX.EVLAREL.RESULT.Forms
             this.Controls.Add(this.btn_Close);
             this.Controls.Add(this.btn_Save);
             this.Controls.Add(this.grdProfile);
-            this.Controls.Add(this.txtTotalHardness);
-            this.Controls.Add(this.lblTotalHardness);
-            this.Controls.Add(this.txtHardness);
-            this.Controls.Add(this.lblHardness);
+            this.Controls.Add(this.txtTemp);
+            this.Controls.Add(this.lblTempUnit);
+            this.Controls.Add(this.lblTemp);
+            this.Controls.Add(this.txtFeedpH);
+            this.Controls.Add(this.lblFeedpH);
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.MenuId = "RESULT.frmResWaterProfile";

@@ -95,7 +95,7 @@ namespace BRARERIX.EVLAREL.RESULT.Forms
             int H = this.panelpic_Print.Height;
 
             Bitmap bm = new Bitmap(W, H);
-            this.panelpic_Print.DrawToBitmap(bm, new Rectangle(0, 0, W, H));
+            GPrint.DrawToBitmap(this.panelpic_Print, bm, new Rectangle(0, 0, W, H));
 
             if (!di_IMAGE.Exists) di_IMAGE.Create();
 

@@ -315,6 +315,52 @@ namespace BRARERIX.EVLAREL.RESULT.Forms
             this.fpResOper1_0_Sv_IonAnalysis.AutoGenerateColumns = true;
             this.fpResOper1_0_Sv_IonAnalysis.DataAutoSizeColumns = false;
             // 
+            // Column captions: each header gets its domain key as Tag and the key's English text
+            // (Domain.English.txt). MInitializeResult translates the pass sheets' header-cell tags,
+            // SpreadBinding the scale sheet's column-0 tag; the stage columns of the array sheets
+            // ("Element n", "Total") are written by MInitializeResult.
+            // 
+            SetPassCaptions(this.fpPassArrRes_Sheet0);
+            SetPassCaptions(this.fpPassArrRes_Sheet1);
+            SetArrayCaptions(this.fpPassArrRes_Sheet2);
+            SetArrayCaptions(this.fpPassArrRes_Sheet3);
+            SetArrayCaptions(this.fpPassArrRes_Sheet4);
+            SetArrayCaptions(this.fpPassArrRes_Sheet5);
+            SetArrayCaptions(this.fpPassArrRes_Sheet6);
+            SetArrayCaptions(this.fpPassArrRes_Sheet7);
+            SetArrayCaptions(this.fpPassArrRes_Sheet8);
+            SetArrayCaptions(this.fpPassArrRes_Sheet9);
+            SetArrayCaptions(this.fpPassArrRes_Sheet10);
+            SetArrayCaptions(this.fpPassArrRes_Sheet11);
+            SetArrayCaptions(this.fpPassArrRes_Sheet12);
+            SetArrayCaptions(this.fpPassArrRes_Sheet13);
+            SetArrayCaptions(this.fpPassArrRes_Sheet14);
+            SetArrayCaptions(this.fpPassArrRes_Sheet15);
+            SetArrayCaptions(this.fpPassArrRes_Sheet16);
+            SetArrayCaptions(this.fpPassArrRes_Sheet17);
+            // fpIonRes0: COLUMN0 = the stream's check box (btn_SaveWaterProfile), COLUMN1 = stream, COLUMN2-14 = dtpMain rows 0-12.
+            SetIonCaptions(this.fpIonRes0_Sv_IonAnalysis, 15, new string[] { "Na", "K", "NH4", "Ca", "Mg", "Fe", "Ba", "Sr", "Cl", "NO3", "SO4", "F", "Br" });
+            // fpIonRes1: COLUMN2-17 = dtpMain rows 13-28 (COLUMN11-13 and 15 are hidden by SpreadBinding).
+            SetIonCaptions(this.fpIonRes1_Sv_IonAnalysis, 18, new string[] { "PO4", "SiO2", "B", "B(OH)4", "B(OH)3", "HCO3", "CO3", "CO2", null, "Hardness", "Pressure", "Flow", null, "Temperature", null, null });
+            SetColumnCaption(this.fpIonRes1_Sv_IonAnalysis, 10, "RESULTFORM.IONALK", "Alkalinity");
+            SetColumnCaption(this.fpIonRes1_Sv_IonAnalysis, 14, "RESULTFORM.IONTDS", "TDS");
+            SetColumnCaption(this.fpIonRes1_Sv_IonAnalysis, 16, "RESULTFORM.IONPH", "pH");
+            SetColumnCaption(this.fpIonRes1_Sv_IonAnalysis, 17, "RESULTFORM.IONOSM", "Osmotic pressure");
+            this.fpScale_Sv_IonAnalysis.ColumnCount = 2;
+            SetColumnCaption(this.fpScale_Sv_IonAnalysis, 0, "RESULTSCAN.SS4C00", "Item");
+            SetColumnCaption(this.fpScale_Sv_IonAnalysis, 1, "RESULTSCAN.SS4C01", "Concentrate");
+            this.fpCost_0_Sv_IonAnalysis.ColumnCount = 4;
+            SetColumnCaption(this.fpCost_0_Sv_IonAnalysis, 0, "RESULTFORM.ITEM", "Item");
+            SetColumnCaption(this.fpCost_0_Sv_IonAnalysis, 1, "COST.CB02", "Pass 1");
+            SetColumnCaption(this.fpCost_0_Sv_IonAnalysis, 2, "COST.CB03", "Pass 2");
+            SetColumnCaption(this.fpCost_0_Sv_IonAnalysis, 3, "COST.REOC05", "Total");
+            // Capital and operating sheets: COLUMN1 = one block, COLUMN2 = all blocks, COLUMN3 = per volume
+            // (GCost.MCostHeaderSetUnit rewrites the COLUMN3 caption with the chosen cost unit).
+            SetCostCaptions(this.fpResCapital_0_Sv_IonAnalysis, "COST.RT0C03", "Unit capital cost ($/m3)");
+            SetCostCaptions(this.fpResCapital1_0_Sv_IonAnalysis, "COST.RT0C03", "Unit capital cost ($/m3)");
+            SetCostCaptions(this.fpResOper_0_Sv_IonAnalysis, "COST.RP0C03", "Unit operating cost ($/m3)");
+            SetCostCaptions(this.fpResOper1_0_Sv_IonAnalysis, "COST.RP0C03", "Unit operating cost ($/m3)");
+            // 
             // tabControlResult
             // 
             this.tabControlResult.Controls.Add(this.tabesultScan);
@@ -1125,7 +1171,7 @@ namespace BRARERIX.EVLAREL.RESULT.Forms
             // 
             // mskPassRes10
             // 
-            this.mskPassRes10.Location = new System.Drawing.Point(108, 5);
+            this.mskPassRes10.Location = new System.Drawing.Point(108, 80);
             this.mskPassRes10.Name = "mskPassRes10";
             this.mskPassRes10.Size = new System.Drawing.Size(62, 21);
             this.mskPassRes10.ReadOnly = true;
@@ -1147,7 +1193,7 @@ namespace BRARERIX.EVLAREL.RESULT.Forms
             // 
             // mskPassRes11
             // 
-            this.mskPassRes11.Location = new System.Drawing.Point(230, 5);
+            this.mskPassRes11.Location = new System.Drawing.Point(230, 80);
             this.mskPassRes11.Name = "mskPassRes11";
             this.mskPassRes11.Size = new System.Drawing.Size(62, 21);
             this.mskPassRes11.ReadOnly = true;
@@ -1169,7 +1215,7 @@ namespace BRARERIX.EVLAREL.RESULT.Forms
             // 
             // mskPassRes12
             // 
-            this.mskPassRes12.Location = new System.Drawing.Point(342, 5);
+            this.mskPassRes12.Location = new System.Drawing.Point(342, 80);
             this.mskPassRes12.Name = "mskPassRes12";
             this.mskPassRes12.Size = new System.Drawing.Size(62, 21);
             this.mskPassRes12.ReadOnly = true;
@@ -1199,12 +1245,12 @@ namespace BRARERIX.EVLAREL.RESULT.Forms
             this.imgResScan6.TabStop = false;
             this.imgResScan6.BackColor = System.Drawing.Color.White;
             this.imgResScan6.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-            this.imgResScan6.Tag = "RESULTFORM.PPERM";
-            this.imgResScan6.Text = "Permeate";
+            this.imgResScan6.Tag = "RESULTFORM.PRECYC";
+            this.imgResScan6.Text = "Conc. Recycle";
             // 
             // mskPassRes1
             // 
-            this.mskPassRes1.Location = new System.Drawing.Point(108, 30);
+            this.mskPassRes1.Location = new System.Drawing.Point(108, 5);
             this.mskPassRes1.Name = "mskPassRes1";
             this.mskPassRes1.Size = new System.Drawing.Size(62, 21);
             this.mskPassRes1.ReadOnly = true;
@@ -1226,7 +1272,7 @@ namespace BRARERIX.EVLAREL.RESULT.Forms
             // 
             // mskPassRes2
             // 
-            this.mskPassRes2.Location = new System.Drawing.Point(230, 30);
+            this.mskPassRes2.Location = new System.Drawing.Point(230, 5);
             this.mskPassRes2.Name = "mskPassRes2";
             this.mskPassRes2.Size = new System.Drawing.Size(62, 21);
             this.mskPassRes2.ReadOnly = true;
@@ -1248,7 +1294,7 @@ namespace BRARERIX.EVLAREL.RESULT.Forms
             // 
             // mskPassRes3
             // 
-            this.mskPassRes3.Location = new System.Drawing.Point(342, 30);
+            this.mskPassRes3.Location = new System.Drawing.Point(342, 5);
             this.mskPassRes3.Name = "mskPassRes3";
             this.mskPassRes3.Size = new System.Drawing.Size(62, 21);
             this.mskPassRes3.ReadOnly = true;
@@ -1278,12 +1324,12 @@ namespace BRARERIX.EVLAREL.RESULT.Forms
             this.imgResScan7.TabStop = false;
             this.imgResScan7.BackColor = System.Drawing.Color.White;
             this.imgResScan7.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-            this.imgResScan7.Tag = "RESULTFORM.PCONC";
-            this.imgResScan7.Text = "Concentrate";
+            this.imgResScan7.Tag = "RESULTFORM.PBLEND";
+            this.imgResScan7.Text = "Blending";
             // 
             // mskPassRes13
             // 
-            this.mskPassRes13.Location = new System.Drawing.Point(108, 55);
+            this.mskPassRes13.Location = new System.Drawing.Point(108, 105);
             this.mskPassRes13.Name = "mskPassRes13";
             this.mskPassRes13.Size = new System.Drawing.Size(62, 21);
             this.mskPassRes13.ReadOnly = true;
@@ -1305,7 +1351,7 @@ namespace BRARERIX.EVLAREL.RESULT.Forms
             // 
             // mskPassRes14
             // 
-            this.mskPassRes14.Location = new System.Drawing.Point(230, 55);
+            this.mskPassRes14.Location = new System.Drawing.Point(230, 105);
             this.mskPassRes14.Name = "mskPassRes14";
             this.mskPassRes14.Size = new System.Drawing.Size(62, 21);
             this.mskPassRes14.ReadOnly = true;
@@ -1327,7 +1373,7 @@ namespace BRARERIX.EVLAREL.RESULT.Forms
             // 
             // mskPassRes15
             // 
-            this.mskPassRes15.Location = new System.Drawing.Point(342, 55);
+            this.mskPassRes15.Location = new System.Drawing.Point(342, 105);
             this.mskPassRes15.Name = "mskPassRes15";
             this.mskPassRes15.Size = new System.Drawing.Size(62, 21);
             this.mskPassRes15.ReadOnly = true;
@@ -1357,12 +1403,12 @@ namespace BRARERIX.EVLAREL.RESULT.Forms
             this.imgResScan8.TabStop = false;
             this.imgResScan8.BackColor = System.Drawing.Color.White;
             this.imgResScan8.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-            this.imgResScan8.Tag = "RESULTFORM.PRECYC";
-            this.imgResScan8.Text = "Conc. Recycle";
+            this.imgResScan8.Tag = "RESULTFORM.PTOTFEED";
+            this.imgResScan8.Text = "Total Feed";
             // 
             // mskPassRes4
             // 
-            this.mskPassRes4.Location = new System.Drawing.Point(108, 80);
+            this.mskPassRes4.Location = new System.Drawing.Point(108, 30);
             this.mskPassRes4.Name = "mskPassRes4";
             this.mskPassRes4.Size = new System.Drawing.Size(62, 21);
             this.mskPassRes4.ReadOnly = true;
@@ -1384,7 +1430,7 @@ namespace BRARERIX.EVLAREL.RESULT.Forms
             // 
             // mskPassRes5
             // 
-            this.mskPassRes5.Location = new System.Drawing.Point(230, 80);
+            this.mskPassRes5.Location = new System.Drawing.Point(230, 30);
             this.mskPassRes5.Name = "mskPassRes5";
             this.mskPassRes5.Size = new System.Drawing.Size(62, 21);
             this.mskPassRes5.ReadOnly = true;
@@ -1406,7 +1452,7 @@ namespace BRARERIX.EVLAREL.RESULT.Forms
             // 
             // mskPassRes6
             // 
-            this.mskPassRes6.Location = new System.Drawing.Point(342, 80);
+            this.mskPassRes6.Location = new System.Drawing.Point(342, 30);
             this.mskPassRes6.Name = "mskPassRes6";
             this.mskPassRes6.Size = new System.Drawing.Size(62, 21);
             this.mskPassRes6.ReadOnly = true;
@@ -1436,12 +1482,12 @@ namespace BRARERIX.EVLAREL.RESULT.Forms
             this.imgResScan9.TabStop = false;
             this.imgResScan9.BackColor = System.Drawing.Color.White;
             this.imgResScan9.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-            this.imgResScan9.Tag = "RESULTFORM.PBLEND";
-            this.imgResScan9.Text = "Blending";
+            this.imgResScan9.Tag = "RESULTFORM.PPERM";
+            this.imgResScan9.Text = "Permeate";
             // 
             // mskPassRes7
             // 
-            this.mskPassRes7.Location = new System.Drawing.Point(108, 105);
+            this.mskPassRes7.Location = new System.Drawing.Point(108, 55);
             this.mskPassRes7.Name = "mskPassRes7";
             this.mskPassRes7.Size = new System.Drawing.Size(62, 21);
             this.mskPassRes7.ReadOnly = true;
@@ -1463,7 +1509,7 @@ namespace BRARERIX.EVLAREL.RESULT.Forms
             // 
             // mskPassRes8
             // 
-            this.mskPassRes8.Location = new System.Drawing.Point(230, 105);
+            this.mskPassRes8.Location = new System.Drawing.Point(230, 55);
             this.mskPassRes8.Name = "mskPassRes8";
             this.mskPassRes8.Size = new System.Drawing.Size(62, 21);
             this.mskPassRes8.ReadOnly = true;
@@ -1485,7 +1531,7 @@ namespace BRARERIX.EVLAREL.RESULT.Forms
             // 
             // mskPassRes9
             // 
-            this.mskPassRes9.Location = new System.Drawing.Point(342, 105);
+            this.mskPassRes9.Location = new System.Drawing.Point(342, 55);
             this.mskPassRes9.Name = "mskPassRes9";
             this.mskPassRes9.Size = new System.Drawing.Size(62, 21);
             this.mskPassRes9.ReadOnly = true;
@@ -1594,8 +1640,8 @@ namespace BRARERIX.EVLAREL.RESULT.Forms
             this.imgResScan11.TabStop = false;
             this.imgResScan11.BackColor = System.Drawing.Color.White;
             this.imgResScan11.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold);
-            this.imgResScan11.Tag = "RESULTFORM.PTOTCONC";
-            this.imgResScan11.Text = "Total Conc.";
+            this.imgResScan11.Tag = "RESULTFORM.PCONC";
+            this.imgResScan11.Text = "Concentrate";
             // 
             // mskPassRes19
             // 
@@ -2508,6 +2554,93 @@ namespace BRARERIX.EVLAREL.RESULT.Forms
             this.tabesultScan.ResumeLayout(false);
             this.tabControlResult.ResumeLayout(false);
             base.ResumeLayout(false);
+        }
+
+        /// <summary>Header cell (row, column): the domain key as Tag and its English text.</summary>
+        private static void SetHeaderCaption(FarPoint.Win.Spread.SheetView sv, int row, int col, string sTag, string sText, int iColumnSpan, int iRowSpan)
+        {
+            FarPoint.Win.Spread.Cell cell = sv.ColumnHeader.Cells.Get(row, col);
+            cell.Tag = sTag;
+            cell.Value = sText;
+            cell.ColumnSpan = iColumnSpan;
+            cell.RowSpan = iRowSpan;
+        }
+
+        /// <summary>Column caption: the domain key as the column's Tag and its English text as Label.</summary>
+        private static void SetColumnCaption(FarPoint.Win.Spread.SheetView sv, int col, string sTag, string sText)
+        {
+            sv.Columns.Get(col).Tag = sTag;
+            sv.Columns.Get(col).Label = sText;
+        }
+
+        /// <summary>
+        /// Pass sheet (dtPassRes_1/2, GDraw.MResArrSet): 0 stage, 1 vessels, 2 elements (total/per vessel),
+        /// 3 model, 4-6 feed/concentrate/permeate flow, 7 recovery, 8 beta, 9-10 feed/concentrate pressure,
+        /// 11 pressure drop, 12 average flux, 13-15 feed/permeate/concentrate TDS, 16 salt rejection.
+        /// Two header rows; MInitializeResult adds the units to the flow, pressure and flux captions.
+        /// </summary>
+        private static void SetPassCaptions(FarPoint.Win.Spread.SheetView sv)
+        {
+            sv.ColumnCount = 17;
+            // Row 0 holds two lines (MInitializeResult breaks the flux caption before its unit).
+            sv.ColumnHeader.Rows.Get(0).Height = 32;
+            SetHeaderCaption(sv, 0, 0, null, "No.", 1, 2);
+            SetHeaderCaption(sv, 0, 1, "RESULTSCAN.SS1C01", "PV", 1, 2);
+            SetHeaderCaption(sv, 0, 2, "RESULTSCAN.SS1C02", "Elements", 1, 2);
+            SetHeaderCaption(sv, 0, 3, "RESULTSCAN.SS1C03", "Model", 1, 2);
+            SetHeaderCaption(sv, 0, 4, "RESULTSCAN.SS1C04", "Flow", 3, 1);
+            SetHeaderCaption(sv, 1, 4, "RESULTSCAN.SS1C0401", "Feed", 1, 1);
+            SetHeaderCaption(sv, 1, 5, "RESULTSCAN.SS1C0501", "Conc.", 1, 1);
+            SetHeaderCaption(sv, 1, 6, "RESULTSCAN.SS1C0601", "Perm.", 1, 1);
+            SetHeaderCaption(sv, 0, 7, "RESULTSCAN.SS1C07", "Recovery (%)", 1, 2);
+            SetHeaderCaption(sv, 0, 8, "RESULTSCAN.SS1C08", "Beta", 1, 2);
+            SetHeaderCaption(sv, 0, 9, "RESULTSCAN.SS1C09", "Pressure", 2, 1);
+            SetHeaderCaption(sv, 1, 9, "RESULTSCAN.SS1C0901", "Feed", 1, 1);
+            SetHeaderCaption(sv, 1, 10, "RESULTSCAN.SS1C1001", "Conc.", 1, 1);
+            SetHeaderCaption(sv, 0, 11, "RESULTSCAN.SS1C11", "Pressure drop", 1, 2);
+            SetHeaderCaption(sv, 0, 12, "RESULTSCAN.SS1C12", "Flux", 1, 2);
+            SetHeaderCaption(sv, 0, 13, "RESULTSCAN.SS1C13", "TDS (mg/l)", 3, 1);
+            SetHeaderCaption(sv, 1, 13, "RESULTSCAN.SS1C1301", "Feed", 1, 1);
+            SetHeaderCaption(sv, 1, 14, "RESULTSCAN.SS1C1401", "Perm.", 1, 1);
+            SetHeaderCaption(sv, 1, 15, "RESULTSCAN.SS1C1501", "Conc.", 1, 1);
+            SetHeaderCaption(sv, 0, 16, "RESULTSCAN.SS1C16", "Rejection (%)", 1, 2);
+        }
+
+        /// <summary>
+        /// Stage sheet (dtArrRes_nn): COLUMN0 item, COLUMN1 unit, then the elements, a spacer and the total
+        /// (captions written by MInitializeResult). Rows 9-14 hold the element numbers and the limits the
+        /// values are checked against (GDraw.MResEWMsgSet, ArrBtnClick) and are not shown.
+        /// </summary>
+        private static void SetArrayCaptions(FarPoint.Win.Spread.SheetView sv)
+        {
+            sv.ColumnCount = 2;
+            SetColumnCaption(sv, 0, "RESULTSCAN.SS5C00", "Item");
+            SetColumnCaption(sv, 1, "RESULTSCAN.SS5C01", "Unit");
+            sv.RowCount = 16;
+            sv.Rows.Get(9, 14).Visible = false;
+        }
+
+        /// <summary>Ion sheet: COLUMN0 the stream's check box, COLUMN1 the stream, then one column per name (null: set by the caller or hidden).</summary>
+        private static void SetIonCaptions(FarPoint.Win.Spread.SheetView sv, int iColumns, string[] sNames)
+        {
+            sv.ColumnCount = iColumns;
+            sv.Columns.Get(0).CellType = new FarPoint.Win.Spread.CellType.CheckBoxCellType();
+            sv.Columns.Get(0).Label = " ";
+            SetColumnCaption(sv, 1, "RESULTFORM.STREAM", "Stream");
+            for (int i = 0; i < sNames.Length && i + 2 < iColumns; i++)
+            {
+                if (sNames[i] != null) sv.Columns.Get(i + 2).Label = sNames[i];
+            }
+        }
+
+        /// <summary>Capital/operating cost sheet: item, one block, all blocks, per volume.</summary>
+        private static void SetCostCaptions(FarPoint.Win.Spread.SheetView sv, string sUnitTag, string sUnitText)
+        {
+            sv.ColumnCount = 4;
+            SetColumnCaption(sv, 0, "RESULTFORM.ITEM", "Item");
+            SetColumnCaption(sv, 1, "RESULTFORM.PERBLOCK", "Cost per block ($)");
+            SetColumnCaption(sv, 2, "RESULTFORM.TOTALCOST", "Total cost ($)");
+            SetColumnCaption(sv, 3, sUnitTag, sUnitText);
         }
     }
 }

@@ -66,7 +66,9 @@ namespace FarPoint.Win.Spread
             grid.CellFormatting += Grid_CellFormatting;
             grid.CellPainting += Grid_CellPainting;
             grid.CellBeginEdit += Grid_CellBeginEdit;
-            grid.CellMouseClick += Grid_CellMouseClick;
+            // Header clicks come through ColumnHeaderMouseClick only (Mono raises no CellMouseClick for them; .NET raises both).
+            grid.CellMouseClick += (s, e) => { if (e.RowIndex != -1) Grid_CellMouseClick(s, e); };
+            grid.ColumnHeaderMouseClick += Grid_CellMouseClick;
             grid.CellLeave += Grid_CellLeave;
             grid.CurrentCellChanged += Grid_CurrentCellChanged;
             grid.SelectionChanged += Grid_SelectionChanged;
@@ -280,6 +282,8 @@ namespace FarPoint.Win.Spread
 
         private void BuildLayout(SheetView sv)
         {
+            // Mono keeps the current cell across the rebuild and later leaves it on a row without its cells.
+            try { grid.CurrentCell = null; } catch (Exception) { }
             grid.RowCount = 0;
             grid.Columns.Clear();
             var cols = sv.columns;
@@ -304,10 +308,9 @@ namespace FarPoint.Win.Spread
                 grid.Columns.Add(gc);
             }
             for (int i = 0; i < sv.FrozenColumnCount && i < grid.ColumnCount; i++) grid.Columns[i].Frozen = true;
-            float hh = 0;
-            foreach (var r in sv.headerRows) hh += r.height < 0 ? SheetView.DefaultRowHeight : r.height;
+            int hh = HeaderBands(sv).Sum();
             grid.ColumnHeadersVisible = sv.ColumnHeader.Visible && sv.headerRows.Count > 0 && cols.Count > 0;
-            if (grid.ColumnHeadersVisible) grid.ColumnHeadersHeight = Math.Max(4, (int)hh);
+            if (grid.ColumnHeadersVisible) grid.ColumnHeadersHeight = Math.Max(4, hh);
             grid.RowHeadersVisible = sv.RowHeader.Visible;
             if (sv.RowHeader.columns.Count > 0) grid.RowHeadersWidth = Math.Max(20, (int)sv.RowHeader.columns[0].width);
             grid.ReadOnly = sv.OperationMode != OperationMode.Normal;
@@ -485,36 +488,98 @@ namespace FarPoint.Win.Spread
             return all[row * 3 + col];
         }
 
+        /// <summary>Height of each column-header row as drawn (hidden rows are 0).</summary>
+        private static int[] HeaderBands(SheetView sv)
+        {
+            var hr = sv.headerRows;
+            var h = new int[hr.Count];
+            for (int i = 0; i < hr.Count; i++) h[i] = !hr[i].visible ? 0 : (int)(hr[i].height < 0 ? SheetView.DefaultRowHeight : hr[i].height);
+            return h;
+        }
+
+        /// <summary>The header cell drawn at (row, col): the cell itself or the one whose RowSpan/ColumnSpan covers it.</summary>
+        private static void HeaderAnchor(SheetView sv, int row, int col, out int r0, out int c0)
+        {
+            var hr = sv.headerRows;
+            for (r0 = 0; r0 <= row; r0++)
+                for (c0 = Math.Max(0, col - 64); c0 <= col; c0++)
+                {
+                    if (r0 == row && c0 == col) continue;
+                    var d = sv.Data(hr[r0], sv.columns[c0], false);
+                    if (d != null && d.RowSpan > row - r0 && d.ColumnSpan > col - c0) return;
+                }
+            r0 = row; c0 = col;
+        }
+
+        /// <summary>Width the grid gives columns [from, to), counting only the shown ones.</summary>
+        private int ShownWidth(int from, int to)
+        {
+            int w = 0;
+            for (int i = Math.Max(0, from); i < to && i < grid.ColumnCount; i++) if (grid.Columns[i].Visible) w += grid.Columns[i].Width;
+            return w;
+        }
+
+        /// <summary>
+        /// Paints every column-header row in its band of the (one) grid header. A spanned header cell is
+        /// painted as one rectangle across the columns/rows it covers; each column draws its own slice
+        /// of it (clipped), so partial repaints stay whole.
+        /// </summary>
         private void Grid_CellPainting(object sender, DataGridViewCellPaintingEventArgs e)
         {
             SheetView sv = shown;
             if (sv == null || e.RowIndex != -1 || e.ColumnIndex < 0 || e.ColumnIndex >= sv.columns.Count || sv.headerRows.Count == 0) return;
+            var state = e.Graphics.Save();
             try
             {
-                Column c = sv.columns[e.ColumnIndex];
-                CellData d = sv.Data(sv.headerRows[0], c, false);
+                int col = e.ColumnIndex;
+                var hr = sv.headerRows;
+                int[] bands = HeaderBands(sv);
                 var style = sv.ColumnHeader.DefaultStyle;
-                var ap = new Appearance
-                {
-                    BackColor = d != null && !d.BackColor.IsEmpty ? d.BackColor : style.BackColor,
-                    ForeColor = d != null && !d.ForeColor.IsEmpty ? d.ForeColor : style.ForeColor,
-                    Font = d?.Font ?? style.Font ?? grid.ColumnHeadersDefaultCellStyle.Font ?? Font,
-                    HorizontalAlignment = d?.HAlign ?? CellHorizontalAlignment.Center,
-                };
-                string text = HeaderText(sv, e.ColumnIndex);
-                if (c.sortIndicator == SortIndicator.Ascending) text += " \u25B2";
-                else if (c.sortIndicator == SortIndicator.Descending) text += " \u25BC";
                 var renderer = style.Renderer as ColumnHeaderRenderer ?? defaultHeaderRenderer;
-                if (d?.CellType is CheckBoxCellType)
+                int last = bands.Length - 1;
+                while (last > 0 && bands[last] == 0) last--;
+                int y = e.CellBounds.Y;
+                for (int rr = 0; rr < hr.Count; y += bands[rr], rr++)
                 {
-                    renderer.PaintCell(e.Graphics, e.CellBounds, ap, "", false, false, 1f);
-                    var box = new Rectangle(e.CellBounds.X + (e.CellBounds.Width - 13) / 2, e.CellBounds.Y + (e.CellBounds.Height - 13) / 2, 13, 13);
-                    ControlPaint.DrawCheckBox(e.Graphics, box, CheckBoxCellType.ToBool(d.Value) ? ButtonState.Checked : ButtonState.Normal);
+                    if (bands[rr] == 0) continue;
+                    HeaderAnchor(sv, rr, col, out int r0, out int c0);
+                    if (r0 != rr && bands.Skip(r0).Take(rr - r0).Any(b => b > 0)) continue;    // painted with the band above
+                    CellData d = sv.Data(hr[r0], sv.columns[c0], false);
+                    int rs = Math.Max(1, d?.RowSpan ?? 1), cs = Math.Max(1, d?.ColumnSpan ?? 1);
+                    int height = bands.Skip(rr).Take(r0 + rs - rr).Sum();
+                    int x = e.CellBounds.X - ShownWidth(c0, col);
+                    var rect = new Rectangle(x, y, ShownWidth(c0, c0 + cs), height);
+                    var slice = Rectangle.Intersect(rect, e.CellBounds);
+                    if (slice.Width <= 0 || slice.Height <= 0) continue;
+                    e.Graphics.SetClip(slice);
+
+                    Column c = sv.columns[c0];
+                    var ap = new Appearance
+                    {
+                        BackColor = d != null && !d.BackColor.IsEmpty ? d.BackColor : style.BackColor,
+                        ForeColor = d != null && !d.ForeColor.IsEmpty ? d.ForeColor : style.ForeColor,
+                        Font = d?.Font ?? style.Font ?? grid.ColumnHeadersDefaultCellStyle.Font ?? Font,
+                        HorizontalAlignment = d?.HAlign ?? CellHorizontalAlignment.Center,
+                    };
+                    if (d?.CellType is CheckBoxCellType)
+                    {
+                        renderer.PaintCell(e.Graphics, rect, ap, "", false, false, 1f);
+                        var box = new Rectangle(rect.X + (rect.Width - 13) / 2, rect.Y + (rect.Height - 13) / 2, 13, 13);
+                        ControlPaint.DrawCheckBox(e.Graphics, box, CheckBoxCellType.ToBool(d.Value) ? ButtonState.Checked : ButtonState.Normal);
+                        continue;
+                    }
+                    string text = sv.GetValue(Area.ColumnHeader, hr[r0], c)?.ToString() ?? "";
+                    if (c0 == col && r0 + rs - 1 >= last)
+                    {
+                        if (c.sortIndicator == SortIndicator.Ascending) text += " \u25B2";
+                        else if (c.sortIndicator == SortIndicator.Descending) text += " \u25BC";
+                    }
+                    renderer.PaintCell(e.Graphics, rect, ap, text, false, sv.IsLocked(Area.ColumnHeader, hr[r0], c), 1f);
                 }
-                else renderer.PaintCell(e.Graphics, e.CellBounds, ap, text, false, sv.IsLocked(Area.ColumnHeader, sv.headerRows[0], c), 1f);
                 e.Handled = true;
             }
             catch (Exception) { }
+            finally { e.Graphics.Restore(state); }
         }
 
         private void Grid_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
@@ -531,8 +596,25 @@ namespace FarPoint.Win.Spread
             bool colHeader = e.RowIndex == -1 && e.ColumnIndex >= 0;
             bool rowHeader = e.ColumnIndex == -1 && e.RowIndex >= 0;
             if (e.RowIndex < 0 && e.ColumnIndex < 0) return;
-            CellClick?.Invoke(this, new CellClickEventArgs(View, colHeader ? 0 : e.RowIndex, rowHeader ? 0 : e.ColumnIndex, e.X, e.Y, e.Button, colHeader, rowHeader));
+            int row = colHeader ? HeaderRowAt(shown, e.ColumnIndex, e.Y) : e.RowIndex;
+            CellClick?.Invoke(this, new CellClickEventArgs(View, row, rowHeader ? 0 : e.ColumnIndex, e.X, e.Y, e.Button, colHeader, rowHeader));
             if (colHeader || rowHeader) grid.Invalidate();
+        }
+
+        /// <summary>The header row (the covering cell's top row for spans) at y pixels below the header's top.</summary>
+        private static int HeaderRowAt(SheetView sv, int col, int y)
+        {
+            try
+            {
+                int[] bands = HeaderBands(sv);
+                int rr = -1;
+                for (int i = 0, top = 0; i < bands.Length; top += bands[i], i++)
+                    if (bands[i] > 0) { rr = i; if (y < top + bands[i]) break; }
+                if (rr < 0 || col >= sv.columns.Count) return 0;
+                HeaderAnchor(sv, rr, col, out int r0, out int _);
+                return r0;
+            }
+            catch (Exception) { return 0; }
         }
 
         private void Grid_CellLeave(object sender, DataGridViewCellEventArgs e)

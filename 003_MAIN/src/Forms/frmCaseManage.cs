@@ -418,7 +418,7 @@ namespace MAIN.Forms
                         // opens, so each case's picture is written over the previous one under the
                         // same file name.
                         System.Drawing.Bitmap drawBitmap_graphTable = new Bitmap(drawWidth, drawHeight);
-                        panelpic_Print.DrawToBitmap(drawBitmap_graphTable, new Rectangle(0, 0, drawWidth, drawHeight));
+                        GPrint.DrawToBitmap(panelpic_Print, drawBitmap_graphTable, new Rectangle(0, 0, drawWidth, drawHeight));
                         if (!di_IMAGE.Exists)
                         {
                             di_IMAGE.Create();

@@ -80,11 +80,11 @@ namespace MAIN.Forms
             this.lblLanguage.Font = new System.Drawing.Font("Tahoma", 9F);
             this.lblLanguage.Location = new System.Drawing.Point(12, 25);
             this.lblLanguage.Name = "lblLanguage";
-            this.lblLanguage.Size = new System.Drawing.Size(130, 18);
+            this.lblLanguage.Size = new System.Drawing.Size(150, 18);
             this.lblLanguage.Text = "Language";
             this.cboLanguage.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboLanguage.Font = new System.Drawing.Font("Tahoma", 9F);
-            this.cboLanguage.Location = new System.Drawing.Point(146, 22);
+            this.cboLanguage.Location = new System.Drawing.Point(166, 22);
             this.cboLanguage.Name = "cboLanguage";
             this.cboLanguage.Size = new System.Drawing.Size(140, 22);
             this.cboLanguage.TabIndex = 0;
@@ -94,11 +94,11 @@ namespace MAIN.Forms
             this.lblFlow.Font = new System.Drawing.Font("Tahoma", 9F);
             this.lblFlow.Location = new System.Drawing.Point(12, 53);
             this.lblFlow.Name = "lblFlow";
-            this.lblFlow.Size = new System.Drawing.Size(130, 18);
+            this.lblFlow.Size = new System.Drawing.Size(150, 18);
             this.lblFlow.Text = "Flow unit";
             this.cboFlow.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboFlow.Font = new System.Drawing.Font("Tahoma", 9F);
-            this.cboFlow.Location = new System.Drawing.Point(146, 50);
+            this.cboFlow.Location = new System.Drawing.Point(166, 50);
             this.cboFlow.Name = "cboFlow";
             this.cboFlow.Size = new System.Drawing.Size(140, 22);
             this.cboFlow.TabIndex = 1;
@@ -108,11 +108,11 @@ namespace MAIN.Forms
             this.lblFlux.Font = new System.Drawing.Font("Tahoma", 9F);
             this.lblFlux.Location = new System.Drawing.Point(12, 81);
             this.lblFlux.Name = "lblFlux";
-            this.lblFlux.Size = new System.Drawing.Size(130, 18);
+            this.lblFlux.Size = new System.Drawing.Size(150, 18);
             this.lblFlux.Text = "Flux unit";
             this.cboFlux.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboFlux.Font = new System.Drawing.Font("Tahoma", 9F);
-            this.cboFlux.Location = new System.Drawing.Point(146, 78);
+            this.cboFlux.Location = new System.Drawing.Point(166, 78);
             this.cboFlux.Name = "cboFlux";
             this.cboFlux.Size = new System.Drawing.Size(140, 22);
             this.cboFlux.TabIndex = 2;
@@ -122,11 +122,11 @@ namespace MAIN.Forms
             this.lblPressure.Font = new System.Drawing.Font("Tahoma", 9F);
             this.lblPressure.Location = new System.Drawing.Point(12, 109);
             this.lblPressure.Name = "lblPressure";
-            this.lblPressure.Size = new System.Drawing.Size(130, 18);
+            this.lblPressure.Size = new System.Drawing.Size(150, 18);
             this.lblPressure.Text = "Pressure unit";
             this.cboPressure.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboPressure.Font = new System.Drawing.Font("Tahoma", 9F);
-            this.cboPressure.Location = new System.Drawing.Point(146, 106);
+            this.cboPressure.Location = new System.Drawing.Point(166, 106);
             this.cboPressure.Name = "cboPressure";
             this.cboPressure.Size = new System.Drawing.Size(140, 22);
             this.cboPressure.TabIndex = 3;
@@ -136,11 +136,11 @@ namespace MAIN.Forms
             this.lblTemp.Font = new System.Drawing.Font("Tahoma", 9F);
             this.lblTemp.Location = new System.Drawing.Point(12, 137);
             this.lblTemp.Name = "lblTemp";
-            this.lblTemp.Size = new System.Drawing.Size(130, 18);
+            this.lblTemp.Size = new System.Drawing.Size(150, 18);
             this.lblTemp.Text = "Temperature unit";
             this.cboTemp.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboTemp.Font = new System.Drawing.Font("Tahoma", 9F);
-            this.cboTemp.Location = new System.Drawing.Point(146, 134);
+            this.cboTemp.Location = new System.Drawing.Point(166, 134);
             this.cboTemp.Name = "cboTemp";
             this.cboTemp.Size = new System.Drawing.Size(140, 22);
             this.cboTemp.TabIndex = 4;
@@ -150,11 +150,11 @@ namespace MAIN.Forms
             this.lblDecimal.Font = new System.Drawing.Font("Tahoma", 9F);
             this.lblDecimal.Location = new System.Drawing.Point(12, 165);
             this.lblDecimal.Name = "lblDecimal";
-            this.lblDecimal.Size = new System.Drawing.Size(130, 18);
+            this.lblDecimal.Size = new System.Drawing.Size(150, 18);
             this.lblDecimal.Text = "Decimal separator";
             this.cboDecimal.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboDecimal.Font = new System.Drawing.Font("Tahoma", 9F);
-            this.cboDecimal.Location = new System.Drawing.Point(146, 162);
+            this.cboDecimal.Location = new System.Drawing.Point(166, 162);
             this.cboDecimal.Name = "cboDecimal";
             this.cboDecimal.Size = new System.Drawing.Size(140, 22);
             this.cboDecimal.TabIndex = 5;
@@ -164,11 +164,11 @@ namespace MAIN.Forms
             this.lblGroup.Font = new System.Drawing.Font("Tahoma", 9F);
             this.lblGroup.Location = new System.Drawing.Point(12, 193);
             this.lblGroup.Name = "lblGroup";
-            this.lblGroup.Size = new System.Drawing.Size(130, 18);
+            this.lblGroup.Size = new System.Drawing.Size(150, 18);
             this.lblGroup.Text = "Group separator";
             this.cboGroup.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cboGroup.Font = new System.Drawing.Font("Tahoma", 9F);
-            this.cboGroup.Location = new System.Drawing.Point(146, 190);
+            this.cboGroup.Location = new System.Drawing.Point(166, 190);
             this.cboGroup.Name = "cboGroup";
             this.cboGroup.Size = new System.Drawing.Size(140, 22);
             this.cboGroup.TabIndex = 6;
@@ -178,12 +178,12 @@ namespace MAIN.Forms
             this.lblProjectName.Font = new System.Drawing.Font("Tahoma", 9F);
             this.lblProjectName.Location = new System.Drawing.Point(12, 25);
             this.lblProjectName.Name = "lblProjectName";
-            this.lblProjectName.Size = new System.Drawing.Size(130, 18);
+            this.lblProjectName.Size = new System.Drawing.Size(150, 18);
             this.lblProjectName.Text = "Project name";
             this.txtProjectName.Font = new System.Drawing.Font("Tahoma", 9F);
-            this.txtProjectName.Location = new System.Drawing.Point(146, 22);
+            this.txtProjectName.Location = new System.Drawing.Point(166, 22);
             this.txtProjectName.Name = "txtProjectName";
-            this.txtProjectName.Size = new System.Drawing.Size(250, 22);
+            this.txtProjectName.Size = new System.Drawing.Size(240, 22);
             this.txtProjectName.TabIndex = 7;
             // 
             // lblProjectedBy / txtProjectedBy
@@ -191,12 +191,12 @@ namespace MAIN.Forms
             this.lblProjectedBy.Font = new System.Drawing.Font("Tahoma", 9F);
             this.lblProjectedBy.Location = new System.Drawing.Point(12, 53);
             this.lblProjectedBy.Name = "lblProjectedBy";
-            this.lblProjectedBy.Size = new System.Drawing.Size(130, 18);
+            this.lblProjectedBy.Size = new System.Drawing.Size(150, 18);
             this.lblProjectedBy.Text = "Projected by";
             this.txtProjectedBy.Font = new System.Drawing.Font("Tahoma", 9F);
-            this.txtProjectedBy.Location = new System.Drawing.Point(146, 50);
+            this.txtProjectedBy.Location = new System.Drawing.Point(166, 50);
             this.txtProjectedBy.Name = "txtProjectedBy";
-            this.txtProjectedBy.Size = new System.Drawing.Size(250, 22);
+            this.txtProjectedBy.Size = new System.Drawing.Size(240, 22);
             this.txtProjectedBy.TabIndex = 8;
             // 
             // lblCompany / txtCompany
@@ -204,12 +204,12 @@ namespace MAIN.Forms
             this.lblCompany.Font = new System.Drawing.Font("Tahoma", 9F);
             this.lblCompany.Location = new System.Drawing.Point(12, 81);
             this.lblCompany.Name = "lblCompany";
-            this.lblCompany.Size = new System.Drawing.Size(130, 18);
+            this.lblCompany.Size = new System.Drawing.Size(150, 18);
             this.lblCompany.Text = "Company";
             this.txtCompany.Font = new System.Drawing.Font("Tahoma", 9F);
-            this.txtCompany.Location = new System.Drawing.Point(146, 78);
+            this.txtCompany.Location = new System.Drawing.Point(166, 78);
             this.txtCompany.Name = "txtCompany";
-            this.txtCompany.Size = new System.Drawing.Size(250, 22);
+            this.txtCompany.Size = new System.Drawing.Size(240, 22);
             this.txtCompany.TabIndex = 9;
             // 
             // lblEMail / txtEMail
@@ -217,12 +217,12 @@ namespace MAIN.Forms
             this.lblEMail.Font = new System.Drawing.Font("Tahoma", 9F);
             this.lblEMail.Location = new System.Drawing.Point(12, 109);
             this.lblEMail.Name = "lblEMail";
-            this.lblEMail.Size = new System.Drawing.Size(130, 18);
+            this.lblEMail.Size = new System.Drawing.Size(150, 18);
             this.lblEMail.Text = "E-mail";
             this.txtEMail.Font = new System.Drawing.Font("Tahoma", 9F);
-            this.txtEMail.Location = new System.Drawing.Point(146, 106);
+            this.txtEMail.Location = new System.Drawing.Point(166, 106);
             this.txtEMail.Name = "txtEMail";
-            this.txtEMail.Size = new System.Drawing.Size(250, 22);
+            this.txtEMail.Size = new System.Drawing.Size(240, 22);
             this.txtEMail.TabIndex = 10;
             // 
             // lblWebSite / txtWebSite
@@ -230,12 +230,12 @@ namespace MAIN.Forms
             this.lblWebSite.Font = new System.Drawing.Font("Tahoma", 9F);
             this.lblWebSite.Location = new System.Drawing.Point(12, 137);
             this.lblWebSite.Name = "lblWebSite";
-            this.lblWebSite.Size = new System.Drawing.Size(130, 18);
+            this.lblWebSite.Size = new System.Drawing.Size(150, 18);
             this.lblWebSite.Text = "Web site";
             this.txtWebSite.Font = new System.Drawing.Font("Tahoma", 9F);
-            this.txtWebSite.Location = new System.Drawing.Point(146, 134);
+            this.txtWebSite.Location = new System.Drawing.Point(166, 134);
             this.txtWebSite.Name = "txtWebSite";
-            this.txtWebSite.Size = new System.Drawing.Size(250, 22);
+            this.txtWebSite.Size = new System.Drawing.Size(240, 22);
             this.txtWebSite.TabIndex = 11;
             // 
             // grpProgram

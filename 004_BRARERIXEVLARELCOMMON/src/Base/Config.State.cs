@@ -595,25 +595,19 @@ namespace BRARERIX.EVLAREL.COMMON.Base
 
                         iRow = DtFindRow(dsData.Tables["dtElementProperty"], 0, Util.GetDtValue(dtArray2, 0, "ARRAY1"));
 
-                        dtHybrid2.Rows[20]["ARRAY1"] = Util.GetDtValue(dsData.Tables["dtElementProperty"], iRow, 80);
+                        dtHybrid2.Rows[20]["ARRAY1"] = ElementSize(iRow);
 
                         arr2ModelSize[0] = Util.String2Double(
-                            Util.GetDtValue(
-                                dsData.Tables["dtElementProperty"],
-                                iRow,
-                                80));
+                            ElementSize(iRow));
                     }
                     else
                     {
                         iRow = DtFindRow(dsData.Tables["dtElementProperty"], 0, Util.GetDtValue(dtHybrid2, 0, "ARRAY1"));
 
-                        dtHybrid2.Rows[20]["ARRAY1"] = Util.GetDtValue(dsData.Tables["dtElementProperty"], iRow, 80);
+                        dtHybrid2.Rows[20]["ARRAY1"] = ElementSize(iRow);
 
                         arr2ModelSize[0] = Util.String2Double(
-                            Util.GetDtValue(
-                                dsData.Tables["dtElementProperty"],
-                                iRow,
-                                80));
+                            ElementSize(iRow));
                     }
 
                     break;
@@ -652,44 +646,32 @@ namespace BRARERIX.EVLAREL.COMMON.Base
                         dtHybrid2.Rows[1]["ARRAY1"] = 1;
 
                         iFindRow = DtFindRow(dsData.Tables["dtElementProperty"], 0, Util.GetDtValue(dtArray2, 0, "ARRAY1"));
-                        dtHybrid2.Rows[20]["ARRAY1"] = Util.GetDtValue(dsData.Tables["dtElementProperty"], iFindRow, 80);
+                        dtHybrid2.Rows[20]["ARRAY1"] = ElementSize(iFindRow);
 
                         arr2ModelSize[0] = Util.String2Double(
-                            Util.GetDtValue(
-                                dsData.Tables["dtElementProperty"],
-                                iFindRow,
-                                80));
+                            ElementSize(iFindRow));
 
                         dtHybrid2.Rows[1]["ARRAY4"] = 1;
 
                         iFindRow = DtFindRow(dsData.Tables["dtElementProperty"], 0, Util.GetDtValue(dtArray2, 0, "ARRAY2"));
-                        dtHybrid2.Rows[20]["ARRAY4"] = Util.GetDtValue(dsData.Tables["dtElementProperty"], iFindRow, 80);
+                        dtHybrid2.Rows[20]["ARRAY4"] = ElementSize(iFindRow);
 
                         arr2ModelSize[1] = (int)Util.String2Double(
-                                                Util.GetDtValue(
-                                                    dsData.Tables["dtElementProperty"],
-                                                    iFindRow,
-                                                    80));
+                                                ElementSize(iFindRow));
                     }
                     else
                     {
                         iFindRow = DtFindRow(dsData.Tables["dtElementProperty"], 0, Util.GetDtValue(dtHybrid2, 0, "ARRAY1"));
-                        dtHybrid2.Rows[20]["ARRAY1"] = Util.GetDtValue(dsData.Tables["dtElementProperty"], iFindRow, 80);
+                        dtHybrid2.Rows[20]["ARRAY1"] = ElementSize(iFindRow);
 
                         arr2ModelSize[0] = Util.String2Double(
-                            Util.GetDtValue(
-                                dsData.Tables["dtElementProperty"],
-                                iFindRow,
-                                80));
+                            ElementSize(iFindRow));
 
                         iFindRow = DtFindRow(dsData.Tables["dtElementProperty"], 0, Util.GetDtValue(dtHybrid2, 0, "ARRAY4"));
-                        dtHybrid2.Rows[20]["ARRAY4"] = Util.GetDtValue(dsData.Tables["dtElementProperty"], iFindRow, 80);
+                        dtHybrid2.Rows[20]["ARRAY4"] = ElementSize(iFindRow);
 
                         arr2ModelSize[1] = (int)Util.String2Double(
-                                                Util.GetDtValue(
-                                                    dsData.Tables["dtElementProperty"],
-                                                    iFindRow,
-                                                    80));
+                                                ElementSize(iFindRow));
                     }
 
                     break;
@@ -731,67 +713,49 @@ namespace BRARERIX.EVLAREL.COMMON.Base
                         dtHybrid2.Rows[1]["ARRAY1"] = 1;
 
                         iFindRow = DtFindRow(dsData.Tables["dtElementProperty"], 0, Util.GetDtValue(dtArray2, 0, "ARRAY1"));
-                        dtHybrid2.Rows[20]["ARRAY1"] = Util.GetDtValue(dsData.Tables["dtElementProperty"], iFindRow, 80);
+                        dtHybrid2.Rows[20]["ARRAY1"] = ElementSize(iFindRow);
                         arr2ModelSize[0] = Util.String2Double(
-                                            Util.GetDtValue(
-                                                dsData.Tables["dtElementProperty"],
-                                                iFindRow,
-                                                80)
+                                            ElementSize(iFindRow)
                                             );
 
                         dtHybrid2.Rows[1]["ARRAY4"] = 1;
 
                         iFindRow = DtFindRow(dsData.Tables["dtElementProperty"], 0, Util.GetDtValue(dtArray2, 0, "ARRAY2"));
-                        dtHybrid2.Rows[20]["ARRAY4"] = Util.GetDtValue(dsData.Tables["dtElementProperty"], iFindRow, 80);
+                        dtHybrid2.Rows[20]["ARRAY4"] = ElementSize(iFindRow);
 
                         arr2ModelSize[1] = Util.String2Double(
-                                            Util.GetDtValue(
-                                                dsData.Tables["dtElementProperty"],
-                                                iFindRow,
-                                                80)
+                                            ElementSize(iFindRow)
                                             );
 
                         dtHybrid2.Rows[1]["ARRAY7"] = 1;
 
                         iFindRow = DtFindRow(dsData.Tables["dtElementProperty"], 0, Util.GetDtValue(dtArray2, 0, "ARRAY3"));
-                        dtHybrid2.Rows[20]["ARRAY7"] = Util.GetDtValue(dsData.Tables["dtElementProperty"], iFindRow, 80);
+                        dtHybrid2.Rows[20]["ARRAY7"] = ElementSize(iFindRow);
 
                         arr2ModelSize[2] = Util.String2Double(
-                                            Util.GetDtValue(
-                                                dsData.Tables["dtElementProperty"],
-                                                iFindRow,
-                                                80)
+                                            ElementSize(iFindRow)
                                             );
                     }
                     else
                     {
                         iFindRow = DtFindRow(dsData.Tables["dtElementProperty"], 0, Util.GetDtValue(dtHybrid2, 0, "ARRAY1"));
-                        dtHybrid2.Rows[20]["ARRAY1"] = Util.GetDtValue(dsData.Tables["dtElementProperty"], iFindRow, 80);
+                        dtHybrid2.Rows[20]["ARRAY1"] = ElementSize(iFindRow);
                         arr2ModelSize[0] = Util.String2Double(
-                                            Util.GetDtValue(
-                                                dsData.Tables["dtElementProperty"],
-                                                iFindRow,
-                                                80)
+                                            ElementSize(iFindRow)
                                             );
 
                         iFindRow = DtFindRow(dsData.Tables["dtElementProperty"], 0, Util.GetDtValue(dtHybrid2, 0, "ARRAY4"));
-                        dtHybrid2.Rows[20]["ARRAY4"] = Util.GetDtValue(dsData.Tables["dtElementProperty"], iFindRow, 80);
+                        dtHybrid2.Rows[20]["ARRAY4"] = ElementSize(iFindRow);
 
                         arr2ModelSize[1] = (int)Util.String2Double(
-                                            Util.GetDtValue(
-                                                dsData.Tables["dtElementProperty"],
-                                                iFindRow,
-                                                80)
+                                            ElementSize(iFindRow)
                                             );
 
                         iFindRow = DtFindRow(dsData.Tables["dtElementProperty"], 0, Util.GetDtValue(dtHybrid2, 0, "ARRAY7"));
-                        dtHybrid2.Rows[20]["ARRAY7"] = Util.GetDtValue(dsData.Tables["dtElementProperty"], iFindRow, 80);
+                        dtHybrid2.Rows[20]["ARRAY7"] = ElementSize(iFindRow);
 
                         arr2ModelSize[2] = (int)Util.String2Double(
-                                            Util.GetDtValue(
-                                                dsData.Tables["dtElementProperty"],
-                                                iFindRow,
-                                                80)
+                                            ElementSize(iFindRow)
                                             );
                     }
 
@@ -802,6 +766,16 @@ namespace BRARERIX.EVLAREL.COMMON.Base
                     break;
             }
 
+        }
+
+        
+        /// <summary>
+        /// Column 80 (model size) of the element row DtFindRow found; "" when the model is not in
+        /// the reference data (row -1), so a pass-2 model missing there leaves the size empty.
+        /// </summary>
+        private static string ElementSize(int iRow)
+        {
+            return iRow < 0 ? "" : Util.GetDtValue(dsData.Tables["dtElementProperty"], iRow, 80);
         }
 
         #endregion

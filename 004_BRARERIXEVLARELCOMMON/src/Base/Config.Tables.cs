@@ -404,6 +404,8 @@ namespace BRARERIX.EVLAREL.COMMON.Base
         {
             AddColumns(dtBase1_0, "COLUMN", 3);
             AddRows(dtBase1_0, 1, "0");
+            // Left empty: GCost.InitializeInputTab puts its default into the empty cell.
+            dtBase1_0.Rows[0]["COLUMN2"] = "";
         }
 
         /// <summary>
@@ -413,6 +415,8 @@ namespace BRARERIX.EVLAREL.COMMON.Base
         {
             AddColumns(dtBase1_1, "COLUMN", 2);
             AddRows(dtBase1_1, 1, "0");
+            // Left empty: GCost.InitializeInputTab puts its default into the empty cell.
+            dtBase1_1.Rows[0]["COLUMN1"] = "";
         }
 
         /// <summary>
@@ -458,6 +462,8 @@ namespace BRARERIX.EVLAREL.COMMON.Base
         {
             AddColumns(dtBase_0, "COLUMN", 3);
             AddRows(dtBase_0, 1, "0");
+            // Left empty: GCost.InitializeInputTab puts its default into the empty cell.
+            dtBase_0.Rows[0]["COLUMN2"] = "";
         }
 
         /// <summary>
@@ -467,6 +473,8 @@ namespace BRARERIX.EVLAREL.COMMON.Base
         {
             AddColumns(dtBase_1, "COLUMN", 2);
             AddRows(dtBase_1, 1, "0");
+            // Left empty: GCost.InitializeInputTab puts its default into the empty cell.
+            dtBase_1.Rows[0]["COLUMN1"] = "";
         }
 
         /// <summary>
@@ -599,7 +607,8 @@ namespace BRARERIX.EVLAREL.COMMON.Base
         public static void SetdtIonRes_0()
         {
             AddColumns(dtIonRes_0, "COLUMN", 15);
-            AddRows(dtIonRes_0, new string[] { "Feed", "Permeate", "Concentrate" }, "0");
+            AddRows(dtIonRes_0, new string[] { "False", "False", "False" }, "0");
+            for (int r = 0; r < 3; r++) dtIonRes_0.Rows[r][1] = new string[] { "Feed", "Permeate", "Concentrate" }[r]; // COLUMN0 = the row's check box (frmResult)
         }
 
         /// <summary>
@@ -609,7 +618,8 @@ namespace BRARERIX.EVLAREL.COMMON.Base
         public static void SetdtIonRes_1()
         {
             AddColumns(dtIonRes_1, "COLUMN", 18);
-            AddRows(dtIonRes_1, new string[] { "Feed", "Permeate", "Concentrate" }, "0");
+            AddRows(dtIonRes_1, new string[] { "False", "False", "False" }, "0");
+            for (int r = 0; r < 3; r++) dtIonRes_1.Rows[r][1] = new string[] { "Feed", "Permeate", "Concentrate" }[r]; // COLUMN0 = the row's check box (frmResult)
         }
 
         /// <summary>
@@ -683,6 +693,8 @@ namespace BRARERIX.EVLAREL.COMMON.Base
         {
             AddColumns(dtP1CapitalCost, "COLUMN", 2);
             AddRows(dtP1CapitalCost, new string[] { "Membrane", "Vessel", "Skid", "Plant Life" }, "0");
+            // Left empty: GCost.InitializeInputTab puts its default into the empty cell.
+            dtP1CapitalCost.Rows[3]["COLUMN1"] = "";
         }
 
         /// <summary>
@@ -720,6 +732,8 @@ namespace BRARERIX.EVLAREL.COMMON.Base
         {
             AddColumns(dtP1Oper3, "COLUMN", 2);
             AddRows(dtP1Oper3, new string[] { "Membrane Replacement", "Replacement Rate", "2" }, "0");
+            // Left empty: GCost.InitializeInputTab puts its default into the empty cell.
+            dtP1Oper3.Rows[1]["COLUMN1"] = "";
         }
 
         /// <summary>
@@ -730,6 +744,8 @@ namespace BRARERIX.EVLAREL.COMMON.Base
         {
             AddColumns(dtP2CapitalCost, "COLUMN", 2);
             AddRows(dtP2CapitalCost, new string[] { "Membrane", "Vessel", "Skid", "Plant Life" }, "0");
+            // Left empty: GCost.InitializeInputTab puts its default into the empty cell.
+            dtP2CapitalCost.Rows[3]["COLUMN1"] = "";
         }
 
         /// <summary>
@@ -767,6 +783,8 @@ namespace BRARERIX.EVLAREL.COMMON.Base
         {
             AddColumns(dtP2Oper3, "COLUMN", 2);
             AddRows(dtP2Oper3, new string[] { "Membrane Replacement", "Replacement Rate", "2" }, "0");
+            // Left empty: GCost.InitializeInputTab puts its default into the empty cell.
+            dtP2Oper3.Rows[1]["COLUMN1"] = "";
         }
 
         /// <summary>

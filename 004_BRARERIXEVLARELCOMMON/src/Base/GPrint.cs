@@ -1,6 +1,9 @@
 using System;
 using System.Data;
+using System.Drawing;
+using System.Drawing.Drawing2D;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace BRARERIX.EVLAREL.COMMON.Base
@@ -2649,6 +2652,62 @@ namespace BRARERIX.EVLAREL.COMMON.Base
 			default:
 				return currentRow;
 			}
+		}
+
+		/// <summary>
+		/// Control.DrawToBitmap for the report picture. Mono's DrawToBitmap paints the control alone,
+		/// without its children, and the flow diagram is made of child labels and pictures; under
+		/// Mono the control and its children are therefore painted here one by one.
+		/// </summary>
+		public static void DrawToBitmap(Control ctl, Bitmap bm, Rectangle target)
+		{
+			if (Type.GetType("Mono.Runtime") == null)
+			{
+				ctl.DrawToBitmap(bm, target);
+				return;
+			}
+			using (Graphics g = Graphics.FromImage(bm))
+			{
+				g.SetClip(target);
+				g.TranslateTransform(target.X, target.Y);
+				PaintTree(ctl, g);
+			}
+		}
+
+		private static readonly MethodInfo miOnPaintBackground = typeof(Control).GetMethod("OnPaintBackground", BindingFlags.Instance | BindingFlags.NonPublic);
+
+		private static readonly MethodInfo miOnPaint = typeof(Control).GetMethod("OnPaint", BindingFlags.Instance | BindingFlags.NonPublic);
+
+		// Mono keeps a control's own Visible flag in this field (Visible is false for every child of a hidden panel).
+		private static readonly FieldInfo fiIsVisible = typeof(Control).GetField("is_visible", BindingFlags.Instance | BindingFlags.NonPublic);
+
+		private static void PaintTree(Control ctl, Graphics g)
+		{
+			GraphicsState state = g.Save();
+			g.IntersectClip(new Rectangle(0, 0, ctl.Width, ctl.Height));
+			// The border is not part of the client area that OnPaint draws in.
+			int border = Math.Max(0, (ctl.Width - ctl.ClientSize.Width) / 2);
+			if (border > 0)
+			{
+				ControlPaint.DrawBorder(g, new Rectangle(0, 0, ctl.Width, ctl.Height), Color.Black, ButtonBorderStyle.Solid);
+				g.TranslateTransform(border, border);
+			}
+			using (PaintEventArgs e = new PaintEventArgs(g, new Rectangle(Point.Empty, ctl.ClientSize)))
+			{
+				miOnPaintBackground.Invoke(ctl, new object[] { e });
+				miOnPaint.Invoke(ctl, new object[] { e });
+			}
+			// The last control in the collection is at the back, so it is painted first.
+			for (int i = ctl.Controls.Count - 1; i >= 0; i--)
+			{
+				Control child = ctl.Controls[i];
+				if (!(fiIsVisible != null ? (bool)fiIsVisible.GetValue(child) : child.Visible)) continue;
+				GraphicsState childState = g.Save();
+				g.TranslateTransform(child.Left, child.Top);
+				PaintTree(child, g);
+				g.Restore(childState);
+			}
+			g.Restore(state);
 		}
 	}
 }

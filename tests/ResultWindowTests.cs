@@ -1,0 +1,145 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BRARERIX.EVLAREL.COMMON.Base;
+using BRARERIX.EVLAREL.RESULT.Forms;
+using FarPoint.Win.Spread;
+using Xunit;
+
+namespace EVLAREL.Tests
+{
+    /// <summary>
+    /// The result window as the Result button opens it (Job 16's display) and the water profile
+    /// saved from one of its streams (Job 17).
+    /// </summary>
+    public class ResultWindowTests
+    {
+        const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public;
+
+        static T Field<T>(object o, string name) { return (T)o.GetType().GetField(name, Any).GetValue(o); }
+
+        static void Call(object o, string name, params object[] args)
+        {
+            o.GetType().GetMethods(Any).First(m => m.Name == name && m.GetParameters().Length == args.Length
+                && m.GetParameters().Select((p, i) => args[i] == null || p.ParameterType.IsInstanceOfType(args[i])).All(ok => ok)).Invoke(o, args);
+        }
+
+        static double Num(string s) { return Util.String2Double(s.Replace(",", "")); }
+
+        /// <summary>
+        /// Enters Na 1000 / Cl 1540 mg/l and pass 1 on 2 vessels of 6 elements in the main window,
+        /// runs Prod_Result (the Result button) and hands the result window it opens to inspect
+        /// while it is shown; any other window (e.g. a message box) is closed and fails the test.
+        /// </summary>
+        static void WithResultWindow(Action<frmResult> inspect)
+        {
+            Microsoft.Win32.Registry.LocalMachine.CreateSubKey("SOFTWARE\\M2Soft\\Report Designer 5.0u OCX Viewer");
+            string dir = Path.GetDirectoryName(typeof(Config).Assembly.Location);
+            File.Copy(Path.Combine(dir, "DataFileEditer.xls"), Path.Combine(Application.StartupPath, "DataFileEditer.xls"), true);
+            var others = new List<string>();
+            Exception failure = null;
+            bool seen = false;
+
+            using (var main = new MAIN.frmMain())
+            {
+                main.Show();
+                Application.DoEvents();
+                Field<CheckBox>(main, "chkIonAnalysis").Checked = true;
+                foreach (var v in new[] { Tuple.Create("fpCation", 0, "1000"), Tuple.Create("fpCation", 8, "1540"), Tuple.Create("fpArray1", 1, "2"), Tuple.Create("fpArray1", 2, "6") })
+                {
+                    Field<FpSpread>(main, v.Item1).Sheets[0].Cells[v.Item2, 1].Text = v.Item3;
+                    Call(main, v.Item1 + "_EditChange", null, new EditorNotifyEventArgs(null, null, v.Item2, 1));
+                }
+                Config.dtP1CapitalCost.Rows[3][1] = "1";   // the installation rate the cost check would ask for
+
+                var timer = new Timer { Interval = 100 };
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                    {
+                        if (f == main || f is frmResWaterProfile) continue;
+                        if (!(f is frmResult) || seen) { others.Add(f.GetType().Name + ":" + string.Join("/", f.Controls.Cast<Control>().Select(c => c.Text))); f.Close(); continue; }
+                        seen = true;
+                        try { inspect((frmResult)f); }
+                        catch (Exception ex) { failure = ex; }
+                        f.Close();
+                    }
+                };
+                timer.Start();
+                try { Call(main, "Prod_Result"); }
+                finally
+                {
+                    timer.Stop();
+                    // The next main window starts from Config: leave no ion analysis behind.
+                    Field<CheckBox>(main, "chkIonAnalysis").Checked = false;
+                    foreach (DataRow r in Config.dtIonsP.Rows) r[1] = "0";
+                }
+            }
+
+            Assert.True(seen, "the result window did not open");
+            Assert.Empty(others);
+            if (failure != null) throw new Exception("in the result window", failure);
+        }
+
+        [Fact]
+        public void ResultWindowShowsTheEnginesStreamsInTheirRowsAndColumns()
+        {
+            WithResultWindow(frm =>
+            {
+                // Pass 1 Data: the Permeate row shows the pass-1 permeate, the Concentrate row the concentrate.
+                Assert.Equal(GGlobalFunc.MChangeUnit(0, Util.String2Double(Util.GetDtValue(Config.dtpMain, GResult.R_Q, GResult.S_P1PERM)), true),
+                             Num(Field<TextBox>(frm, "mskPassRes13").Text), 2);
+                Assert.Equal(Util.String2Double(Util.GetDtValue(Config.dtpMain, GResult.R_TDS, GResult.S_P1CONC)),
+                             Num(Field<TextBox>(frm, "mskPassRes20").Text), 2);
+                Assert.True(Field<TextBox>(frm, "mskPassRes13").Top < Field<TextBox>(frm, "mskPassRes19").Top);
+                Assert.Equal(Field<TextBox>(frm, "imgResScan9").Top, Field<TextBox>(frm, "mskPassRes13").Top + 3);
+                Assert.Equal(Field<TextBox>(frm, "imgResScan11").Top, Field<TextBox>(frm, "mskPassRes19").Top + 3);
+
+                // Stage grid (one stage): column 5 is the concentrate flow and says so.
+                var pass = Field<FpSpread>(frm, "fpPassArrRes").Sheets[0];
+                Assert.Equal("Conc.", pass.ColumnHeader.Cells[1, 5].Text);
+                Assert.Equal(Num(Field<TextBox>(frm, "mskSysRes7").Text), Util.String2Double(pass.Cells[0, 5].Text), 2);
+            });
+        }
+
+        [Fact]
+        public void WaterProfileSavedFromThePermeateOpensInTheMainWindow()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "evlarel_permeate_profile.xml");
+            File.Delete(file);
+            double na = 0, ph = 0;
+
+            WithResultWindow(frm =>
+            {
+                // Pick the permeate row, then Save Water Profile; its dialog saves to the file.
+                Call(frm, "fpIonRes0_CellClick", null, new CellClickEventArgs(null, 1, 2, 0, 0, MouseButtons.Left, false, false));
+                na = Util.String2Double(Util.GetDtValue(Config.dtIonRes_0, 1, "COLUMN2"));
+                ph = Util.String2Double(Util.GetDtValue(Config.dtIonRes_1, 1, "COLUMN16"));
+                var timer = new Timer { Interval = 100 };
+                timer.Tick += (s, e) =>
+                {
+                    var dlg = Application.OpenForms.OfType<frmResWaterProfile>().FirstOrDefault();
+                    if (dlg == null) return;
+                    timer.Stop();
+                    Call(dlg, "SaveProfile", file);
+                    dlg.Close();
+                };
+                timer.Start();
+                Call(frm, "btn_SaveWaterProfile_Click", null, EventArgs.Empty);
+                timer.Stop();
+            });
+
+            // What the main window's Open water profile reads from it.
+            var profile = (DataTable)typeof(MAIN.Forms.frmWaterProfile).GetMethod("ReadProfile", Any).Invoke(null, new object[] { file });
+            Assert.NotNull(profile);
+            Assert.InRange(na, 1, 999);
+            Assert.Equal(na, double.Parse(profile.Rows[0]["MG"].ToString(), System.Globalization.CultureInfo.InvariantCulture), 2);
+            Assert.Equal(ph, double.Parse(profile.Rows[0]["FEED_PH"].ToString(), System.Globalization.CultureInfo.InvariantCulture), 2);
+            Assert.Equal("25.00", profile.Rows[0]["TEMPC"].ToString());
+        }
+    }
+}
