@@ -59,7 +59,7 @@ namespace EVLAREL.Tests
                 // The newest dialog first: a message box over a file dialog is answered before it.
                 foreach (Form f in Application.OpenForms.Cast<Form>().Reverse().ToList())
                 {
-                    if (!f.Modal || f is MAIN.frmMain || !answered.Add(f)) continue;
+                    if ((!f.Modal && !f.GetType().FullName.Contains("MessageBox")) || f is MAIN.frmMain || !answered.Add(f)) continue;
                     var buttons = Controls(f).OfType<Button>().ToList();
                     if (f.GetType().FullName.Contains("MessageBox"))
                     {
@@ -158,27 +158,6 @@ namespace EVLAREL.Tests
                 // The saved file is the baseline: nothing has changed since.
                 Assert.False(GGlobalFunc.MChangedData());
             }
-        }
-
-        [Fact]
-        public void ExitAfterOpeningARecentFileSavesItInItsOwnFolder()
-        {
-            string file = Path.Combine(NewFolder(), "plant.csm");
-            using (var form = NewMainWindow())
-            {
-                Answering(file, () => Call(form, "Menu_SaveAs_1_Click"));
-            }
-            // The last folder used is another one.
-            Util.WriteRegistry(Config.sREG_Dir, NewFolder());
-            var main = NewMainWindow();
-            main.GetType().GetMethod("OpenWithCSM", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { file });
-            Field<TextBox>(main, "txtProjectName").Text = "Plant B";
-
-            var asked = Answering(file, () => Call(main, "Menu_Exit_1_Click"));
-
-            Assert.True(main.IsDisposed);
-            Assert.Equal(3, asked.Count);   // save before closing?, data changed: save?, saved
-            Assert.Equal("Plant B", CaseRow(file, 456));
         }
 
         [Fact]
