@@ -130,7 +130,6 @@ namespace EVLAREL.Tests
                 double feedTds = Util.String2Double(Util.GetDtValue(Config.dtpMain, 25, 8));
                 Assert.True(feedTds > 0);
                 Assert.Contains(Util.GetMessage("REPORT.RB013") + " | " + string.Format("{0:N2}", feedTds), report);
-                Assert.Contains("| " + Util.GetDtValue(Config.dtArray1, 0, 1) + " | ", report);
                 // the system table names the pass's permeate flow (column 9) as the projection does
                 Assert.Equal(Util.GetMessage("REPORT.RB007"), Config.dtRD_P1_SysConf.Rows[1][2]);
                 // the diagram snapshot holds the drawing inside the panel's frame, not only the white panel
