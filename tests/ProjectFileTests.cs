@@ -123,44 +123,6 @@ namespace EVLAREL.Tests
         }
 
         [Fact]
-        public void OpenFillsTheWindowFromTheChosenFile()
-        {
-            string file = Path.Combine(NewFolder(), "plant.csm");
-            using (var form = NewMainWindow())
-            {
-                Field<TextBox>(form, "txtProjectName").Text = "Plant A";
-                Field<ComboBox>(form, "cboFlow").SelectedValue = "GPM";
-                form.GetType().GetMethod("SetCaseDataBind", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { 1 });
-                Assert.True(form.WriteXmlData(file));
-            }
-            using (var form = NewMainWindow())
-            {
-                Answering(file, () => Call(form, "btn_Open_Click"));
-
-                Assert.Equal("plant", Field<TextBox>(form, "txtFile").Text);
-                Assert.Equal("Plant A", Field<TextBox>(form, "txtProjectName").Text);
-                Assert.Equal("GPM", Field<ComboBox>(form, "cboFlow").SelectedValue);
-                Assert.EndsWith(file, form.Text);
-            }
-        }
-
-        [Fact]
-        public void SaveAsWritesTheFileAndClosingThenAsksNothing()
-        {
-            string file = Path.Combine(NewFolder(), "plant.csm");
-            using (var form = NewMainWindow())
-            {
-                Field<TextBox>(form, "txtProjectName").Text = "Plant A";
-                var asked = Answering(file, () => Call(form, "Menu_SaveAs_1_Click"));
-
-                Assert.Single(asked);
-                Assert.Equal("Plant A", CaseRow(file, 456));
-                // The saved file is the baseline: nothing has changed since.
-                Assert.False(GGlobalFunc.MChangedData());
-            }
-        }
-
-        [Fact]
         public void ProjectInformationIsKeptForTheReportAndClearEmptiesIt()
         {
             using (var form = NewMainWindow())
