@@ -15,7 +15,7 @@ namespace EVLAREL.Tests
     /// GResult.Prod_MFeedIonReSet, Prod_MResult, GGlobalFunc.MViewGridSet — on designs entered into
     /// the tables the main window fills, with the shipped element workbook.
     /// </summary>
-    public class CalculationTests
+    public class CalculationTests : ProgramTest
     {
         // dtpMain rows and stream columns (see GResult)
         const int P = 23, Q = 24, TDS = 25;

@@ -6,7 +6,7 @@ using Xunit;
 namespace EVLAREL.Tests
 {
     /// <summary>The start (settings, tables, messages) and the project file written from Config's case table.</summary>
-    public class ConfigTests
+    public class ConfigTests : ProgramTest
     {
         [Fact]
         public void StartReadsSettingsBuildsTablesAndLoadsMessagesOfTheLanguage()

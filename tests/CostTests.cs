@@ -4,7 +4,7 @@ using Xunit;
 namespace EVLAREL.Tests
 {
     /// <summary>The cost part of the result: capital cost from the array and the entered prices.</summary>
-    public class CostTests
+    public class CostTests : ProgramTest
     {
         [Fact]
         public void CapitalCostCountsElementsVesselsAndSkidPerTrain()

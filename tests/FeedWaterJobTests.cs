@@ -11,45 +11,26 @@ using Xunit;
 namespace EVLAREL.Tests
 {
     /// <summary>The feed-water tab as a user works it: the ion analysis, its balance, the scaling calculation and the water profile.</summary>
-    public class FeedWaterJobTests
+    public class FeedWaterJobTests : ProgramTest
     {
-        static object Field(object form, string name)
-        {
-            return form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-        }
-
         static MAIN.frmMain OpenFeedTab()
         {
-            Microsoft.Win32.Registry.LocalMachine.CreateSubKey("SOFTWARE\\M2Soft\\Report Designer 5.0u OCX Viewer");
-            File.Copy(Path.Combine(Path.GetDirectoryName(typeof(Config).Assembly.Location), "DataFileEditer.xls"), Path.Combine(Application.StartupPath, "DataFileEditer.xls"), true);
-            var form = new MAIN.frmMain();
-            form.Show();
-            Application.DoEvents();
-            ((TabControl)Field(form, "tabMain")).SelectedIndex = 1;
-            ((CheckBox)Field(form, "chkIonAnalysis")).Checked = true;
-            Application.DoEvents();
+            var form = OpenMain();
+            Field<TabControl>(form, "tabMain").SelectedIndex = 1;
+            Field<CheckBox>(form, "chkIonAnalysis").Checked = true;
             return form;
-        }
-
-        /// <summary>Types a value into a grid cell; the spread then reports the edit (EditChange).</summary>
-        static void Edit(MAIN.frmMain form, string grid, string handler, int row, int col, string text)
-        {
-            var spread = (FpSpread)Field(form, grid);
-            spread.Sheets[0].Cells[row, col].Text = text;
-            form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(object), typeof(EditorNotifyEventArgs) }, null)
-                .Invoke(form, new object[] { spread, new EditorNotifyEventArgs(null, null, row, col) });
         }
 
         /// <summary>mg/L: Na 460, Ca 80, Mg 24.3 (26.00 meq/L) against Cl 780, SO4 96, HCO3 122 (26.00 meq/L).</summary>
         static void EnterBrackishWater(MAIN.frmMain form)
         {
             foreach (var ion in new[] { Tuple.Create(0, "460"), Tuple.Create(3, "80"), Tuple.Create(4, "24.3"), Tuple.Create(8, "780"), Tuple.Create(10, "96"), Tuple.Create(18, "122") })
-                Edit(form, "fpCation", "fpCation_EditChange", ion.Item1, 1, ion.Item2);
+                Type(form, "fpCation", ion.Item1, 1, ion.Item2);
         }
 
         static double Cell(MAIN.frmMain form, string grid, int row, int col)
         {
-            return Util.String2Double(((FpSpread)Field(form, grid)).Sheets[0].Cells[row, col].Text);
+            return Util.String2Double(Field<FpSpread>(form, grid).Sheets[0].Cells[row, col].Text);
         }
 
         [Fact]
@@ -59,13 +40,13 @@ namespace EVLAREL.Tests
             {
                 EnterBrackishWater(form);
 
-                Assert.Equal(1562.4, (double)((NumericUpDown)Field(form, "numTDS")).Value, 1);
-                Assert.Equal("26.00", ((TextBox)Field(form, "txtTotalCation")).Text);
-                Assert.Equal("0.00", ((TextBox)Field(form, "txtExtraIon")).Text);
+                Assert.Equal(1562.4, (double)Field<NumericUpDown>(form, "numTDS").Value, 1);
+                Assert.Equal("26.00", Field<TextBox>(form, "txtTotalCation").Text);
+                Assert.Equal("0.00", Field<TextBox>(form, "txtExtraIon").Text);
                 // Shown with two decimals: Ca 80 mg/L = 3.992 meq/L.
-                Assert.Equal("3.99", ((FpSpread)Field(form, "fpCation")).Sheets[0].Cells[3, 3].Text);
+                Assert.Equal("3.99", Field<FpSpread>(form, "fpCation").Sheets[0].Cells[3, 3].Text);
 
-                Edit(form, "fpCation", "fpCation_EditChange", 15, 1, "5");
+                Type(form, "fpCation", 15, 1, "5");
                 // At pH 7 almost all boron is B(OH)3 (row 17; pKa 9.15).
                 Assert.Equal(4.965, Util.String2Double(Config.dtIonsP.Rows[17][1].ToString()), 3);
                 // Raw feed column of the scaling grid: pH and a negative LSI for this water.
@@ -74,8 +55,8 @@ namespace EVLAREL.Tests
                 Assert.InRange(lsi7, -2.0, 0.0);
 
                 // A new feed pH, typed and left: boron splits anew and the LSI rises.
-                ((NumericUpDown)Field(form, "numFeedpH")).Text = "8.00";
-                form.GetType().GetMethod("numFeedpH_Leave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, null });
+                Field<NumericUpDown>(form, "numFeedpH").Text = "8.00";
+                Call(form, "numFeedpH_Leave", null, null);
                 Assert.Equal(8.0, Cell(form, "fpScale", 0, 1), 2);
                 Assert.Equal(4.67, Util.String2Double(Config.dtIonsP.Rows[17][1].ToString()), 2);
                 Assert.True(Cell(form, "fpScale", 1, 1) > lsi7 + 0.5);
@@ -89,16 +70,16 @@ namespace EVLAREL.Tests
             {
                 EnterBrackishWater(form);
                 // 23 mg/L more Na: 1 meq/L of cations too many.
-                Edit(form, "fpCation", "fpCation_EditChange", 0, 1, "483");
+                Type(form, "fpCation", 0, 1, "483");
                 Assert.Equal(1.0, Config.dExtraIon, 2);
 
-                ((Button)Field(form, "btn_AdjustNaCl")).PerformClick();
+                Field<Button>(form, "btn_AdjustNaCl").PerformClick();
 
                 Assert.InRange(Config.dExtraIon, -0.01, 0.01);
                 // Na loses and Cl gains the same mass: 1 meq * 23 * 35.5 / 58.5 = 13.96 mg/L.
                 Assert.Equal(483 - 13.96, Util.String2Double(Config.dtIonsP.Rows[0][1].ToString()), 2);
                 Assert.Equal(780 + 13.96, Util.String2Double(Config.dtIonsP.Rows[8][1].ToString()), 2);
-                Assert.Equal("0.00", ((TextBox)Field(form, "txtExtraIon")).Text);
+                Assert.Equal("0.00", Field<TextBox>(form, "txtExtraIon").Text);
             }
         }
 
@@ -109,10 +90,10 @@ namespace EVLAREL.Tests
             {
                 EnterBrackishWater(form);
                 // The check box of the pH adjustment group (the one holding the dosing inputs).
-                ((Control)Field(form, "panelPh")).Parent.Controls.OfType<CheckBox>().Single().Checked = true;
-                Edit(form, "fpScale", "fpScale_EditChange", 0, 2, "6.5");
+                Field<Control>(form, "panelPh").Parent.Controls.OfType<CheckBox>().Single().Checked = true;
+                Type(form, "fpScale", 0, 2, "6.5");
 
-                ((Button)Field(form, "btn_Calculation")).PerformClick();
+                Field<Button>(form, "btn_Calculation").PerformClick();
 
                 Assert.Equal(6.5, Cell(form, "fpScale", 0, 2), 2);
                 Assert.True(Cell(form, "fpScale", 1, 2) < Cell(form, "fpScale", 1, 1));
@@ -133,8 +114,8 @@ namespace EVLAREL.Tests
                 // Save: the dialog's profile of the current analysis, written as its Save button does.
                 using (var save = new MAIN.Forms.frmWaterProfile("SAVE", "7.50", "30"))
                     ((DataTable)dialog.GetMethod("BuildProfile", flags).Invoke(save, null)).WriteXml(file, XmlWriteMode.WriteSchema);
-                ((Button)Field(form, "btn_Initialization")).PerformClick();
-                Assert.Equal("0.00", ((TextBox)Field(form, "txtTotalCation")).Text);
+                Field<Button>(form, "btn_Initialization").PerformClick();
+                Assert.Equal("0.00", Field<TextBox>(form, "txtTotalCation").Text);
 
                 // Open and Apply, then the main window rebinds the grid and reruns the analysis.
                 dialog.GetMethod("ApplyProfile", flags).Invoke(null, new[] { dialog.GetMethod("ReadProfile", flags).Invoke(null, new object[] { file }) });
@@ -142,9 +123,9 @@ namespace EVLAREL.Tests
                 form.GetType().GetMethod("chkIonAnalysis_CheckedChanged", flags).Invoke(form, new object[] { null, null });
 
                 Assert.Equal(460.0, Cell(form, "fpCation", 0, 1), 2);
-                Assert.Equal("26.00", ((TextBox)Field(form, "txtTotalCation")).Text);
-                Assert.Equal(7.5m, ((NumericUpDown)Field(form, "numFeedpH")).Value);
-                Assert.Equal(30m, ((NumericUpDown)Field(form, "numTemp")).Value);
+                Assert.Equal("26.00", Field<TextBox>(form, "txtTotalCation").Text);
+                Assert.Equal(7.5m, Field<NumericUpDown>(form, "numFeedpH").Value);
+                Assert.Equal(30m, Field<NumericUpDown>(form, "numTemp").Value);
                 Assert.Equal(7.5, Cell(form, "fpScale", 0, 1), 2);
             }
         }

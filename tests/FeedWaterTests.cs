@@ -10,12 +10,11 @@ using Xunit;
 namespace EVLAREL.Tests
 {
     /// <summary>The feed-water analysis (TDS, hardness, ion balance), its chemistry and the unit conversions.</summary>
-    public class FeedWaterTests
+    public class FeedWaterTests : ProgramTest
     {
         [Fact]
         public void FeedAnalysisGivesTdsHardnessAndBalancedIonTotals()
         {
-            File.Copy(Path.Combine(Path.GetDirectoryName(typeof(Config).Assembly.Location), "DataFileEditer.xls"), Path.Combine(Application.StartupPath, "DataFileEditer.xls"), true);
             Config.GetConfig();
             Config.SetDataTable();
             Config.dsData = DataFileLoad.ExcelFileLoad((FpSpread)typeof(frmDataFile).GetField("fpList", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(new frmDataFile()), false);

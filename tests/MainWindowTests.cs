@@ -7,26 +7,13 @@ using Xunit;
 namespace EVLAREL.Tests
 {
     /// <summary>The start: the main window opens with the reference data loaded.</summary>
-    public class MainWindowTests
+    public class MainWindowTests : ProgramTest
     {
-        static T Field<T>(object form, string name)
-        {
-            return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
-        }
-
         [Fact]
         public void LoadFillsTheFeedWaterScreenFromTheReferenceData()
         {
-            // As the viewer's installer would: without the key the start asks to install it.
-            Microsoft.Win32.Registry.LocalMachine.CreateSubKey("SOFTWARE\\M2Soft\\Report Designer 5.0u OCX Viewer");
-            string dir = Path.GetDirectoryName(typeof(Config).Assembly.Location);
-            File.Copy(Path.Combine(dir, "DataFileEditer.xls"), Path.Combine(Application.StartupPath, "DataFileEditer.xls"), true);
-
-            using (var form = new MAIN.frmMain())
+            using (var form = OpenMain())
             {
-                form.Show();
-                Application.DoEvents();
-
                 var waterType = Field<ComboBox>(form, "cboFeed");
                 Assert.Equal(Config.dsData.Tables["dtWaterType"].Rows.Count, waterType.Items.Count);
                 Assert.StartsWith("Brackish", waterType.Text);

@@ -14,7 +14,7 @@ using FpSpread = BRARERIX.EVLAREL.COMMON.Controls.FpSpread;
 namespace EVLAREL.Tests
 {
     /// <summary>The reference workbook (DataFileEditer.xls) read into Config.dsData, and the data-file editor's save.</summary>
-    public class ReferenceDataTests
+    public class ReferenceDataTests : ProgramTest
     {
         static readonly string Workbook = Application.StartupPath + @"\DataFileEditer.xls";
 

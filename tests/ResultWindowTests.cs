@@ -16,72 +16,39 @@ namespace EVLAREL.Tests
     /// The result window as the Result button opens it (Job 16's display) and the water profile
     /// saved from one of its streams (Job 17).
     /// </summary>
-    public class ResultWindowTests
+    public class ResultWindowTests : ProgramTest
     {
-        const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public;
-
-        static T Field<T>(object o, string name) { return (T)o.GetType().GetField(name, Any).GetValue(o); }
-
-        static void Call(object o, string name, params object[] args)
-        {
-            o.GetType().GetMethods(Any).First(m => m.Name == name && m.GetParameters().Length == args.Length
-                && m.GetParameters().Select((p, i) => args[i] == null || p.ParameterType.IsInstanceOfType(args[i])).All(ok => ok)).Invoke(o, args);
-        }
-
         static double Num(string s) { return Util.String2Double(s.Replace(",", "")); }
 
         /// <summary>
         /// Enters Na 1000 / Cl 1540 mg/l and pass 1 on 2 vessels of 6 elements in the main window,
         /// runs Prod_Result (the Result button) and hands the result window it opens to inspect
-        /// while it is shown; any other window (e.g. a message box) is closed and fails the test.
+        /// while it is shown; any other window (e.g. a message box) fails the test.
         /// </summary>
         static void WithResultWindow(Action<frmResult> inspect)
         {
-            Microsoft.Win32.Registry.LocalMachine.CreateSubKey("SOFTWARE\\M2Soft\\Report Designer 5.0u OCX Viewer");
-            string dir = Path.GetDirectoryName(typeof(Config).Assembly.Location);
-            File.Copy(Path.Combine(dir, "DataFileEditer.xls"), Path.Combine(Application.StartupPath, "DataFileEditer.xls"), true);
-            var others = new List<string>();
             Exception failure = null;
             bool seen = false;
-
-            using (var main = new MAIN.frmMain())
+            using (var main = OpenMain())
             {
-                main.Show();
-                Application.DoEvents();
                 Field<CheckBox>(main, "chkIonAnalysis").Checked = true;
-                foreach (var v in new[] { Tuple.Create("fpCation", 0, "1000"), Tuple.Create("fpCation", 8, "1540"), Tuple.Create("fpArray1", 1, "2"), Tuple.Create("fpArray1", 2, "6") })
-                {
-                    Field<FpSpread>(main, v.Item1).Sheets[0].Cells[v.Item2, 1].Text = v.Item3;
-                    Call(main, v.Item1 + "_EditChange", null, new EditorNotifyEventArgs(null, null, v.Item2, 1));
-                }
+                Type(main, "fpCation", 0, 1, "1000");
+                Type(main, "fpCation", 8, 1, "1540");
+                Type(main, "fpArray1", 1, 1, "2");
+                Type(main, "fpArray1", 2, 1, "6");
                 Config.dtP1CapitalCost.Rows[3][1] = "1";   // the installation rate the cost check would ask for
 
-                var timer = new Timer { Interval = 100 };
-                timer.Tick += (s, e) =>
+                Assert.Empty(While(() => Call(main, "Prod_Result"), f =>
                 {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
-                    {
-                        if (f == main || f is frmResWaterProfile) continue;
-                        if (!(f is frmResult) || seen) { others.Add(f.GetType().Name + ":" + string.Join("/", f.Controls.Cast<Control>().Select(c => c.Text))); f.Close(); continue; }
-                        seen = true;
-                        try { inspect((frmResult)f); }
-                        catch (Exception ex) { failure = ex; }
-                        f.Close();
-                    }
-                };
-                timer.Start();
-                try { Call(main, "Prod_Result"); }
-                finally
-                {
-                    timer.Stop();
-                    // The next main window starts from Config: leave no ion analysis behind.
-                    Field<CheckBox>(main, "chkIonAnalysis").Checked = false;
-                    foreach (DataRow r in Config.dtIonsP.Rows) r[1] = "0";
-                }
+                    if (!(f is frmResult) || seen) return false;
+                    seen = true;
+                    try { inspect((frmResult)f); }
+                    catch (Exception ex) { failure = ex; }
+                    f.Close();
+                    return true;
+                }));
             }
-
             Assert.True(seen, "the result window did not open");
-            Assert.Empty(others);
             if (failure != null) throw new Exception("in the result window", failure);
         }
 
@@ -119,18 +86,13 @@ namespace EVLAREL.Tests
                 Call(frm, "fpIonRes0_CellClick", null, new CellClickEventArgs(null, 1, 2, 0, 0, MouseButtons.Left, false, false));
                 na = Util.String2Double(Util.GetDtValue(Config.dtIonRes_0, 1, "COLUMN2"));
                 ph = Util.String2Double(Util.GetDtValue(Config.dtIonRes_1, 1, "COLUMN16"));
-                var timer = new Timer { Interval = 100 };
-                timer.Tick += (s, e) =>
+                Assert.Empty(While(() => Call(frm, "btn_SaveWaterProfile_Click", null, EventArgs.Empty), dlg =>
                 {
-                    var dlg = Application.OpenForms.OfType<frmResWaterProfile>().FirstOrDefault();
-                    if (dlg == null) return;
-                    timer.Stop();
+                    if (!(dlg is frmResWaterProfile)) return false;
                     Call(dlg, "SaveProfile", file);
                     dlg.Close();
-                };
-                timer.Start();
-                Call(frm, "btn_SaveWaterProfile_Click", null, EventArgs.Empty);
-                timer.Stop();
+                    return true;
+                }));
             });
 
             // What the main window's Open water profile reads from it.
