@@ -696,7 +696,7 @@ namespace MAIN
         private void Menu_New_1_Click(object sender, EventArgs e)
         {
             int runingCnt = 0;
-            Process[] pro = Process.GetProcesses();
+            Process[] pro = Process.GetProcessesByName("MAIN");   // skips a process that ends while the list is read
             foreach (Process p in pro)
             {
                 if (p.ProcessName.ToUpper().Equals("MAIN"))
