@@ -24,19 +24,21 @@ namespace EVLAREL.Tests
     {
         /// <summary>
         /// Runs action while every window that opens is handed to onForm, after the tick that found
-        /// it; message boxes get Answer. Returns the message texts seen.
+        /// it. The message boxes the user expects get their answer: Yes to "create an ion analysis
+        /// from the TDS as NaCl?", OK to "batch completed"; any other fails the test.
+        /// Returns the message texts answered.
         /// </summary>
         static List<string> WithDialogs(Action action, Action<Form> onForm)
         {
             var seen = new List<string>();
             Assert.Empty(While(action, f =>
             {
-                if (Message(f) == null) f.BeginInvoke((Action)(() => onForm(f)));
-                else
-                {
-                    seen.Add(Message(f));
-                    f.DialogResult = Answer(Message(f));
-                }
+                string text = Message(f);
+                if (text == null) { f.BeginInvoke((Action)(() => onForm(f))); return true; }
+                if (text == Util.GetMessage("MESSAGE.PMSG059")) f.DialogResult = DialogResult.Yes;
+                else if (text.StartsWith(Util.GetMessage("MANAGEMENT.MANAGE04"))) f.DialogResult = DialogResult.OK;
+                else return false;
+                seen.Add(text);
                 return true;
             }));
             return seen;
@@ -50,12 +52,6 @@ namespace EVLAREL.Tests
             Field<NumericUpDown>(form, "numTDS").Value = 2000;
             Config.dtP1CapitalCost.Rows[3][1] = "24";     // operating hours per day, so the cost check asks nothing
             return form;
-        }
-
-        // Yes to "create an ion analysis from the TDS as NaCl?", OK to anything else.
-        static DialogResult Answer(string msg)
-        {
-            return msg == Util.GetMessage("MESSAGE.PMSG059") ? DialogResult.Yes : DialogResult.OK;
         }
 
         [Fact]
