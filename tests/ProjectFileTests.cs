@@ -9,7 +9,7 @@ using Xunit;
 
 namespace EVLAREL.Tests
 {
-    /// <summary>The project file: new window, open, save, exit, project information and units.</summary>
+    /// <summary>The project file menu and box: a new window, the project information and the units.</summary>
     public class ProjectFileTests : ProgramTest
     {
         [Fact]
