@@ -56,7 +56,10 @@ namespace EVLAREL.Tests
             Assert.Equal(8, ds.Tables["dtWaterType"].Rows.Count);
             Assert.Equal("Sea Water, Open Intake (SDI<5)", ds.Tables["dtWaterType"].Rows.Find("SEW5")["column00"]);
             Assert.Equal("EV-BW8040-400", ds.Tables["dtElementProperty"].Rows[0]["NAME"]);
-            Assert.Equal(13, ds.Tables["dtElementProperty"].Rows.Count);
+            Assert.Equal(15, ds.Tables["dtElementProperty"].Rows.Count);
+            // Every model the code names as a default: the water types' 8-, 4- and 16-inch ones, and the ones it sets itself.
+            Assert.Empty(ds.Tables["dtWaterType"].Rows.Cast<DataRow>().SelectMany(w => new[] { w["column05"], w["column08"], w["column09"] })
+                .Concat(new[] { "RE8040-BE", "RE8040-BLN" }).Except(ds.Tables["dtElementProperty"].Rows.Cast<DataRow>().Select(e => e["NAME"])));
             Assert.Equal(3, ds.Tables["dtElementPropertyNF"].Rows.Count);
             Assert.Equal(11, ds.Tables["dtPressureValue"].Rows.Count);
             Assert.Equal(new object[] { "English", "Spanish" }, new[] { ds.Tables["dtLanguage"].Rows[0][0], ds.Tables["dtLanguage"].Rows[1][0] });

@@ -91,18 +91,18 @@ namespace EVLAREL.Tests
         }
 
         [Fact]
-        public void HybridPanelOpensOnTwoPassesWhenThePassTwoModelIsNotInTheData()
+        public void HybridPanelOpensOnTwoPassesWithThePassTwoModelAndItsSize()
         {
             using (var form = OpenMain())
             {
                 Field<TabControl>(form, "tabMain").SelectedIndex = 2;
                 Field<RadioButton>(form, "rdoPass2").Checked = true;
-                Assert.Equal(-1, Config.DtFindRow(Config.dsData.Tables["dtElementProperty"], 0, Util.GetDtValue(Config.dtArray2, 0, "ARRAY1")));
 
                 Call(form, "btn_Hybrid_Click", null, EventArgs.Empty);
 
                 Assert.True(Field<Control>(form, "panelHybrid").Visible);
                 Assert.Equal(Util.GetDtValue(Config.dtArray2, 0, "ARRAY1"), Util.GetDtValue(Config.dtHybrid2, 0, "ARRAY1"));
+                Assert.Equal("8", Util.GetDtValue(Config.dtHybrid2, 20, "ARRAY1"));
                 Call(form, "btn_Close_Click", null, EventArgs.Empty);
             }
         }
