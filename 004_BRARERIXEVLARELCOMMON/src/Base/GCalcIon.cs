@@ -2196,7 +2196,7 @@ namespace BRARERIX.EVLAREL.COMMON.Base
             double[] dRet = new double[2];
             double[] dValue = new double[7];
 
-            dTemp = Config.dTemp;
+            dTemp = Config.dTempUserData;
             dValue = GCalcIS(aintIdx, dTemp, 1, true, false, null);
 
             dpH = Config.dFeedpH;
