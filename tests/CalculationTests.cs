@@ -250,7 +250,9 @@ namespace EVLAREL.Tests
             Run(Brackish, 7.5, 20, 225, 75, array, extra: () => { blend(); Config.bchkPermeateBlending = true; });
             Assert.Equal(20, M(Q, BLEND1), 6);
             AssertBalance(RAW, PRODUCT, C1);
-            Assert.Equal(M(Q, NET1) + 20, M(Q, PRODUCT), 6);
+            // the Permeate entry is the product, blend included, as on the design tab
+            Near(225, M(Q, PRODUCT));
+            Near((225 - 20) / 0.75, M(Q, F1));
             Assert.InRange(M(TDS, PRODUCT), M(TDS, NET1), M(TDS, RAW));
 
             Run(Brackish, 7.5, 20, 225, 75, array, extra: blend);

@@ -198,6 +198,7 @@ namespace BRARERIX.EVLAREL.COMMON.Base
                 double dRec2 = Util.String2Double(Util.GetDtValue(Config.dtPass, 1, 2)) / 100.0;
                 if (dRec2 <= 0 || dRec2 >= 1) dRec2 = 0.85;
                 double dBlend2 = intPassQty == 2 && Config.bchkPermeateBlending ? InFlow(7, 2) : 0;
+                dQp1 -= dBlend1;   // the Permeate entry is the pass product, blend included (design tab: feed = (permeate - blend + split) * 100 / recovery + blend)
                 if (dQp1 <= 0) { lstMsg.Add("Permeate flow is zero."); return lstMsg.ToArray(); }
 
                 sdFD = Util.String2Double(Util.GetDtValue(Config.dtPass, 3, 1));
@@ -244,6 +245,7 @@ namespace BRARERIX.EVLAREL.COMMON.Base
                     if (intPassQty == 2)
                     {
                         Stream allPerm = split != null ? Stream.Mix(p1pm, split) : p1pm;
+                        if (dBlend1 > 0) allPerm = Stream.Mix(allPerm, raw.Part(dBlend1));   // the pass-1 product goes on to pass 2
                         double b2 = Math.Min(dBlend2, allPerm.Q * 0.9);
                         blend2 = allPerm.Part(b2);
                         net1 = allPerm.Part(allPerm.Q - b2);
@@ -297,7 +299,6 @@ namespace BRARERIX.EVLAREL.COMMON.Base
                     PutMain(S_P2NET, p2.Pm);
                     if (blend2 != null && blend2.Q > 0) PutMain(S_P2BLEND, blend2);
                     Stream prod2 = blend2 != null && blend2.Q > 0 ? Stream.Mix(p2.Pm, blend2) : p2.Pm.Copy();
-                    if (blend1.Q > 0) prod2 = Stream.Mix(prod2, blend1);
                     PutMain(S_P2PROD, prod2);
                     product = prod2;
                 }
