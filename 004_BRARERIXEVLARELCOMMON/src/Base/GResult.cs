@@ -311,6 +311,8 @@ namespace BRARERIX.EVLAREL.COMMON.Base
                 List<Stage> all = new List<Stage>(st1);
                 all.AddRange(st2);
                 WriteDetail(all);
+                // pass-1 stage 1 without the split, which GDraw, frmResult and GPrint add back from dtpMain column 35
+                if (split != null) PutStream(Config.dtpArray, 2, Less(st1[0].Pm, split), Util.String2Double(Util.GetDtValue(Config.dtpArray, R_NDP, 2)));
                 WriteMainRes(p1, p2, intPassQty, dBlend1, dBlend2, dSplit, raw, product);
                 WriteScale(p1, p2, raw);
                 WriteEnergy(p1, p2, product);
@@ -697,12 +699,18 @@ namespace BRARERIX.EVLAREL.COMMON.Base
                 need -= q;
             }
             if (sp == null) sp = p.Pm.Part(0);
-            aRest = p.Pm.Copy();
-            double qr = p.Pm.Q - sp.Q;
-            for (int i = 0; i < NION; i++)
-                aRest.C[i] = qr > 0 ? Math.Max(0, (p.Pm.Q * p.Pm.C[i] - sp.Q * sp.C[i]) / qr) : 0;
-            aRest.Q = qr;
+            aRest = Less(p.Pm, sp);
             return sp;
+        }
+
+        /// <summary>Stream a without the part b taken out of it (flow and ion mass).</summary>
+        private static Stream Less(Stream a, Stream b)
+        {
+            Stream r = a.Copy();
+            r.Q = a.Q - b.Q;
+            for (int i = 0; i < NION; i++)
+                r.C[i] = r.Q > 0 ? Math.Max(0, (a.Q * a.C[i] - b.Q * b.C[i]) / r.Q) : 0;
+            return r;
         }
 
         /// <summary>Chemical dosing (mg/l of 100 % chemical): NaOH raises pH (CO2 to HCO3), acids lower it (HCO3 to CO2).</summary>
