@@ -130,6 +130,8 @@ namespace EVLAREL.Tests
             using (var form = Open())
             {
                 Type(form, "fpArray1", 2, 1, "3");
+                Func<string[]> pass2 = () => new[] { Util.GetDtValue(Config.dtArray2, 1, "ARRAY1"), Util.GetDtValue(Config.dtArray2, 3, "ARRAY1") };
+                string[] before = pass2();
                 Call(form, "btn_Hybrid_Click", null, EventArgs.Empty);
                 // The first slot keeps the stage's model with 1 element; the second gets 2 of another.
                 ClickAndPick(form, "fpHybrid1", 0, 2, "EV-LE8040-400");
@@ -144,6 +146,13 @@ namespace EVLAREL.Tests
                     Util.GetDtValue(Config.dtHybrid1, 0, 2), Util.GetDtValue(Config.dtHybrid1, 1, 2) });
                 // 5.11 m3/hr over three elements of 400 ft2.
                 Assert.Equal(22.5 * Funcdef.gdblm3Hr / (3 * 37.161216) * 1000, D(Config.dtPass, 6, "PASS1"), 1);
+
+                // Unchecking Hybrid gives the arrays back; the pass-2 array of this one-pass design keeps its vessels and boost.
+                Field<CheckBox>(form, "chkHybrid").Checked = false;
+                Assert.False(Config.bchkHybrid);
+                Assert.Equal("3", Util.GetDtValue(Config.dtArray1, 2, "ARRAY1"));
+                Assert.DoesNotContain("", before);
+                Assert.Equal(before, pass2());
             }
         }
 
