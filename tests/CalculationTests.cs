@@ -18,7 +18,7 @@ namespace EVLAREL.Tests
     public class CalculationTests
     {
         // dtpMain rows and stream columns (see GResult)
-        const int P = 23, Q = 24, TDS = 25;
+        const int P = 23, Q = 24, TDS = 25, PH = 27;
         const int RAW = 4, PRODUCT = 6, RECYCLE = 7, F1 = 8, P1 = 9, C1 = 10, F2 = 11, P2 = 12, C2 = 13, NET1 = 14, RET2 = 16, BLEND1 = 19;
 
         static readonly object gate = new object();
@@ -113,6 +113,7 @@ namespace EVLAREL.Tests
             Config.bchk1PassConcentrate = Config.bchk2PassConcentrate = false;
             Config.bchk2ndPasspH = Config.bchkPostTrement = Config.bchkERD = false;
             Config.bchkIonAnalysis = false;
+            GResult.num2ndChemDoRate = GResult.numPostChemDoRate = null;   // the dose boxes of a main window some other test closed
             foreach (DataTable dt in new[] { Config.dtPass, Config.dtArray1, Config.dtArray2 })
                 foreach (DataRow r in dt.Rows)
                     for (int j = 1; j < dt.Columns.Count; j++)
@@ -258,6 +259,25 @@ namespace EVLAREL.Tests
             Run(Brackish, 7.5, 20, 225, 75, array, extra: blend);
             Assert.Equal(0, M(Q, BLEND1));
             Assert.Equal(M(Q, P1), M(Q, PRODUCT), 6);
+        }
+
+        [Fact]
+        public void PassTwoFeedIsDosedToItsTargetpH()
+        {
+            Run(Brackish, 7.5, 20, 225, 75, new[] { St("EV-BW8040-400", 6, 6), St("EV-BW8040-400", 3, 6) },
+                85, new[] { St("EV-LE8040-400", 4, 6), St("EV-LE8040-400", 2, 6) }, () =>
+                {
+                    Config.bchk2ndPasspH = true;
+                    Config.s2ndChemicalCode = "NaOH";
+                    Config.d2ndAdjustedpH = 8;
+                    Config.d2ndChemDoRate = 0;
+                });
+
+            Assert.True(Config.d2ndChemDoRate > 0);
+            Assert.True(M(PH, P1) < 7);
+            Near(8, M(PH, F2));
+            Assert.True(M(0, F2) > M(0, P1), "the sodium of the dose goes on with the pass-2 feed");
+            AssertBalance(F2, P2, C2);
         }
 
         [Fact]

@@ -1433,9 +1433,9 @@ namespace BRARERIX.EVLAREL.COMMON.Base
             double adblADJFeed_OH = 0;
 
 
-            if (Config.dFeedpH != 0)
+            if (adblpH != 0)
             {
-                adblADJFeed_OH = Config.dFeedpH;
+                adblADJFeed_OH = adblpH;
             }
             else
                 adblADJFeed_OH = 0;

@@ -251,7 +251,7 @@ namespace BRARERIX.EVLAREL.COMMON.Base
                         net1 = allPerm.Part(allPerm.Q - b2);
                         Stream feed2 = net1.Copy();
                         feed2.P = 0;
-                        if (Config.bchk2ndPasspH) feed2 = Dose(feed2, Config.s2ndChemicalCode + Config.s2ndChemicalName, ChemDose(num2ndChemDoRate, Config.d2ndChemDoRate));
+                        if (Config.bchk2ndPasspH) feed2 = AdjustpH(feed2, Config.s2ndChemicalCode, Config.d2ndAdjustedpH, num2ndChemDoRate, ref Config.d2ndChemDoRate);
                         p2 = SolvePass(2, st2, feed2, feed2.Q * dRec2, lstMsg);
                         ret2 = Config.bchk2PassConcentrate ? p2.Cc.Copy() : null;
                     }
@@ -305,7 +305,7 @@ namespace BRARERIX.EVLAREL.COMMON.Base
                 else PutMain(S_P1PROD, prod1);
                 if (p2 != null) PutMain(S_P1PROD, net1);
                 if (Config.bchkPostTrement)
-                    product = Dose(product, Config.sPostChemicalCode + Config.sPostChemicalName, ChemDose(numPostChemDoRate, Config.dPostChemDoRate));
+                    product = AdjustpH(product, Config.sPostChemicalCode, Config.dPostAdjustedpH, numPostChemDoRate, ref Config.dPostChemDoRate);
                 PutMain(S_PRODUCT, product);
 
                 List<Stage> all = new List<Stage>(st1);
@@ -350,13 +350,6 @@ namespace BRARERIX.EVLAREL.COMMON.Base
             d = Util.String2Double(Util.GetDtValue(Config.dtPass, aintRow, aintPass));
             if (d <= 0) return 0;
             return GGlobalFunc.MChangeUnit(0, d, false);
-        }
-
-        private static double ChemDose(NumericUpDownWitoutButtons aNum, double adDefault)
-        {
-            double d = adDefault;
-            try { if (aNum != null && (double)aNum.Value > 0) d = (double)aNum.Value; } catch (Exception) { }
-            return d;
         }
 
         private static void LoadIonInfo()
@@ -713,33 +706,26 @@ namespace BRARERIX.EVLAREL.COMMON.Base
             return r;
         }
 
-        /// <summary>Chemical dosing (mg/l of 100 % chemical): NaOH raises pH (CO2 to HCO3), acids lower it (HCO3 to CO2).</summary>
-        private static Stream Dose(Stream s, string astrChem, double adDose)
+        /// <summary>
+        /// pH adjustment of a stream to adpH with the dose of GCalcIon.GCalcAcidDose, the helper of the feed-water
+        /// pH adjustment (btn_ScaleCal_Click: H2SO4 x[0], HCl x[1], NaOH x[4]). The dose (mg/l) goes to its box;
+        /// HCO3, CO3 and CO2 at the new pH and the chemical's own ion (its equivalents) go on with the stream.
+        /// </summary>
+        private static Stream AdjustpH(Stream s, string astrChem, double adpH, NumericUpDownWitoutButtons aNum, ref double adDose)
         {
             Stream r = s.Copy();
-            if (adDose <= 0 || string.IsNullOrEmpty(astrChem)) return r;
-            string c = astrChem.ToUpper();
-            if (c.Contains("NAOH"))
-            {
-                double mmol = adDose / 40.0;
-                double co2 = r.C[20] / 44.0;
-                double use = Math.Min(mmol, co2);
-                r.C[20] -= use * 44.0; r.C[18] += use * 61.0;
-                double rest = mmol - use;
-                double hco3 = r.C[18] / 61.0;
-                double use2 = Math.Min(rest, hco3);
-                r.C[18] -= use2 * 61.0; r.C[19] += use2 * 60.0;
-                r.C[0] += mmol * 23.0;
-            }
-            else if (c.Contains("HCL") || c.Contains("H2SO4"))
-            {
-                bool bH2SO4 = c.Contains("H2SO4");
-                double mmolH = bH2SO4 ? adDose / 98.0 * 2 : adDose / 36.5;
-                double use = Math.Min(mmolH, r.C[18] / 61.0);
-                r.C[18] -= use * 61.0; r.C[20] += use * 44.0;
-                if (bH2SO4) r.C[10] += adDose / 98.0 * 96.0; else r.C[8] += adDose / 36.5 * 35.5;
-            }
-            r.pH = StreamPH(r, r.pH);
+            string c = (astrChem ?? "").ToUpper();
+            int k = c.Contains("NAOH") ? 4 : c.Contains("HCL") ? 1 : c.Contains("H2SO4") ? 0 : -1;
+            double[] x = k < 0 || adpH <= 0 ? null
+                : GCalcIon.GCalcAcidDose(Math.Max(0, GCalcIon.Prod_GCalcIS(1, s.T, 1, true, true, ToArr(s.C))[0]), s.pH, adpH, s.T + 273.15, s.C[18], s.C[19], 0, k);
+            adDose = x != null && x[k] > 0 ? x[k] : 0;
+            if (aNum != null) aNum.Value = (decimal)Math.Round(adDose, 2);
+            if (adDose <= 0) return r;
+            double eq = x[2] / 61000 + 2 * x[3] / 60000 + Math.Pow(10, adpH - 14) - Math.Pow(10, -adpH)
+                      - (s.C[18] / 61000 + 2 * s.C[19] / 60000 + Math.Pow(10, s.pH - 14) - Math.Pow(10, -s.pH));
+            r.C[18] = x[2]; r.C[19] = x[3]; r.C[20] = x[5];
+            if (k == 4) r.C[0] += eq * 22990; else if (k == 1) r.C[8] -= eq * 35453; else r.C[10] -= eq * 48031;
+            r.pH = adpH;
             return r;
         }
         #endregion
