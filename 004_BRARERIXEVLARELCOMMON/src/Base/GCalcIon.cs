@@ -1433,9 +1433,9 @@ namespace BRARERIX.EVLAREL.COMMON.Base
             double adblADJFeed_OH = 0;
 
 
-            if (Config.dFeedpH != 0)
+            if (adblpH != 0)
             {
-                adblADJFeed_OH = Config.dFeedpH;
+                adblADJFeed_OH = adblpH;
             }
             else
                 adblADJFeed_OH = 0;
@@ -2196,7 +2196,7 @@ namespace BRARERIX.EVLAREL.COMMON.Base
             double[] dRet = new double[2];
             double[] dValue = new double[7];
 
-            dTemp = Config.dTemp;
+            dTemp = Config.dTempUserData;
             dValue = GCalcIS(aintIdx, dTemp, 1, true, false, null);
 
             dpH = Config.dFeedpH;
