@@ -185,6 +185,25 @@ namespace EVLAREL.Tests
         }
 
         [Fact]
+        public void EnergyCostIsTheSpecificEnergyTimesThePrice()
+        {
+            Run(Seawater, 8.0, 25, 440, 45, new[] { St("EV-SW8040-400", 28, 7) });
+            // high-pressure pump: on, 0.1 $/kWh, pump and motor efficiency 80 and 95 % (the engine's defaults), 24 h/day
+            object[] pump = { "True", "", "0.1", "80", "95", "24" };
+            for (int j = 0; j < pump.Length; j++) Config.dtP1Oper0.Rows[0][j] = pump[j];
+            for (int r = 1; r < Config.dtP1Oper0.Rows.Count; r++) Config.dtP1Oper0.Rows[r][0] = "False";
+            // as the result window's cost tab does
+            GCost.MBaseSheetSet(1, 1, 0);
+            GCost.MResultCost("SI", false);
+
+            double kwh = Util.String2Double(Util.GetDtValue(Config.dtERD, 0, "COLUMN0"));
+            double cost = Util.String2Double(Util.GetDtValue(Config.dtResTemp_11, 0, 3));
+            Assert.InRange(kwh, 2, 6);
+            // GCost's pump formula (0.163 × m3/min × 10 m per bar) runs 2 % under kWh = m3 × bar / 36
+            Assert.InRange(cost / (kwh * 0.1), 0.97, 1.0);
+        }
+
+        [Fact]
         public void BrackishTwoPassFeedsPassOnePermeateIntoPassTwo()
         {
             string[] msg = Run(Brackish, 7.5, 20, 225, 75, new[] { St("EV-BW8040-400", 6, 6), St("EV-BW8040-400", 3, 6) },

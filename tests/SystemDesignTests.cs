@@ -166,7 +166,7 @@ namespace EVLAREL.Tests
         }
 
         [Fact]
-        public void PressureExchangerLowersThePassOnePower()
+        public void PressureExchangerLowersThePassOneSpecificEnergy()
         {
             using (var form = Open())
             {
@@ -175,7 +175,7 @@ namespace EVLAREL.Tests
                 Type(form, "fpCation", 8, 1, "1540");
                 Type(form, "fpArray1", 2, 1, "6");
                 Assert.Equal(new[] { "frmResult" }, Guard(() => Call(form, "Prod_Result")));
-                double withoutErd = D(Config.dtERD, 0, "COLUMN0");
+                double withoutErd = D(Config.dtERD, 1, "COLUMN0");
 
                 Field<CheckBox>(form, "chkERD").Checked = true;
                 Call(form, "btn_ERD_Click", null, EventArgs.Empty);
@@ -185,7 +185,7 @@ namespace EVLAREL.Tests
                 Assert.Equal("True", Util.GetDtValue(Config.dtP1ERD, 1, "COLUMN0"));
                 Assert.Equal(new[] { "frmResult" }, Guard(() => Call(form, "Prod_Result")));
 
-                Assert.InRange(D(Config.dtERD, 0, "COLUMN0"), 0.01, 0.9 * withoutErd);
+                Assert.InRange(D(Config.dtERD, 1, "COLUMN0"), 0.01, 0.9 * withoutErd);
             }
         }
 

@@ -543,7 +543,8 @@ namespace BRARERIX.EVLAREL.COMMON.Base
         }
 
         /// <summary>
-        /// ERD results copied into the cost summary: two rows (turbocharger, pressure exchanger), COLUMN0-COLUMN2.
+        /// Pump energy copied into the cost summary, in kWh per m3 of product: row 0 power, row 1 specific energy
+        /// (net of the energy recovery device); COLUMN0 pass 1, COLUMN1 pass 2, COLUMN2 total.
         /// </summary>
         public static void SetdtERD()
         {

@@ -205,6 +205,18 @@ namespace BRARERIX.EVLAREL.COMMON.Base
         }
         #endregion
 
+        #region dtpMain system streams
+        /// <summary>
+        /// dtpMain cells read as system streams: the pressure row of PASS1_INFOFEED (4) and PASS2_INFOFEED (14)
+        /// the pass feed pressure (pump energy in GCost, the pass "Feed" row).
+        /// </summary>
+        private static void WriteSystem(PassRes p1, PassRes p2)
+        {
+            SetM(R_P, S_RAW, p1.FeedP);
+            if (p2 != null) SetM(R_P, S_P1NET, p2.FeedP);
+        }
+        #endregion
+
         #region dtpMainRes
         /// <summary>
         /// dtpMainRes: column 1 (SYSM_VALUE) system values, column 7 pass 1, column 8 pass 2.
@@ -315,39 +327,41 @@ namespace BRARERIX.EVLAREL.COMMON.Base
 
         #region energy (pumps and ERD)
         /// <summary>
-        /// Pump power (kW) and specific energy (kWh/m3) per pass into dtERD (row 0 power, row 1 specific
-        /// energy; COLUMN0 pass 1, COLUMN1 pass 2, COLUMN2 total). Efficiencies come from Config.dPXE
-        /// (pressure exchanger), dTE (turbocharger), dBPE (pump), dBME (motor) when set.
+        /// Pump energy per m3 of product (kWh/m3) per pass into dtERD (row 0 the power the pumps draw,
+        /// row 1 the specific energy net of the energy recovery device; COLUMN0 pass 1, COLUMN1 pass 2,
+        /// COLUMN2 total). Efficiencies come from Config.dPXE (pressure exchanger), dTE (turbocharger),
+        /// dBPE (pump), dBME (motor) when set.
         /// </summary>
         private static void WriteEnergy(PassRes p1, PassRes p2, Stream aProduct)
         {
-            double[] kw = new double[2];
+            double[] kw = new double[2], net = new double[2];
             foreach (PassRes p in new PassRes[] { p1, p2 })
             {
                 if (p == null) continue;
                 double effP = Eff(Config.dBPE, 0.8) * Eff(Config.dBME, 0.95);
                 // hydraulic power: gpm × psi / 1714 = hp; × 0.7457 = kW
-                double hp = p.F.Q * p.FeedP / 1714.0;
+                double hp = p.F.Q * p.FeedP / 1714.0, erd = 0;
                 DataTable dtE = p.Pass == 1 ? Config.dtP1ERD : Config.dtP2ERD;
                 bool bTC = Util.GetDtValue(dtE, 0, "COLUMN0").Trim().ToUpper() == "TRUE";
                 bool bPX = Util.GetDtValue(dtE, 1, "COLUMN0").Trim().ToUpper() == "TRUE";
                 if (Config.bchkERD && (bTC || bPX))
                 {
                     double conc = p.Cc.Q * Math.Max(0, p.Cc.P);
-                    if (bPX) hp -= conc * Eff(Config.dPXE, 0.95) / 1714.0;
-                    else hp -= conc * Eff(Config.dTE, 0.75) / 1714.0;
+                    if (bPX) erd = conc * Eff(Config.dPXE, 0.95) / 1714.0;
+                    else erd = conc * Eff(Config.dTE, 0.75) / 1714.0;
                 }
                 foreach (Stage s in p.Stages) if (s.No > 1 && s.Boost > 0) hp += s.F.Q * s.Boost / 1714.0;
-                kw[p.Pass - 1] = Math.Max(0, hp) * 0.7457 / effP;
+                kw[p.Pass - 1] = hp * 0.7457 / effP;
+                net[p.Pass - 1] = Math.Max(0, hp - erd) * 0.7457 / effP;
             }
             double m3h = aProduct.Q * 0.2271;
-            double[] vals = new double[] { kw[0], kw[1], kw[0] + kw[1] };
+            double[][] vals = new double[][] { new double[] { kw[0], kw[1], kw[0] + kw[1] }, new double[] { net[0], net[1], net[0] + net[1] } };
             for (int c = 0; c < 3; c++)
             {
                 string col = "COLUMN" + c.ToString();
                 if (Config.dtERD == null || !Config.dtERD.Columns.Contains(col)) continue;
-                if (Config.dtERD.Rows.Count > 0) Config.dtERD.Rows[0][col] = Math.Round(vals[c], 3).ToString();
-                if (Config.dtERD.Rows.Count > 1) Config.dtERD.Rows[1][col] = Math.Round(m3h > 0 ? vals[c] / m3h : 0, 3).ToString();
+                for (int r = 0; r < 2 && r < Config.dtERD.Rows.Count; r++)
+                    Config.dtERD.Rows[r][col] = Math.Round(m3h > 0 ? vals[r][c] / m3h : 0, 3).ToString();
             }
         }
 

@@ -31,7 +31,7 @@ namespace BRARERIX.EVLAREL.COMMON.Base
         public const int NROW = 51;
 
         // dtpMain stream columns (positions of the flow diagram)
-        public const int S_RAW = 4;          // raw feed (incl. blending)
+        public const int S_RAW = 4;          // raw feed (incl. blending); pressure row: pass-1 feed pressure
         public const int S_PRODUCT = 6;      // system product (last pass)
         public const int S_P1RECYCLE = 7;    // pass-1 concentrate recycled to the pass-1 feed
         public const int S_P1FEED = 8;       // pass-1 feed after the high-pressure pump  (pass p: 8+(p-1)*3)
@@ -40,7 +40,7 @@ namespace BRARERIX.EVLAREL.COMMON.Base
         public const int S_P2FEED = 11;
         public const int S_P2PERM = 12;
         public const int S_P2CONC = 13;
-        public const int S_P1NET = 14;       // pass-1 permeate going forward (to pass 2 / product)
+        public const int S_P1NET = 14;       // pass-1 permeate going forward (to pass 2 / product); pressure row: pass-2 feed pressure
         public const int S_P2NET = 15;       // pass-2 permeate going forward
         public const int S_P2RETURN = 16;    // pass-2 concentrate returned to the pass-1 feed
         public const int S_P1PROD = 17;      // pass-1 product (permeate + blending)
@@ -313,6 +313,7 @@ namespace BRARERIX.EVLAREL.COMMON.Base
                 WriteMainRes(p1, p2, intPassQty, dBlend1, dBlend2, dSplit, raw, product);
                 WriteScale(p1, p2, raw);
                 WriteEnergy(p1, p2, product);
+                WriteSystem(p1, p2);
                 #endregion
 
                 if (!ablnProd)
