@@ -18,8 +18,8 @@ namespace EVLAREL.Tests
     public class CalculationTests
     {
         // dtpMain rows and stream columns (see GResult)
-        const int P = 23, Q = 24, TDS = 25;
-        const int RAW = 4, PRODUCT = 6, RECYCLE = 7, F1 = 8, P1 = 9, C1 = 10, F2 = 11, P2 = 12, C2 = 13, NET1 = 14, RET2 = 16, BLEND1 = 19;
+        const int P = 23, Q = 24, TDS = 25, T = 26;
+        const int RAW = 4, FEED = 5, PRODUCT = 6, RECYCLE = 7, F1 = 8, P1 = 9, C1 = 10, F2 = 11, P2 = 12, C2 = 13, NET1 = 14, RET2 = 16, BLEND1 = 19;
 
         static readonly object gate = new object();
         static DataSet shipped;
@@ -220,6 +220,8 @@ namespace EVLAREL.Tests
             Assert.Equal(M(Q, P2), M(Q, PRODUCT), 6);
             Assert.InRange(M(TDS, PRODUCT), 0.01, M(TDS, P1));
             Assert.Equal(M(Q, PRODUCT) / M(Q, RAW), Res(0, 1), 6);
+            // the temperatures a saved Feed, Permeate or Concentrate profile reads (frmResult: columns 5, 6, 7)
+            Assert.Equal(new double[] { 20, 20, 20 }, new[] { M(T, FEED), M(T, PRODUCT), M(T, RECYCLE) });
         }
 
         [Fact]

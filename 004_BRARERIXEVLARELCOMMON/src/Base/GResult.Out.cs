@@ -207,13 +207,18 @@ namespace BRARERIX.EVLAREL.COMMON.Base
 
         #region dtpMain system streams
         /// <summary>
-        /// dtpMain cells read as system streams: the pressure row of PASS1_INFOFEED (4) and PASS2_INFOFEED (14)
-        /// the pass feed pressure (pump energy in GCost, the pass "Feed" row).
+        /// dtpMain cells read as system streams: column 5 the feed water (batch export, a saved Feed profile);
+        /// the pressure row of PASS1_INFOFEED (4) and PASS2_INFOFEED (14) the pass feed pressure (pump energy in
+        /// GCost, the pass "Feed" row); temperature and pH of column 7 the pass-1 concentrate's (a saved
+        /// Concentrate profile).
         /// </summary>
-        private static void WriteSystem(PassRes p1, PassRes p2)
+        private static void WriteSystem(PassRes p1, PassRes p2, Stream aFeed)
         {
+            PutMain(S_FEED, aFeed);
             SetM(R_P, S_RAW, p1.FeedP);
             if (p2 != null) SetM(R_P, S_P1NET, p2.FeedP);
+            SetM(R_T, S_P1RECYCLE, p1.Cc.T);
+            SetM(R_PH, S_P1RECYCLE, p1.Cc.pH);
         }
         #endregion
 

@@ -32,8 +32,9 @@ namespace BRARERIX.EVLAREL.COMMON.Base
 
         // dtpMain stream columns (positions of the flow diagram)
         public const int S_RAW = 4;          // raw feed (incl. blending); pressure row: pass-1 feed pressure
+        public const int S_FEED = 5;         // feed water
         public const int S_PRODUCT = 6;      // system product (last pass)
-        public const int S_P1RECYCLE = 7;    // pass-1 concentrate recycled to the pass-1 feed
+        public const int S_P1RECYCLE = 7;    // pass-1 concentrate recycled to the pass-1 feed (T and pH: the concentrate's)
         public const int S_P1FEED = 8;       // pass-1 feed after the high-pressure pump  (pass p: 8+(p-1)*3)
         public const int S_P1PERM = 9;       // pass-1 permeate                            (9+(p-1)*3)
         public const int S_P1CONC = 10;      // pass-1 concentrate leaving the system      (10+(p-1)*3)
@@ -313,7 +314,7 @@ namespace BRARERIX.EVLAREL.COMMON.Base
                 WriteMainRes(p1, p2, intPassQty, dBlend1, dBlend2, dSplit, raw, product);
                 WriteScale(p1, p2, raw);
                 WriteEnergy(p1, p2, product);
-                WriteSystem(p1, p2);
+                WriteSystem(p1, p2, rawAll);
                 #endregion
 
                 if (!ablnProd)
