@@ -18,7 +18,7 @@ namespace EVLAREL.Tests
     public class CalculationTests
     {
         // dtpMain rows and stream columns (see GResult)
-        const int P = 23, Q = 24, TDS = 25, T = 26;
+        const int P = 23, Q = 24, TDS = 25, T = 26, OSM = 28;
         const int RAW = 4, FEED = 5, PRODUCT = 6, RECYCLE = 7, F1 = 8, P1 = 9, C1 = 10, F2 = 11, P2 = 12, C2 = 13, NET1 = 14, RET2 = 16, BLEND1 = 19;
 
         static readonly object gate = new object();
@@ -178,7 +178,8 @@ namespace EVLAREL.Tests
             AssertBalance(F1, P1, C1);
             Assert.InRange(M(TDS, P1), 1, 0.01 * M(TDS, F1));
             Assert.InRange(Res(5, 7), 700, 1000);                      // feed pressure above the concentrate's osmotic pressure
-            Assert.True(Res(5, 7) > Res(21, 7), "feed pressure " + Res(5, 7) + " osmotic " + Res(21, 7));
+            Assert.True(Res(5, 7) > M(OSM, C1), "feed pressure " + Res(5, 7) + " osmotic " + M(OSM, C1));
+            Assert.Equal(M(P, C1), Res(21, 7));                         // the report's concentrate pressure
             for (int e = 1; e < 7; e++)
                 Assert.True(El(P, (e - 1) * 3 + 1) > El(P, e * 3 + 1), "pressure rises at element " + (e + 1));
             Assert.Equal(M(Q, P1), M(Q, PRODUCT), 6);

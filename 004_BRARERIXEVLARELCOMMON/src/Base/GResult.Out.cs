@@ -15,6 +15,7 @@ namespace BRARERIX.EVLAREL.COMMON.Base
             "Na", "K", "NH4", "Ca", "Mg", "Fe", "Ba", "Sr", "Cl", "NO3", "SO4", "F", "Br", "PO4", "SiO2", "B", "BOH4", "BOH3",
             "HCO3", "CO3", "CO2", "Tot_Aky", "Hardness", "Pressure", "Flow", "TDS", "Temperature", "pH", "Osmotic Pressure"
         };
+        private static Elem sOsmElem;    // element whose φ values give the osmotic pressure row of the written streams
 
         #region 배열/테이블 공통
         private static void SetM(int aintRow, int aintCol, double adVal)
@@ -42,7 +43,7 @@ namespace BRARERIX.EVLAREL.COMMON.Base
                 for (int j = 1; j < aArr.GetLength(1); j++) aArr[i, j] = "0";
         }
 
-        /// <summary>Writes a stream into a dtpMain column: ions, alkalinity, hardness, P, Q, TDS, T, pH.</summary>
+        /// <summary>Writes a stream into a dtpMain column: ions, alkalinity, hardness, P, Q, TDS, T, pH, osmotic pressure.</summary>
         private static void PutMain(int aintCol, Stream s)
         {
             if (s == null) return;
@@ -61,6 +62,7 @@ namespace BRARERIX.EVLAREL.COMMON.Base
             v[R_TDS] = s.TDS;
             v[R_T] = s.T;
             v[R_PH] = s.pH;
+            v[R_OSM] = sOsmElem != null ? Osmotic(s, sOsmElem) : 0;
             return v;
         }
 
@@ -147,6 +149,7 @@ namespace BRARERIX.EVLAREL.COMMON.Base
                 Stage s = aStages[k];
                 int c = k * 3 + 1;
                 double ndpAvg = 0, fluxSum = 0, maxBeta = 0;
+                sOsmElem = s.Elems[0];
                 foreach (ElemRes er in s.Res) { ndpAvg += er.Ndp; fluxSum += er.Flux; maxBeta = Math.Max(maxBeta, er.Beta); }
                 if (s.Res.Count > 0) ndpAvg /= s.Res.Count;
                 PutStream(Config.dtpArray, c, s.F, ndpAvg);
@@ -214,6 +217,7 @@ namespace BRARERIX.EVLAREL.COMMON.Base
         /// </summary>
         private static void WriteSystem(PassRes p1, PassRes p2, Stream aFeed)
         {
+            sOsmElem = p1.Stages[0].Elems[0];
             PutMain(S_FEED, aFeed);
             SetM(R_P, S_RAW, p1.FeedP);
             if (p2 != null) SetM(R_P, S_P1NET, p2.FeedP);
@@ -228,7 +232,7 @@ namespace BRARERIX.EVLAREL.COMMON.Base
         /// Rows: 0 recovery (fraction), 1 pass count (col 1), 2 stage count, 3/4 blending source/target,
         /// 5 feed pressure, 6 average NDP, 7 blending flow, 8 permeate flow, 9 feed flow, 10 concentrate flow,
         /// 11 average flux (gfd), 12 pressure drop, 13-19 concentrate LSI, S&DSI, CaSO4 %, BaSO4 %, SrSO4 %,
-        /// CaF2 %, SiO2 %, 20 feed osmotic pressure, 21 concentrate osmotic pressure, 24 split flow (col 7).
+        /// CaF2 %, SiO2 %, 20 average NDP and 21 concentrate pressure (the report's pass rows), 24 split flow (col 7).
         /// </summary>
         private static void WriteMainRes(PassRes p1, PassRes p2, int aintPass, double adBlend1, double adBlend2, double adSplit, Stream aRaw, Stream aProduct)
         {
@@ -271,9 +275,8 @@ namespace BRARERIX.EVLAREL.COMMON.Base
                 SetR(10, c, p.Cc.Q.ToString());
                 SetR(11, c, (area > 0 ? p.Pm.Q * 1440.0 / area : 0).ToString());
                 SetR(12, c, dp.ToString());
-                Elem e0 = p.Stages[0].Elems[0];
-                SetR(20, c, Osmotic(p.F, e0).ToString());
-                SetR(21, c, Osmotic(p.Cc, e0).ToString());
+                SetR(20, c, (ne > 0 ? ndp / ne : 0).ToString());
+                SetR(21, c, p.Cc.P.ToString());
                 if (p.Pass == 1 && adSplit > 0) SetR(24, c, adSplit.ToString());
             }
         }

@@ -266,6 +266,7 @@ namespace BRARERIX.EVLAREL.COMMON.Base
 
                 #region 출력
                 ClearArr(sArrMain);
+                sOsmElem = st1[0].Elems[0];
                 Stream blend1 = raw.Part(dBlend1);
                 Stream rawAll = raw.Part(dQraw + dBlend1);
                 PutMain(S_RAW, rawAll);
