@@ -219,7 +219,7 @@ namespace EVLAREL.Tests
             Near(0.85 * M(Q, F2), M(Q, P2));
             Assert.Equal(M(Q, P2), M(Q, PRODUCT), 6);
             Assert.InRange(M(TDS, PRODUCT), 0.01, M(TDS, P1));
-            Assert.Equal(M(Q, PRODUCT) / M(Q, RAW), Res(0, 1), 6);
+            Assert.Equal(Math.Round(M(Q, PRODUCT) / M(Q, RAW), 4), Res(0, 1));
             // the temperatures a saved Feed, Permeate or Concentrate profile reads (frmResult: columns 5, 6, 7)
             Assert.Equal(new double[] { 20, 20, 20 }, new[] { M(T, FEED), M(T, PRODUCT), M(T, RECYCLE) });
         }

@@ -232,10 +232,11 @@ namespace BRARERIX.EVLAREL.COMMON.Base
         #region dtpMainRes
         /// <summary>
         /// dtpMainRes: column 1 (SYSM_VALUE) system values, column 7 pass 1, column 8 pass 2.
-        /// Rows: 0 recovery (fraction), 1 pass count (col 1), 2 stage count, 3/4 blending source/target,
-        /// 5 feed pressure, 6 average NDP, 7 blending flow, 8 permeate flow, 9 feed flow, 10 concentrate flow,
-        /// 11 average flux (gfd), 12 pressure drop, 13-19 concentrate LSI, S&DSI, CaSO4 %, BaSO4 %, SrSO4 %,
-        /// CaF2 %, SiO2 %, 20 average NDP and 21 concentrate pressure (the report's pass rows), 24 split flow (col 7).
+        /// Rows: 0 recovery (fraction, 4 decimals: the report prints it × 100 as it stands), 1 pass count (col 1),
+        /// 2 stage count, 3/4 blending source/target, 5 feed pressure, 6 average NDP, 7 blending flow, 8 permeate
+        /// flow, 9 feed flow, 10 concentrate flow, 11 average flux (gfd), 12 pressure drop, 13-19 concentrate LSI,
+        /// S&DSI, CaSO4 %, BaSO4 %, SrSO4 %, CaF2 %, SiO2 % (2 decimals, shown as they stand), 20 average NDP
+        /// and 21 concentrate pressure (the report's pass rows), 24 split flow (col 7).
         /// </summary>
         private static void WriteMainRes(PassRes p1, PassRes p2, int aintPass, double adBlend1, double adBlend2, double adSplit, Stream aRaw, Stream aProduct)
         {
@@ -245,7 +246,7 @@ namespace BRARERIX.EVLAREL.COMMON.Base
                     foreach (int j in new int[] { 1, 3, 5, 7, 8 }) SetR(i, j, "0");
             }
             double rawQ = Util.String2Double(sArrMain != null && S_RAW < sArrMain.GetLength(1) ? sArrMain[R_Q, S_RAW] : "0");
-            SetR(0, 1, (rawQ > 0 ? aProduct.Q / rawQ : 0).ToString());
+            SetR(0, 1, Math.Round(rawQ > 0 ? aProduct.Q / rawQ : 0, 4).ToString());
             SetR(1, 1, aintPass.ToString());
             SetR(2, 1, (p1.Stages.Count + (p2 != null ? p2.Stages.Count : 0)).ToString());
             SetR(3, 1, rawQ.ToString());
@@ -262,7 +263,7 @@ namespace BRARERIX.EVLAREL.COMMON.Base
                     foreach (ElemRes er in s.Res) { ndp += er.Ndp; ne++; }
                     dp += s.F.P - s.Cc.P;
                 }
-                SetR(0, c, (p.F.Q > 0 ? p.Pm.Q / p.F.Q : 0).ToString());
+                SetR(0, c, Math.Round(p.F.Q > 0 ? p.Pm.Q / p.F.Q : 0, 4).ToString());
                 SetR(2, c, p.Stages.Count.ToString());
                 double blend = p.Pass == 1 ? adBlend1 : adBlend2;
                 if (blend > 0)
@@ -305,8 +306,8 @@ namespace BRARERIX.EVLAREL.COMMON.Base
                     if (k == 2)
                     {
                         int c = 6 + p.Pass;
-                        SetR(13, c, v[1].ToString()); SetR(14, c, v[2].ToString());
-                        for (int r = 8; r <= 12; r++) SetR(r + 7, c, v[r].ToString());
+                        SetR(13, c, Math.Round(v[1], 2).ToString()); SetR(14, c, Math.Round(v[2], 2).ToString());
+                        for (int r = 8; r <= 12; r++) SetR(r + 7, c, Math.Round(v[r], 2).ToString());
                     }
                 }
             }
