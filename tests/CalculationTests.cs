@@ -18,8 +18,8 @@ namespace EVLAREL.Tests
     public class CalculationTests : ProgramTest
     {
         // dtpMain rows and stream columns (see GResult)
-        const int P = 23, Q = 24, TDS = 25, PH = 27;
-        const int RAW = 4, PRODUCT = 6, RECYCLE = 7, F1 = 8, P1 = 9, C1 = 10, F2 = 11, P2 = 12, C2 = 13, NET1 = 14, RET2 = 16, BLEND1 = 19;
+        const int P = 23, Q = 24, TDS = 25, T = 26, PH = 27, OSM = 28;
+        const int RAW = 4, FEED = 5, PRODUCT = 6, RECYCLE = 7, F1 = 8, P1 = 9, C1 = 10, F2 = 11, P2 = 12, C2 = 13, NET1 = 14, RET2 = 16, BLEND1 = 19;
 
         static readonly object gate = new object();
         static DataSet shipped;
@@ -179,10 +179,30 @@ namespace EVLAREL.Tests
             AssertBalance(F1, P1, C1);
             Assert.InRange(M(TDS, P1), 1, 0.01 * M(TDS, F1));
             Assert.InRange(Res(5, 7), 700, 1000);                      // feed pressure above the concentrate's osmotic pressure
-            Assert.True(Res(5, 7) > Res(21, 7), "feed pressure " + Res(5, 7) + " osmotic " + Res(21, 7));
+            Assert.True(Res(5, 7) > M(OSM, C1), "feed pressure " + Res(5, 7) + " osmotic " + M(OSM, C1));
+            Assert.Equal(M(P, C1), Res(21, 7));                         // the report's concentrate pressure
             for (int e = 1; e < 7; e++)
                 Assert.True(El(P, (e - 1) * 3 + 1) > El(P, e * 3 + 1), "pressure rises at element " + (e + 1));
             Assert.Equal(M(Q, P1), M(Q, PRODUCT), 6);
+        }
+
+        [Fact]
+        public void EnergyCostIsTheSpecificEnergyTimesThePrice()
+        {
+            Run(Seawater, 8.0, 25, 440, 45, new[] { St("EV-SW8040-400", 28, 7) });
+            // high-pressure pump: on, 0.1 $/kWh, pump and motor efficiency 80 and 95 % (the engine's defaults), 24 h/day
+            object[] pump = { "True", "", "0.1", "80", "95", "24" };
+            for (int j = 0; j < pump.Length; j++) Config.dtP1Oper0.Rows[0][j] = pump[j];
+            for (int r = 1; r < Config.dtP1Oper0.Rows.Count; r++) Config.dtP1Oper0.Rows[r][0] = "False";
+            // as the result window's cost tab does
+            GCost.MBaseSheetSet(1, 1, 0);
+            GCost.MResultCost("SI", false);
+
+            double kwh = Util.String2Double(Util.GetDtValue(Config.dtERD, 0, "COLUMN0"));
+            double cost = Util.String2Double(Util.GetDtValue(Config.dtResTemp_11, 0, 3));
+            Assert.InRange(kwh, 2, 6);
+            // GCost's pump formula (0.163 × m3/min × 10 m per bar) runs 2 % under kWh = m3 × bar / 36
+            Assert.InRange(cost / (kwh * 0.1), 0.97, 1.0);
         }
 
         [Fact]
@@ -193,15 +213,16 @@ namespace EVLAREL.Tests
 
             Assert.True(msg.Length == 0, string.Join(" / ", msg));
             Assert.Equal(2, Res(1, 1));
-            AssertBalance(F1, P1, C1);
             AssertBalance(F2, P2, C2);
-            AssertBalance(RAW, PRODUCT, C1, C2);
+            AssertBalance(RAW, PRODUCT, C1);                           // System Data: the pass-2 concentrate leaves with pass 1's
             Assert.Equal(M(Q, P1), M(Q, F2), 6);
             Assert.Equal(M(TDS, P1), M(TDS, F2), 6);
             Near(0.85 * M(Q, F2), M(Q, P2));
             Assert.Equal(M(Q, P2), M(Q, PRODUCT), 6);
             Assert.InRange(M(TDS, PRODUCT), 0.01, M(TDS, P1));
-            Assert.Equal(M(Q, PRODUCT) / M(Q, RAW), Res(0, 1), 6);
+            Assert.Equal(Math.Round(M(Q, PRODUCT) / M(Q, RAW), 4), Res(0, 1));
+            // the temperatures a saved Feed, Permeate or Concentrate profile reads (frmResult: columns 5, 6, 7)
+            Assert.Equal(new double[] { 20, 20, 20 }, new[] { M(T, FEED), M(T, PRODUCT), M(T, RECYCLE) });
         }
 
         [Fact]

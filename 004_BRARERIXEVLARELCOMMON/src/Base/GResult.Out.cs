@@ -15,6 +15,7 @@ namespace BRARERIX.EVLAREL.COMMON.Base
             "Na", "K", "NH4", "Ca", "Mg", "Fe", "Ba", "Sr", "Cl", "NO3", "SO4", "F", "Br", "PO4", "SiO2", "B", "BOH4", "BOH3",
             "HCO3", "CO3", "CO2", "Tot_Aky", "Hardness", "Pressure", "Flow", "TDS", "Temperature", "pH", "Osmotic Pressure"
         };
+        private static Elem sOsmElem;    // element whose φ values give the osmotic pressure row of the written streams
 
         #region 배열/테이블 공통
         private static void SetM(int aintRow, int aintCol, double adVal)
@@ -42,7 +43,7 @@ namespace BRARERIX.EVLAREL.COMMON.Base
                 for (int j = 1; j < aArr.GetLength(1); j++) aArr[i, j] = "0";
         }
 
-        /// <summary>Writes a stream into a dtpMain column: ions, alkalinity, hardness, P, Q, TDS, T, pH.</summary>
+        /// <summary>Writes a stream into a dtpMain column: ions, alkalinity, hardness, P, Q, TDS, T, pH, osmotic pressure.</summary>
         private static void PutMain(int aintCol, Stream s)
         {
             if (s == null) return;
@@ -61,6 +62,7 @@ namespace BRARERIX.EVLAREL.COMMON.Base
             v[R_TDS] = s.TDS;
             v[R_T] = s.T;
             v[R_PH] = s.pH;
+            v[R_OSM] = sOsmElem != null ? Osmotic(s, sOsmElem) : 0;
             return v;
         }
 
@@ -147,6 +149,7 @@ namespace BRARERIX.EVLAREL.COMMON.Base
                 Stage s = aStages[k];
                 int c = k * 3 + 1;
                 double ndpAvg = 0, fluxSum = 0, maxBeta = 0;
+                sOsmElem = s.Elems[0];
                 foreach (ElemRes er in s.Res) { ndpAvg += er.Ndp; fluxSum += er.Flux; maxBeta = Math.Max(maxBeta, er.Beta); }
                 if (s.Res.Count > 0) ndpAvg /= s.Res.Count;
                 PutStream(Config.dtpArray, c, s.F, ndpAvg);
@@ -205,13 +208,35 @@ namespace BRARERIX.EVLAREL.COMMON.Base
         }
         #endregion
 
+        #region dtpMain system streams
+        /// <summary>
+        /// dtpMain cells read as system streams: column 5 the feed water (batch export, a saved Feed profile);
+        /// the pressure row of PASS1_INFOFEED (4) and PASS2_INFOFEED (14) the pass feed pressure (pump energy in
+        /// GCost, the pass "Feed" row); temperature and pH of column 7 the pass-1 concentrate's (a saved
+        /// Concentrate profile); column 10 the concentrate leaving the system, the pass-2 concentrate included
+        /// when it is not returned to pass 1 (System Data).
+        /// </summary>
+        private static void WriteSystem(PassRes p1, PassRes p2, Stream aFeed, bool ablnReturn2)
+        {
+            sOsmElem = p1.Stages[0].Elems[0];
+            PutMain(S_FEED, aFeed);
+            SetM(R_P, S_RAW, p1.FeedP);
+            if (p2 != null) SetM(R_P, S_P1NET, p2.FeedP);
+            SetM(R_T, S_P1RECYCLE, p1.Cc.T);
+            SetM(R_PH, S_P1RECYCLE, p1.Cc.pH);
+            if (p2 != null && !ablnReturn2 && sArrMain != null)
+                PutMain(S_P1CONC, Stream.Mix(p1.Cc.Part(Util.String2Double(sArrMain[R_Q, S_P1CONC])), p2.Cc));
+        }
+        #endregion
+
         #region dtpMainRes
         /// <summary>
         /// dtpMainRes: column 1 (SYSM_VALUE) system values, column 7 pass 1, column 8 pass 2.
-        /// Rows: 0 recovery (fraction), 1 pass count (col 1), 2 stage count, 3/4 blending source/target,
-        /// 5 feed pressure, 6 average NDP, 7 blending flow, 8 permeate flow, 9 feed flow, 10 concentrate flow,
-        /// 11 average flux (gfd), 12 pressure drop, 13-19 concentrate LSI, S&DSI, CaSO4 %, BaSO4 %, SrSO4 %,
-        /// CaF2 %, SiO2 %, 20 feed osmotic pressure, 21 concentrate osmotic pressure, 24 split flow (col 7).
+        /// Rows: 0 recovery (fraction, 4 decimals: the report prints it × 100 as it stands), 1 pass count (col 1),
+        /// 2 stage count, 3/4 blending source/target, 5 feed pressure, 6 average NDP, 7 blending flow, 8 permeate
+        /// flow, 9 feed flow, 10 concentrate flow, 11 average flux (gfd), 12 pressure drop, 13-19 concentrate LSI,
+        /// S&DSI, CaSO4 %, BaSO4 %, SrSO4 %, CaF2 %, SiO2 % (2 decimals, shown as they stand), 20 average NDP
+        /// and 21 concentrate pressure (the report's pass rows), 24 split flow (col 7).
         /// </summary>
         private static void WriteMainRes(PassRes p1, PassRes p2, int aintPass, double adBlend1, double adBlend2, double adSplit, Stream aRaw, Stream aProduct)
         {
@@ -221,7 +246,7 @@ namespace BRARERIX.EVLAREL.COMMON.Base
                     foreach (int j in new int[] { 1, 3, 5, 7, 8 }) SetR(i, j, "0");
             }
             double rawQ = Util.String2Double(sArrMain != null && S_RAW < sArrMain.GetLength(1) ? sArrMain[R_Q, S_RAW] : "0");
-            SetR(0, 1, (rawQ > 0 ? aProduct.Q / rawQ : 0).ToString());
+            SetR(0, 1, Math.Round(rawQ > 0 ? aProduct.Q / rawQ : 0, 4).ToString());
             SetR(1, 1, aintPass.ToString());
             SetR(2, 1, (p1.Stages.Count + (p2 != null ? p2.Stages.Count : 0)).ToString());
             SetR(3, 1, rawQ.ToString());
@@ -238,7 +263,7 @@ namespace BRARERIX.EVLAREL.COMMON.Base
                     foreach (ElemRes er in s.Res) { ndp += er.Ndp; ne++; }
                     dp += s.F.P - s.Cc.P;
                 }
-                SetR(0, c, (p.F.Q > 0 ? p.Pm.Q / p.F.Q : 0).ToString());
+                SetR(0, c, Math.Round(p.F.Q > 0 ? p.Pm.Q / p.F.Q : 0, 4).ToString());
                 SetR(2, c, p.Stages.Count.ToString());
                 double blend = p.Pass == 1 ? adBlend1 : adBlend2;
                 if (blend > 0)
@@ -254,9 +279,8 @@ namespace BRARERIX.EVLAREL.COMMON.Base
                 SetR(10, c, p.Cc.Q.ToString());
                 SetR(11, c, (area > 0 ? p.Pm.Q * 1440.0 / area : 0).ToString());
                 SetR(12, c, dp.ToString());
-                Elem e0 = p.Stages[0].Elems[0];
-                SetR(20, c, Osmotic(p.F, e0).ToString());
-                SetR(21, c, Osmotic(p.Cc, e0).ToString());
+                SetR(20, c, (ne > 0 ? ndp / ne : 0).ToString());
+                SetR(21, c, p.Cc.P.ToString());
                 if (p.Pass == 1 && adSplit > 0) SetR(24, c, adSplit.ToString());
             }
         }
@@ -282,8 +306,8 @@ namespace BRARERIX.EVLAREL.COMMON.Base
                     if (k == 2)
                     {
                         int c = 6 + p.Pass;
-                        SetR(13, c, v[1].ToString()); SetR(14, c, v[2].ToString());
-                        for (int r = 8; r <= 12; r++) SetR(r + 7, c, v[r].ToString());
+                        SetR(13, c, Math.Round(v[1], 2).ToString()); SetR(14, c, Math.Round(v[2], 2).ToString());
+                        for (int r = 8; r <= 12; r++) SetR(r + 7, c, Math.Round(v[r], 2).ToString());
                     }
                 }
             }
@@ -315,39 +339,41 @@ namespace BRARERIX.EVLAREL.COMMON.Base
 
         #region energy (pumps and ERD)
         /// <summary>
-        /// Pump power (kW) and specific energy (kWh/m3) per pass into dtERD (row 0 power, row 1 specific
-        /// energy; COLUMN0 pass 1, COLUMN1 pass 2, COLUMN2 total). Efficiencies come from Config.dPXE
-        /// (pressure exchanger), dTE (turbocharger), dBPE (pump), dBME (motor) when set.
+        /// Pump energy per m3 of product (kWh/m3) per pass into dtERD (row 0 the power the pumps draw,
+        /// row 1 the specific energy net of the energy recovery device; COLUMN0 pass 1, COLUMN1 pass 2,
+        /// COLUMN2 total). Efficiencies come from Config.dPXE (pressure exchanger), dTE (turbocharger),
+        /// dBPE (pump), dBME (motor) when set.
         /// </summary>
         private static void WriteEnergy(PassRes p1, PassRes p2, Stream aProduct)
         {
-            double[] kw = new double[2];
+            double[] kw = new double[2], net = new double[2];
             foreach (PassRes p in new PassRes[] { p1, p2 })
             {
                 if (p == null) continue;
                 double effP = Eff(Config.dBPE, 0.8) * Eff(Config.dBME, 0.95);
                 // hydraulic power: gpm × psi / 1714 = hp; × 0.7457 = kW
-                double hp = p.F.Q * p.FeedP / 1714.0;
+                double hp = p.F.Q * p.FeedP / 1714.0, erd = 0;
                 DataTable dtE = p.Pass == 1 ? Config.dtP1ERD : Config.dtP2ERD;
                 bool bTC = Util.GetDtValue(dtE, 0, "COLUMN0").Trim().ToUpper() == "TRUE";
                 bool bPX = Util.GetDtValue(dtE, 1, "COLUMN0").Trim().ToUpper() == "TRUE";
                 if (Config.bchkERD && (bTC || bPX))
                 {
                     double conc = p.Cc.Q * Math.Max(0, p.Cc.P);
-                    if (bPX) hp -= conc * Eff(Config.dPXE, 0.95) / 1714.0;
-                    else hp -= conc * Eff(Config.dTE, 0.75) / 1714.0;
+                    if (bPX) erd = conc * Eff(Config.dPXE, 0.95) / 1714.0;
+                    else erd = conc * Eff(Config.dTE, 0.75) / 1714.0;
                 }
                 foreach (Stage s in p.Stages) if (s.No > 1 && s.Boost > 0) hp += s.F.Q * s.Boost / 1714.0;
-                kw[p.Pass - 1] = Math.Max(0, hp) * 0.7457 / effP;
+                kw[p.Pass - 1] = hp * 0.7457 / effP;
+                net[p.Pass - 1] = Math.Max(0, hp - erd) * 0.7457 / effP;
             }
             double m3h = aProduct.Q * 0.2271;
-            double[] vals = new double[] { kw[0], kw[1], kw[0] + kw[1] };
+            double[][] vals = new double[][] { new double[] { kw[0], kw[1], kw[0] + kw[1] }, new double[] { net[0], net[1], net[0] + net[1] } };
             for (int c = 0; c < 3; c++)
             {
                 string col = "COLUMN" + c.ToString();
                 if (Config.dtERD == null || !Config.dtERD.Columns.Contains(col)) continue;
-                if (Config.dtERD.Rows.Count > 0) Config.dtERD.Rows[0][col] = Math.Round(vals[c], 3).ToString();
-                if (Config.dtERD.Rows.Count > 1) Config.dtERD.Rows[1][col] = Math.Round(m3h > 0 ? vals[c] / m3h : 0, 3).ToString();
+                for (int r = 0; r < 2 && r < Config.dtERD.Rows.Count; r++)
+                    Config.dtERD.Rows[r][col] = Math.Round(m3h > 0 ? vals[r][c] / m3h : 0, 3).ToString();
             }
         }
 
