@@ -435,10 +435,20 @@ namespace FarPoint.Win.Spread
             }
             else sv.Cells[e.RowIndex, e.ColumnIndex].Text = e.Value?.ToString() ?? "";
             if (sv.GetText(Area.Data, r, c) == before) return;
-            Change?.Invoke(this, new ChangeEventArgs(View, e.RowIndex, e.ColumnIndex));
-            // The handlers read the edited cell's Text, so the edit is reported once it is in the cell.
-            if (!(grid.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn))
-                EditChange?.Invoke(this, new EditorNotifyEventArgs(View, editingControl, e.RowIndex, e.ColumnIndex));
+            int row = e.RowIndex, col = e.ColumnIndex;
+            bool check = grid.Columns[col] is DataGridViewCheckBoxColumn, focused = grid.ContainsFocus;
+            SpreadView view = View;
+            Control editor = editingControl;
+            // The handlers read the edited cell's Text, so the edit is reported once it is in the cell; and as they may
+            // show a box and reset the cell, only once the grid has ended its commit and move (Enter, Tab).
+            Action raise = () =>
+            {
+                Change?.Invoke(this, new ChangeEventArgs(view, row, col));
+                if (!check) EditChange?.Invoke(this, new EditorNotifyEventArgs(view, editor, row, col));
+                // Mono leaves no control focused once a box has closed; the keys go back to the grid.
+                if (focused && FindForm()?.ContainsFocus == false) grid.Focus();
+            };
+            if (IsHandleCreated) BeginInvoke(raise); else raise();
         }
 
         private void Grid_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
