@@ -78,6 +78,7 @@ namespace FarPoint.Win.Spread
             grid.KeyDown += Grid_KeyDown;
             grid.KeyUp += (s, e) => OnKeyUp(e);
             grid.RowPostPaint += Grid_RowPostPaint;
+            grid.Scroll += (s, e) => BeginInvoke((Action)ShowTopRows);
         }
 
         #region events
@@ -274,6 +275,7 @@ namespace FarPoint.Win.Spread
                     ApplyRowLayout(sv);
                 }
                 SyncCurrentCell(sv);
+                ShowTopRows();
                 grid.Invalidate();
             }
             catch (Exception ex) { System.Diagnostics.Debug.WriteLine("FpSpread refresh: " + ex); }
@@ -335,8 +337,10 @@ namespace FarPoint.Win.Spread
                 try
                 {
                     var gr = grid.Rows[i];
+                    // A hidden row keeps only its least height, as Mono counts hidden rows' heights when it scrolls a row into view.
+                    int h = hide ? gr.MinimumHeight : r.height > 0 ? Math.Max(2, (int)r.height) : grid.RowTemplate.Height;
                     if (hide != hidden) gr.Visible = !hide;
-                    if (r.height > 0 && gr.Height != (int)r.height) gr.Height = Math.Max(2, (int)r.height);
+                    if (gr.Height != h) gr.Height = h;
                 }
                 catch (Exception) { }
             }
@@ -395,6 +399,22 @@ namespace FarPoint.Win.Spread
             var cur = grid.CurrentCell;
             if (cur != null && cur.RowIndex == r && cur.ColumnIndex == c) return;
             try { if (grid.Columns[c].Visible && grid.Rows[r].Visible) grid.CurrentCell = grid[c, r]; } catch (Exception) { }
+        }
+
+        /// <summary>
+        /// Rows that all fit are shown from the top. Mono counts hidden rows when it scrolls a row into view, so it may
+        /// leave such a grid scrolled with no scroll bar; it takes the scroll position from its bar when the grid is resized.
+        /// </summary>
+        private void ShowTopRows()
+        {
+            int first = grid.Rows.GetFirstRow(DataGridViewElementStates.Visible);
+            if (first < 0 || grid.GetRowDisplayRectangle(first, false).Height > 0) return;
+            int room = grid.ClientSize.Height - (grid.ColumnHeadersVisible ? grid.ColumnHeadersHeight : 0)
+                - (grid.Controls.OfType<HScrollBar>().Any(b => b.Visible) ? SystemInformation.HorizontalScrollBarHeight : 0);
+            if (grid.Rows.GetRowsHeight(DataGridViewElementStates.Visible) > room) return;
+            foreach (var bar in grid.Controls.OfType<VScrollBar>()) bar.Value = bar.Minimum;
+            grid.Height--;
+            grid.Height++;
         }
         #endregion
 
