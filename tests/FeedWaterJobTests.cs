@@ -68,30 +68,23 @@ namespace EVLAREL.Tests
         {
             using (var form = OpenFeedTab())
             {
-                var grid = ((FpSpread)Field(form, "fpCation")).Controls.OfType<DataGridView>().Single();
+                var grid = Field<FpSpread>(form, "fpCation").Controls.OfType<DataGridView>().Single();
                 grid.CurrentCell = grid[1, 1];
                 grid.BeginEdit(true);
                 grid.EditingControl.Text = "2000000";
-                int boxes = 0;
-                var timer = new Timer { Interval = 100 };
-                timer.Tick += (s, e) =>
+                string shown = null;
+                Assert.Empty(While(() =>
                 {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().FullName.Contains("MessageBox")).ToList()) { boxes++; f.Close(); }
-                };
-                timer.Start();
-                try
-                {
-                    // Enter as the editor hands it to the grid: the grid commits the K cell and moves down.
+                    // Enter as the editor hands it to the grid: the grid commits the K cell and moves down, then the range message.
                     var enter = System.Windows.Forms.Message.Create(grid.EditingControl.Handle, 0x100, (IntPtr)Keys.Enter, IntPtr.Zero);
                     grid.EditingControl.PreProcessMessage(ref enter);
-                    for (var end = DateTime.Now.AddSeconds(20); boxes == 0 && DateTime.Now < end; ) Application.DoEvents();
-                }
-                finally { timer.Stop(); timer.Dispose(); }
+                    for (var end = DateTime.Now.AddSeconds(20); shown == null && DateTime.Now < end; ) Application.DoEvents();
+                }, box => { shown = Message(box); box.Close(); return shown != null; }));
 
-                Assert.Equal(1, boxes);
+                Assert.NotNull(shown);
                 Assert.True(form.Visible);
                 Assert.Equal(2, grid.CurrentCell.RowIndex);
-                Assert.Equal("0.00", ((FpSpread)Field(form, "fpCation")).Sheets[0].Cells[1, 1].Text);
+                Assert.Equal("0.00", Field<FpSpread>(form, "fpCation").Sheets[0].Cells[1, 1].Text);
                 Assert.Equal(0.0, Util.String2Double(Config.dtIonsP.Rows[1][1].ToString()));
             }
         }
