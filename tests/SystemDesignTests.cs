@@ -11,9 +11,9 @@ using Xunit;
 namespace EVLAREL.Tests
 {
     /// <summary>
-    /// The system design jobs on the main window: passes and flows, the element picker, the
-    /// hybrid panel, the energy recovery panel and the cost tab, each through the window's own
-    /// handlers.
+    /// The system design jobs on the main window: passes and flows, the automatic array design,
+    /// the element picker, the hybrid panel, the energy recovery panel and the cost tab, each
+    /// through the window's own handlers.
     /// </summary>
     public class SystemDesignTests : ProgramTest
     {
@@ -51,6 +51,27 @@ namespace EVLAREL.Tests
                 Assert.Equal(10 * D(Config.dtPass, 1, "PASS2") / 100, D(Config.dtPass, 0, "PASS2"), 6);
                 // Average flux in lmh on the one default element of 400 ft2 (37.16 m2).
                 Assert.Equal(10 / 37.161216 * 1000, D(Config.dtPass, 6, "PASS1"), 1);
+            }
+        }
+
+        [Fact]
+        public void AutomaticArrayDesignPutsTheDefaultModelsAndTheirVesselsIntoTheArrays()
+        {
+            using (var form = OpenMain())
+            {
+                Field<TabControl>(form, "tabMain").SelectedIndex = 2;
+                Field<RadioButton>(form, "rdoPass2").Checked = true;
+                Field<CheckBox>(form, "chkAutoArrayDesign").Checked = true;
+                // Pass 1: 20 m3/hr at the default 75 % gives two stages of 6-element vessels.
+                Type(form, "fpPass", 0, 1, "20");
+
+                SheetView pass1 = Field<FpSpread>(form, "fpArray1").Sheets[0];
+                // The water type's 8-inch default, 400 ft2; its flux guide is 16 to 20 gfd.
+                // Vessels: gpm x 1440 / flux guide / area / elements, averaged over both guides, 2:1.
+                double gpm = 20 / Funcdef.gdblm3Hr, vessels = (gpm * 1440 / 16 / 400 / 6 + gpm * 1440 / 20 / 400 / 6) / 2;
+                Assert.Equal(new[] { "EV-BW8040-400", Math.Round(vessels * 2 / 3).ToString(), Math.Round(vessels / 3).ToString(), "6" },
+                    new[] { pass1.Cells[0, 1].Text, pass1.Cells[1, 1].Text, pass1.Cells[1, 2].Text, pass1.Cells[2, 1].Text });
+                Assert.Equal("RE8040-BLN", Field<FpSpread>(form, "fpArray2").Sheets[0].Cells[0, 1].Text);
             }
         }
 

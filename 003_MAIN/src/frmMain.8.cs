@@ -169,13 +169,6 @@ namespace MAIN
                                 break;
                         }
 
-                        // Auto array design runs after the flows settle, so it sizes arrays from
-                        // the new values.
-                        if (chkAutoArrayDesign.Checked)
-                        {
-                            GGlobalFunc.GAutoDesign();
-                        }
-
                         // This pass 1 product edit pushes its value into pass 2 feed and reruns
                         // that row. ablnPassReCal is cleared first so the nested call cannot
                         // re-enter this branch. It is set true again only at the end of the
@@ -206,6 +199,13 @@ namespace MAIN
                                 // dTempData is adjusted here but not stored afterwards.
                                 dTempData = dTempData - dPers + dSplit;
                             }
+                        }
+
+                        // Auto array design runs after the flows settle, pass 2 included, so it
+                        // sizes arrays from the new values.
+                        if (chkAutoArrayDesign.Checked)
+                        {
+                            GGlobalFunc.GAutoDesign();
                         }
 
                         // System recovery is taken from pass 1 recovery whichever column was

@@ -338,9 +338,9 @@ namespace BRARERIX.EVLAREL.COMMON.Base
         }
 
         /// <summary>
-        /// Picks the array count and vessels per array from the pass-1 permeate flow (dtPass row
-        /// 1), then fills the arrays and their flux values. Pass 2 is handled only when gPassQty is
-        /// 2.
+        /// Picks the array count and elements per vessel from the pass-1 recovery (dtPass row 1),
+        /// the model and vessels per array from the permeate (row 0), then builds the arrays with
+        /// those models. Pass 2 is handled only when iPassQty is 2.
         /// </summary>
         public static void GAutoDesign()
         {
@@ -363,7 +363,6 @@ namespace BRARERIX.EVLAREL.COMMON.Base
 
             #region Check_FlushWaterFlow
             double dblExc_FlushFlow = 0;
-            double dblAgv_Flow = 0;
             double dblFlushFlow = 0;
             double dblTemp = 0;
             #endregion
@@ -372,8 +371,8 @@ namespace BRARERIX.EVLAREL.COMMON.Base
             dblPermeateFlow1 = Util.String2Double(Util.GetDtValue(Config.dtPass, 0, "P1_GPM"));
             dblPermeateFlow = Util.String2Double(Util.GetDtValue(Config.dtPass, 1, "P1_GPM"));
             dblExc_FlushFlow = Util.String2Double(Util.GetDtValue(Config.dtPass, 7, "P1_GPM"));
-            // Flow bands: below 55 gives 1 array of 6, below 60 gives 1 of 7, below 80 gives 2 of
-            // 6, below 82 gives 2 of 7, and anything above gives 3 of 6.
+            // Recovery bands (%): below 55 gives 1 array of 6, below 60 gives 1 of 7, below 80
+            // gives 2 of 6, below 82 gives 2 of 7, and anything above gives 3 of 6.
             if (dblPermeateFlow < 55)
             {
                 intArrCnt1 = 1;
@@ -401,7 +400,7 @@ namespace BRARERIX.EVLAREL.COMMON.Base
             }
 
             Config.dtPass.Rows[9]["PASS1"] = intArrCnt1;  // Array Qty
-            GMakeArray(Config.dtArray1, 1, intArrCnt1, true);
+            Config.dtPass.Rows[9]["P1_GPM"] = intArrCnt1;
 
             // The array count is read back from the table rather than from intArrCnt1, so this
             // loop follows whatever dtPass row 9 holds.
@@ -427,16 +426,14 @@ namespace BRARERIX.EVLAREL.COMMON.Base
             {
                 GMakeArrayValue(1, intArrCnt1, intVesselQty, strModelType, dblPermeateFlow1, Funcdef.gintwater04MRow);
             }
-            else if (dblPermeateFlow1 >= dblAgv_Flow)
-            {
-            }
             else if (dblPermeateFlow1 >= dblMaxFlux1)
             {
                 GMakeArrayValue(1, intArrCnt1, intVesselQty, strModelType, dblPermeateFlow1, Funcdef.gintwaterDFMRow);
             }
             #endregion Check_FlushWater
+            GMakeArray(Config.dtArray1, 1, intArrCnt1, true);
 
-            if (Funcdef.gPassQty == 2)
+            if (Config.iPassQty == 2)
             {
                 #region Pass 2
                 dblPermeateFlow1 = Util.String2Double(Util.GetDtValue(Config.dtPass, 0, "P2_GPM"));
@@ -446,7 +443,7 @@ namespace BRARERIX.EVLAREL.COMMON.Base
                 else intArrCnt1 = 3; // 나머지는 3Array (if Ara dblPermeateFlow >=80)
 
                 Config.dtPass.Rows[9]["PASS2"] = intArrCnt1;  // Array Qty
-                GMakeArray(Config.dtArray2, 2, intArrCnt1, true);
+                Config.dtPass.Rows[9]["P2_GPM"] = intArrCnt1;
 
                 intPassNo = int.Parse(Util.GetDtValue(Config.dtPass, 9, "PASS2"));
                 // Pass 2 reuses the pass-1 vessels per array.
@@ -460,6 +457,7 @@ namespace BRARERIX.EVLAREL.COMMON.Base
                 // Pass-2 flux values are written only when the row-0 flow is above 40.
                 if (dblPermeateFlow1 > 40)
                     GMakeArrayValue(2, intArrCnt1, intVesselQty, strModelType, dblPermeateFlow1, Funcdef.gintwaterDFMRow);
+                GMakeArray(Config.dtArray2, 2, intArrCnt1, true);
                 #endregion
             }
         }
@@ -1152,16 +1150,16 @@ namespace BRARERIX.EVLAREL.COMMON.Base
 
 
             // With duplicate names the last matching row wins. With no match, row 0 is used.
-            for (i = 0; i < Config.dsData.Tables["dtWaterType"].Rows.Count; i++)
+            for (i = 0; i < Config.dsData.Tables["dtElementProperty"].Rows.Count; i++)
             {
-                strColumn = Util.GetDtValue(Config.dsData.Tables["dtWaterType"], i, "column" + 0.ToString());
+                strColumn = Util.GetDtValue(Config.dsData.Tables["dtElementProperty"], i, 0);
 
                 if (intWaterCompCostVal == strColumn)
                 {
                     intCnt = i;
                 }
             }
-            dblArea = Util.String2Double(Util.GetDtValue(Config.dsData.Tables["dtWaterType"], intCnt, "column" + 2.ToString()));
+            dblArea = Util.String2Double(Util.GetDtValue(Config.dsData.Tables["dtElementProperty"], intCnt, "EP_SE"));
             #endregion
 
             // Flow is turned into a daily figure (×60×24), divided by a water-type factor and the
