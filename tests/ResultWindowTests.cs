@@ -25,7 +25,7 @@ namespace EVLAREL.Tests
         /// runs Prod_Result (the Result button) and hands the result window it opens to inspect
         /// while it is shown; any other window (e.g. a message box) fails the test.
         /// </summary>
-        static void WithResultWindow(Action<frmResult> inspect)
+        static void WithResultWindow(Action<frmResult> inspect, Action<Form> design = null)
         {
             Exception failure = null;
             bool seen = false;
@@ -37,6 +37,7 @@ namespace EVLAREL.Tests
                 Type(main, "fpArray1", 1, 1, "2");
                 Type(main, "fpArray1", 2, 1, "6");
                 Config.dtP1CapitalCost.Rows[3][1] = "1";   // the installation rate the cost check would ask for
+                if (design != null) design(main);
 
                 Assert.Empty(While(() => Call(main, "Prod_Result"), f =>
                 {
@@ -70,6 +71,25 @@ namespace EVLAREL.Tests
                 var pass = Field<FpSpread>(frm, "fpPassArrRes").Sheets[0];
                 Assert.Equal("Conc.", pass.ColumnHeader.Cells[1, 5].Text);
                 Assert.Equal(Num(Field<TextBox>(frm, "mskSysRes7").Text), Util.String2Double(pass.Cells[0, 5].Text), 2);
+            });
+        }
+
+        [Fact]
+        public void SplitStageOneViewShowsTheStagesWholePermeate()
+        {
+            WithResultWindow(frm =>
+            {
+                Call(frm, "btn_Arr1_11_Click", null, EventArgs.Empty);
+
+                // Stage 1's permeate: the part written for the stage plus the split (dtpMain column 35).
+                double q = Util.String2Double(Util.GetDtValue(Config.dtpArray, GResult.R_Q, 2)), qs = Util.String2Double(Util.GetDtValue(Config.dtpMain, GResult.R_Q, GResult.S_SPLIT));
+                double tds = (q * Util.String2Double(Util.GetDtValue(Config.dtpArray, GResult.R_TDS, 2)) + qs * Util.String2Double(Util.GetDtValue(Config.dtpMain, GResult.R_TDS, GResult.S_SPLIT))) / (q + qs);
+                Assert.InRange(qs, 1, q);
+                Assert.Equal(tds, Util.String2Double(Util.GetDtValue(Config.dtIonRes_1, 1, "COLUMN14")), 1);
+            }, main =>
+            {
+                Field<CheckBox>(main, "chkSplit").Checked = true;
+                Type(main, "fpPass", 16, 1, "2");
             });
         }
 

@@ -136,7 +136,7 @@ namespace BRARERIX.EVLAREL.COMMON.Base
             for (int i = 0; i < NROW; i++) lbl[i] = i < sRowLabel.Length ? sRowLabel[i] : "";
             lbl[R_NDP] = "NDP";
 
-            Rebuild(Config.dtpArray, nSt * 3, true, lbl, NROW);
+            Rebuild(Config.dtpArray, Math.Max(nSt * 3, 48), true, lbl, NROW);   // 16 stages as Config.SetdtpArray; the split view reads column 9
             Rebuild(Config.dtpVessel, nSt * 3, true, lbl, NROW);
             Rebuild(Config.dtpElement, Math.Max(nEl, 1) * 3, true, lbl, NROW);
             Rebuild(Config.dtpArrayRes, nSt, false, new string[] { "Pass", "Stage", "Vessels", "Elements per PV", "Recovery(%)", "Average Flux(gfd)", "Vessel Index", "Average NDP(psi)", "Pressure Drop(psi)" }, 9);
@@ -206,6 +206,18 @@ namespace BRARERIX.EVLAREL.COMMON.Base
                 e0 += s.Elems.Count;
             }
         }
+
+        /// <summary>
+        /// The whole permeate of pass-1 stage 1, split included, where GDraw.MResIonSet's split view reads it: dtpArray
+        /// column 9, rows 25-37 the stream rows 13-25 (PO4 ... TDS), rows 38-39 the rows 13-14 again (the view puts
+        /// them in the same cells). Column 9 is a stage's concentrate from the third stage on, which keeps it.
+        /// </summary>
+        private static void PutSplitView(Stream aPerm, int anStages)
+        {
+            if (anStages * 3 >= 9) return;
+            double[] v = StreamRows(aPerm);
+            for (int i = 0; i <= 14; i++) SetT(Config.dtpArray, 25 + i, 9, v[i < 13 ? 13 + i : i]);
+        }
         #endregion
 
         #region dtpMain system streams
@@ -233,7 +245,7 @@ namespace BRARERIX.EVLAREL.COMMON.Base
         /// <summary>
         /// dtpMainRes: column 1 (SYSM_VALUE) system values, column 7 pass 1, column 8 pass 2.
         /// Rows: 0 recovery (fraction, 4 decimals: the report prints it × 100 as it stands), 1 pass count (col 1),
-        /// 2 stage count, 3/4 blending source/target, 5 feed pressure, 6 average NDP, 7 blending flow, 8 permeate
+        /// 2 stage count, 3/4 blending source/target (pass numbers, 0 the raw feed), 5 feed pressure, 6 average NDP, 7 blending flow, 8 permeate
         /// flow, 9 feed flow, 10 concentrate flow, 11 average flux (gfd), 12 pressure drop, 13-19 concentrate LSI,
         /// S&DSI, CaSO4 %, BaSO4 %, SrSO4 %, CaF2 %, SiO2 % (2 decimals, shown as they stand), 20 average NDP
         /// and 21 concentrate pressure (the report's pass rows), 24 split flow (col 7).
@@ -268,8 +280,8 @@ namespace BRARERIX.EVLAREL.COMMON.Base
                 double blend = p.Pass == 1 ? adBlend1 : adBlend2;
                 if (blend > 0)
                 {
-                    SetR(3, c, p.Pass == 1 ? "Raw Feed" : "Pass1 Permeate");
-                    SetR(4, c, p.Pass == 1 ? "Pass1 Permeate" : "Pass2 Permeate");
+                    SetR(3, c, (p.Pass - 1).ToString());   // the bypass from ahead of pass p (0 the raw feed) to pass p's permeate
+                    SetR(4, c, p.Pass.ToString());
                     SetR(7, c, blend.ToString());
                 }
                 SetR(5, c, p.FeedP.ToString());

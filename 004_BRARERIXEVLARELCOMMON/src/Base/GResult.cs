@@ -26,7 +26,7 @@ namespace BRARERIX.EVLAREL.COMMON.Base
         public const int R_T = 26;           // temperature (°C)
         public const int R_PH = 27;          // pH
         public const int R_OSM = 28;         // osmotic pressure (psi)
-        public const int R_MIX = 29;         // rows 29-49: ions of the blended (split) permeate, column 9 only
+        public const int R_MIX = 29;         // rows 29-49: ions of the blended (split) permeate, dtpMain column 9 only
         public const int R_NDP = 50;         // net driving pressure (psi), element/array tables
         public const int NROW = 51;
 
@@ -315,6 +315,7 @@ namespace BRARERIX.EVLAREL.COMMON.Base
                 WriteDetail(all);
                 // pass-1 stage 1 without the split, which GDraw, frmResult and GPrint add back from dtpMain column 35
                 if (split != null) PutStream(Config.dtpArray, 2, Less(st1[0].Pm, split), Util.String2Double(Util.GetDtValue(Config.dtpArray, R_NDP, 2)));
+                if (split != null) PutSplitView(st1[0].Pm, all.Count);
                 WriteMainRes(p1, p2, intPassQty, dBlend1, dBlend2, dSplit, raw, product);
                 WriteScale(p1, p2, raw);
                 WriteEnergy(p1, p2, product);
