@@ -213,8 +213,9 @@ namespace EVLAREL.Tests
 
             Assert.True(msg.Length == 0, string.Join(" / ", msg));
             Assert.Equal(2, Res(1, 1));
+            AssertBalance(F1, P1, C1);
             AssertBalance(F2, P2, C2);
-            AssertBalance(RAW, PRODUCT, C1);                           // System Data: the pass-2 concentrate leaves with pass 1's
+            AssertBalance(RAW, PRODUCT, C1, C2);
             Assert.Equal(M(Q, P1), M(Q, F2), 6);
             Assert.Equal(M(TDS, P1), M(TDS, F2), 6);
             Near(0.85 * M(Q, F2), M(Q, P2));

@@ -577,13 +577,16 @@ namespace BRARERIX.EVLAREL.RESULT.Forms
             v = GDraw.MDigitFormat((h / g) * 100);
             mskSysRes0.Text = v;
 
+            // Column 10 is the pass-1 concentrate; with two passes and no pass-2 concentrate return, the
+            // pass-2 concentrate (column 13) leaves the system with it.
             e = Util.String2Double(Util.GetDtValue(Config.dtpMain, 24, 10));    //AIonDose
-            f = GGlobalFunc.MChangeUnit(0, e, true);
+            g = aintPass == 2 && !Config.bchk2PassConcentrate ? Util.String2Double(Util.GetDtValue(Config.dtpMain, 24, 13)) : 0;
+            f = GGlobalFunc.MChangeUnit(0, e + g, true);
             v = GDraw.MDigitFormat(f);
             mskSysRes7.Text = v;
 
-            e = Util.String2Double(Util.GetDtValue(Config.dtpMain, 25, 10));
-            v = GDraw.MDigitFormat(e);
+            h = e + g > 0 ? (e * Util.String2Double(Util.GetDtValue(Config.dtpMain, 25, 10)) + g * Util.String2Double(Util.GetDtValue(Config.dtpMain, 25, 13))) / (e + g) : 0;
+            v = GDraw.MDigitFormat(h);
             mskSysRes8.Text = v;
 
 

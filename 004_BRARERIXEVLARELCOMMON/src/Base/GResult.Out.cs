@@ -225,10 +225,9 @@ namespace BRARERIX.EVLAREL.COMMON.Base
         /// dtpMain cells read as system streams: column 5 the feed water (batch export, a saved Feed profile);
         /// the pressure row of PASS1_INFOFEED (4) and PASS2_INFOFEED (14) the pass feed pressure (pump energy in
         /// GCost, the pass "Feed" row); temperature and pH of column 7 the pass-1 concentrate's (a saved
-        /// Concentrate profile); column 10 the concentrate leaving the system, the pass-2 concentrate included
-        /// when it is not returned to pass 1 (System Data).
+        /// Concentrate profile).
         /// </summary>
-        private static void WriteSystem(PassRes p1, PassRes p2, Stream aFeed, bool ablnReturn2)
+        private static void WriteSystem(PassRes p1, PassRes p2, Stream aFeed)
         {
             sOsmElem = p1.Stages[0].Elems[0];
             PutMain(S_FEED, aFeed);
@@ -236,8 +235,6 @@ namespace BRARERIX.EVLAREL.COMMON.Base
             if (p2 != null) SetM(R_P, S_P1NET, p2.FeedP);
             SetM(R_T, S_P1RECYCLE, p1.Cc.T);
             SetM(R_PH, S_P1RECYCLE, p1.Cc.pH);
-            if (p2 != null && !ablnReturn2 && sArrMain != null)
-                PutMain(S_P1CONC, Stream.Mix(p1.Cc.Part(Util.String2Double(sArrMain[R_Q, S_P1CONC])), p2.Cc));
         }
         #endregion
 

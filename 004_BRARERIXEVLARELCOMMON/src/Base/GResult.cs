@@ -37,7 +37,7 @@ namespace BRARERIX.EVLAREL.COMMON.Base
         public const int S_P1RECYCLE = 7;    // pass-1 concentrate recycled to the pass-1 feed (T and pH: the concentrate's)
         public const int S_P1FEED = 8;       // pass-1 feed after the high-pressure pump  (pass p: 8+(p-1)*3)
         public const int S_P1PERM = 9;       // pass-1 permeate                            (9+(p-1)*3)
-        public const int S_P1CONC = 10;      // concentrate leaving the system (with an unreturned pass-2 one) (10+(p-1)*3)
+        public const int S_P1CONC = 10;      // pass-1 concentrate leaving the system      (10+(p-1)*3)
         public const int S_P2FEED = 11;
         public const int S_P2PERM = 12;
         public const int S_P2CONC = 13;
@@ -319,7 +319,7 @@ namespace BRARERIX.EVLAREL.COMMON.Base
                 WriteMainRes(p1, p2, intPassQty, dBlend1, dBlend2, dSplit, raw, product);
                 WriteScale(p1, p2, raw);
                 WriteEnergy(p1, p2, product);
-                WriteSystem(p1, p2, rawAll, ret2 != null);
+                WriteSystem(p1, p2, rawAll);
                 #endregion
 
                 if (!ablnProd)
