@@ -26,7 +26,7 @@ namespace BRARERIX.EVLAREL.COMMON.Base
         public const int R_T = 26;           // temperature (°C)
         public const int R_PH = 27;          // pH
         public const int R_OSM = 28;         // osmotic pressure (psi)
-        public const int R_MIX = 29;         // rows 29-49: ions of the blended (split) permeate, column 9 only
+        public const int R_MIX = 29;         // rows 29-49: ions of the blended (split) permeate, dtpMain column 9 only
         public const int R_NDP = 50;         // net driving pressure (psi), element/array tables
         public const int NROW = 51;
 
@@ -37,7 +37,7 @@ namespace BRARERIX.EVLAREL.COMMON.Base
         public const int S_P1RECYCLE = 7;    // pass-1 concentrate recycled to the pass-1 feed (T and pH: the concentrate's)
         public const int S_P1FEED = 8;       // pass-1 feed after the high-pressure pump  (pass p: 8+(p-1)*3)
         public const int S_P1PERM = 9;       // pass-1 permeate                            (9+(p-1)*3)
-        public const int S_P1CONC = 10;      // concentrate leaving the system (with an unreturned pass-2 one) (10+(p-1)*3)
+        public const int S_P1CONC = 10;      // pass-1 concentrate leaving the system      (10+(p-1)*3)
         public const int S_P2FEED = 11;
         public const int S_P2PERM = 12;
         public const int S_P2CONC = 13;
@@ -315,10 +315,11 @@ namespace BRARERIX.EVLAREL.COMMON.Base
                 WriteDetail(all);
                 // pass-1 stage 1 without the split, which GDraw, frmResult and GPrint add back from dtpMain column 35
                 if (split != null) PutStream(Config.dtpArray, 2, Less(st1[0].Pm, split), Util.String2Double(Util.GetDtValue(Config.dtpArray, R_NDP, 2)));
+                if (split != null) PutSplitView(st1[0].Pm, all.Count);
                 WriteMainRes(p1, p2, intPassQty, dBlend1, dBlend2, dSplit, raw, product);
                 WriteScale(p1, p2, raw);
                 WriteEnergy(p1, p2, product);
-                WriteSystem(p1, p2, rawAll, ret2 != null);
+                WriteSystem(p1, p2, rawAll);
                 #endregion
 
                 if (!ablnProd)
