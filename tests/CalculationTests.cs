@@ -201,8 +201,7 @@ namespace EVLAREL.Tests
             double kwh = Util.String2Double(Util.GetDtValue(Config.dtERD, 0, "COLUMN0"));
             double cost = Util.String2Double(Util.GetDtValue(Config.dtResTemp_11, 0, 3));
             Assert.InRange(kwh, 2, 6);
-            // GCost's pump formula (0.163 × m3/min × 10 m per bar) runs 2 % under kWh = m3 × bar / 36
-            Assert.InRange(cost / (kwh * 0.1), 0.97, 1.0);
+            Assert.InRange(cost / (kwh * 0.1), 0.999, 1.001);
         }
 
         [Fact]

@@ -356,24 +356,25 @@ namespace BRARERIX.EVLAREL.COMMON.Base
         private static void WriteEnergy(PassRes p1, PassRes p2, Stream aProduct)
         {
             double[] kw = new double[2], net = new double[2];
+            // hydraulic power (kW) per gpm and psi, as the cost part counts it: 0.163 kW per m3/min and m of head, 10 m per bar
+            double k = 0.163 * Funcdef.gdblm3Hr / 60 * 10 * Funcdef.gdblBar / 14.22335;
             foreach (PassRes p in new PassRes[] { p1, p2 })
             {
                 if (p == null) continue;
                 double effP = Eff(Config.dBPE, 0.8) * Eff(Config.dBME, 0.95);
-                // hydraulic power: gpm × psi / 1714 = hp; × 0.7457 = kW
-                double hp = p.F.Q * p.FeedP / 1714.0, erd = 0;
+                double hp = p.F.Q * p.FeedP * k, erd = 0;
                 DataTable dtE = p.Pass == 1 ? Config.dtP1ERD : Config.dtP2ERD;
                 bool bTC = Util.GetDtValue(dtE, 0, "COLUMN0").Trim().ToUpper() == "TRUE";
                 bool bPX = Util.GetDtValue(dtE, 1, "COLUMN0").Trim().ToUpper() == "TRUE";
                 if (Config.bchkERD && (bTC || bPX))
                 {
                     double conc = p.Cc.Q * Math.Max(0, p.Cc.P);
-                    if (bPX) erd = conc * Eff(Config.dPXE, 0.95) / 1714.0;
-                    else erd = conc * Eff(Config.dTE, 0.75) / 1714.0;
+                    if (bPX) erd = conc * Eff(Config.dPXE, 0.95) * k;
+                    else erd = conc * Eff(Config.dTE, 0.75) * k;
                 }
-                foreach (Stage s in p.Stages) if (s.No > 1 && s.Boost > 0) hp += s.F.Q * s.Boost / 1714.0;
-                kw[p.Pass - 1] = hp * 0.7457 / effP;
-                net[p.Pass - 1] = Math.Max(0, hp - erd) * 0.7457 / effP;
+                foreach (Stage s in p.Stages) if (s.No > 1 && s.Boost > 0) hp += s.F.Q * s.Boost * k;
+                kw[p.Pass - 1] = hp / effP;
+                net[p.Pass - 1] = Math.Max(0, hp - erd) / effP;
             }
             double m3h = aProduct.Q * 0.2271;
             double[][] vals = new double[][] { new double[] { kw[0], kw[1], kw[0] + kw[1] }, new double[] { net[0], net[1], net[0] + net[1] } };
