@@ -362,7 +362,7 @@ namespace BRARERIX.EVLAREL.COMMON.Base
             {
                 if (p == null) continue;
                 double effP = Eff(Config.dBPE, 0.8) * Eff(Config.dBME, 0.95);
-                double hp = p.F.Q * p.FeedP * k, erd = 0;
+                double power = p.F.Q * p.FeedP * k, erd = 0;
                 DataTable dtE = p.Pass == 1 ? Config.dtP1ERD : Config.dtP2ERD;
                 bool bTC = Util.GetDtValue(dtE, 0, "COLUMN0").Trim().ToUpper() == "TRUE";
                 bool bPX = Util.GetDtValue(dtE, 1, "COLUMN0").Trim().ToUpper() == "TRUE";
@@ -372,9 +372,9 @@ namespace BRARERIX.EVLAREL.COMMON.Base
                     if (bPX) erd = conc * Eff(Config.dPXE, 0.95) * k;
                     else erd = conc * Eff(Config.dTE, 0.75) * k;
                 }
-                foreach (Stage s in p.Stages) if (s.No > 1 && s.Boost > 0) hp += s.F.Q * s.Boost * k;
-                kw[p.Pass - 1] = hp / effP;
-                net[p.Pass - 1] = Math.Max(0, hp - erd) / effP;
+                foreach (Stage s in p.Stages) if (s.No > 1 && s.Boost > 0) power += s.F.Q * s.Boost * k;
+                kw[p.Pass - 1] = power / effP;
+                net[p.Pass - 1] = Math.Max(0, power - erd) / effP;
             }
             double m3h = aProduct.Q * 0.2271;
             double[][] vals = new double[][] { new double[] { kw[0], kw[1], kw[0] + kw[1] }, new double[] { net[0], net[1], net[0] + net[1] } };
