@@ -122,6 +122,14 @@ namespace EVLAREL.Tests
                 && m.GetParameters().Select((p, i) => args[i] == null || p.ParameterType.IsInstanceOfType(args[i])).All(ok => ok)).Invoke(o, args);
         }
 
+        /// <summary>Feed water: ion analysis on, 1000 mg/l Na and 1540 mg/l Cl typed into the ion grid.</summary>
+        protected static void EnterSaltWater(Form form)
+        {
+            Field<CheckBox>(form, "chkIonAnalysis").Checked = true;
+            Type(form, "fpCation", 0, 1, "1000");
+            Type(form, "fpCation", 8, 1, "1540");
+        }
+
         /// <summary>Types a value into a grid cell and raises the window's edit handler for it, as the grid does.</summary>
         protected static void Type(Form form, string grid, int row, int col, string text)
         {

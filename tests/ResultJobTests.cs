@@ -22,10 +22,7 @@ namespace EVLAREL.Tests
         {
             using (var form = OpenMain())
             {
-                // Feed water: ion analysis on, 1000 mg/l Na and 1540 mg/l Cl typed into the ion grid.
-                Field<CheckBox>(form, "chkIonAnalysis").Checked = true;
-                Type(form, "fpCation", 0, 1, "1000");
-                Type(form, "fpCation", 8, 1, "1540");
+                EnterSaltWater(form);
                 // System design: the default pass 1 (22.5 gpm permeate at 75 %, one stage of
                 // EV-BW8040-400) on 2 vessels of 6 elements, so the tail elements run at high recovery.
                 Type(form, "fpArray1", 1, 1, "2");

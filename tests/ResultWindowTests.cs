@@ -31,9 +31,7 @@ namespace EVLAREL.Tests
             bool seen = false;
             using (var main = OpenMain())
             {
-                Field<CheckBox>(main, "chkIonAnalysis").Checked = true;
-                Type(main, "fpCation", 0, 1, "1000");
-                Type(main, "fpCation", 8, 1, "1540");
+                EnterSaltWater(main);
                 Type(main, "fpArray1", 1, 1, "2");
                 Type(main, "fpArray1", 2, 1, "6");
                 Config.dtP1CapitalCost.Rows[3][1] = "1";   // the installation rate the cost check would ask for

@@ -142,9 +142,7 @@ namespace EVLAREL.Tests
         {
             using (var form = OpenMain())
             {
-                Field<CheckBox>(form, "chkIonAnalysis").Checked = true;
-                Type(form, "fpCation", 0, 1, "1000");
-                Type(form, "fpCation", 8, 1, "1540");
+                EnterSaltWater(form);
                 Type(form, "fpArray1", 2, 1, "6");
                 Assert.Equal(new[] { "frmResult" }, While(() => Call(form, "Prod_Result")));
                 double withoutErd = D(Config.dtERD, 1, "COLUMN0");
