@@ -133,9 +133,13 @@ namespace EVLAREL.Tests
                 Workbook wb = excel.Workbooks.Open(books[0]);
                 var ws = (Worksheet)wb.ActiveSheet;
                 double tds = Convert.ToDouble(((Range)ws.Cells[250, 7]).Value2);
+                object feedP = ((Range)ws.Cells[71, 7]).Value2;     // stage 1's feed pressure (dtpArray row 23, column 1)
                 wb.Close(false);
                 Assert.Equal(Util.String2Double(Util.GetDtValue(Config.dtpMain, 25, 6)), tds, 6);
                 Assert.True(tds > 0);
+                Assert.NotNull(feedP);
+                Assert.Equal(GGlobalFunc.MChangeUnit(1, Util.String2Double(Util.GetDtValue(Config.dtpArray, 23, 1)), true), Convert.ToDouble(feedP), 6);
+                Assert.True(Convert.ToDouble(feedP) > 0);
             }
         }
     }

@@ -368,6 +368,11 @@ namespace MAIN
             Config.EMail = txtEmail.Text;
         }
 
+        private void txtWebSite_TextChanged(object sender, EventArgs e)
+        {
+            Config.WebSite = txtWebSite.Text;
+        }
+
         private void txtProjectedBy_TextChanged(object sender, EventArgs e)
         {
             Config.ProjectedBy = txtProjectedBy.Text;

@@ -912,6 +912,7 @@
             this.txtWebSite.Size = new System.Drawing.Size(420, 21);
             this.txtWebSite.Name = "txtWebSite";
             this.txtWebSite.TabIndex = 10;
+            this.txtWebSite.TextChanged += new System.EventHandler(this.txtWebSite_TextChanged);
             // 
             // btn_ClearProjectInfo
             // 

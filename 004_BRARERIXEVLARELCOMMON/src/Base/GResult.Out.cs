@@ -136,7 +136,12 @@ namespace BRARERIX.EVLAREL.COMMON.Base
             for (int i = 0; i < NROW; i++) lbl[i] = i < sRowLabel.Length ? sRowLabel[i] : "";
             lbl[R_NDP] = "NDP";
 
-            Rebuild(Config.dtpArray, Math.Max(nSt * 3, 48), true, lbl, NROW);   // 16 stages as Config.SetdtpArray; the split view reads column 9
+            Rebuild(Config.dtpArray, nSt * 3, true, lbl, NROW);   // stage columns named 1_1FEED ... as the batch export looks them up
+            for (int j = Config.dtpArray.Columns.Count; j <= 48; j++)   // 16 stages wide as Config.SetdtpArray; the split view reads column 9
+            {
+                Config.dtpArray.Columns.Add("COLUMN" + j.ToString(), typeof(string));
+                foreach (DataRow row in Config.dtpArray.Rows) row[j] = "0";
+            }
             Rebuild(Config.dtpVessel, nSt * 3, true, lbl, NROW);
             Rebuild(Config.dtpElement, Math.Max(nEl, 1) * 3, true, lbl, NROW);
             Rebuild(Config.dtpArrayRes, nSt, false, new string[] { "Pass", "Stage", "Vessels", "Elements per PV", "Recovery(%)", "Average Flux(gfd)", "Vessel Index", "Average NDP(psi)", "Pressure Drop(psi)" }, 9);
