@@ -19,13 +19,14 @@ namespace EVLAREL.Tests
     {
         static double D(System.Data.DataTable dt, int row, string col) { return Util.String2Double(Util.GetDtValue(dt, row, col)); }
 
-        /// <summary>Clicks a grid cell; the element picker it opens gets the model chosen and OK.</summary>
+        /// <summary>Clicks a grid cell; the element picker it opens gets the model chosen and OK, or Cancel when model is null.</summary>
         static void ClickAndPick(Form form, string grid, int row, int col, string model)
         {
             Assert.Empty(While(() => Call(form, grid + "_CellClick", null, new CellClickEventArgs(null, row, col, 0, 0, MouseButtons.Left, false, false)),
                 f =>
                 {
                     if (f.GetType().Name != "frmPopModel") return false;
+                    if (model == null) { Field<Button>(f, "btn_Cancel").PerformClick(); return true; }
                     var list = Field<DataGridView>(f, "grdModel");
                     DataGridViewRow r = list.Rows.Cast<DataGridViewRow>().Single(x => x.Cells[0].Value.ToString() == model);
                     list.CurrentCell = r.Cells[0];
@@ -72,6 +73,23 @@ namespace EVLAREL.Tests
                 Assert.Equal(new[] { "EV-BW8040-400", Math.Round(vessels * 2 / 3).ToString(), Math.Round(vessels / 3).ToString(), "6" },
                     new[] { pass1.Cells[0, 1].Text, pass1.Cells[1, 1].Text, pass1.Cells[1, 2].Text, pass1.Cells[2, 1].Text });
                 Assert.Equal("RE8040-BLN", Field<FpSpread>(form, "fpArray2").Sheets[0].Cells[0, 1].Text);
+
+                // Each pass shows its stage columns, and its average flux (lmh) is its permeate over the designed array's area.
+                foreach (int p in new[] { 1, 2 })
+                {
+                    System.Data.DataTable array = p == 1 ? Config.dtArray1 : Config.dtArray2;
+                    SheetView grid = Field<FpSpread>(form, "fpArray" + p).Sheets[0];
+                    int stages = (int)D(Config.dtPass, 9, "PASS" + p);
+                    double m2 = 0;
+                    for (int s = 1; s <= stages; s++)
+                    {
+                        Assert.True(grid.Columns[s].Width > 0, "stage " + s + " of pass " + p + " is hidden");
+                        m2 += D(array, 1, "ARRAY" + s) * D(array, 2, "ARRAY" + s) * D(array, 6, "ARRAY" + s) * 0.09290304;
+                    }
+                    Assert.Equal(0, grid.Columns[stages + 1].Width);
+                    Assert.Equal(D(Config.dtPass, 0, "PASS" + p) / m2 * 1000, D(Config.dtPass, 6, "PASS" + p), 1);
+                }
+                Assert.True(D(Config.dtPass, 9, "PASS1") > 1 && Config.bchkAutoArrayDesign);
             }
         }
 
@@ -89,10 +107,32 @@ namespace EVLAREL.Tests
         }
 
         [Fact]
+        public void CancelInThePickerLeavesTheClickedStageAsItWas()
+        {
+            using (var form = OpenMain())
+            {
+                SheetView pass = Field<FpSpread>(form, "fpPass").Sheets[0];
+                pass.Cells[9, 1].Value = "2";    // two stages, as chosen in the pass grid
+                Call(form, "fpPass_ComboSelChange", Field<FpSpread>(form, "fpPass"), new EditorNotifyEventArgs(null, null, 9, 1));
+                ClickAndPick(form, "fpArray1", 0, 2, "EV-LE8040-400");
+                Type(form, "fpArray1", 2, 2, "6");
+                Func<string[]> stage2 = () => new[] { Util.GetDtValue(Config.dtArray1, 0, "ARRAY2"), Util.GetDtValue(Config.dtArray1, 6, "ARRAY2"), Util.GetDtValue(Config.dtPass, 6, "PASS1") };
+                string[] before = stage2();
+
+                ClickAndPick(form, "fpArray1", 0, 2, null);
+
+                Assert.Equal("EV-LE8040-400", before[0]);
+                Assert.Equal(before, stage2());
+            }
+        }
+
+        [Fact]
         public void HybridPanelPutsTwoModelsIntoTheStage()
         {
             using (var form = OpenMain())
             {
+                EnterSaltWater(form);
+                Field<TabControl>(form, "tabMain").SelectedIndex = 2;    // the design tab redraws the sketches
                 Type(form, "fpArray1", 2, 1, "3");
                 Func<string[]> pass2 = () => new[] { Util.GetDtValue(Config.dtArray2, 1, "ARRAY1"), Util.GetDtValue(Config.dtArray2, 3, "ARRAY1") };
                 string[] before = pass2();

@@ -102,10 +102,6 @@ namespace MAIN
 
         private void fpArray1_CellClick(object sender, FarPoint.Win.Spread.CellClickEventArgs e)
         {
-            // This is the fallback model. If the picker returns no model, the model already in
-            // column 1 of row 0 is used for the clicked column.
-            string strRosition = Config.dtArray1.Rows[0]["ARRAY1"].ToString();
-
             if (e.ColumnHeader)
                 return;
 
@@ -142,21 +138,9 @@ namespace MAIN
                     }
                     Cursor.Current = System.Windows.Forms.Cursors.Default;
 
-                    // An empty picker result keeps the fallback model, so closing the picker
-                    // without a choice does not clear the cell.
+                    // The picked model and its element area (row 6) go into the clicked column. An
+                    // empty picker result (Cancel) leaves both as they were.
                     if (!string.IsNullOrEmpty(PopUpModel.column00))
-                    {
-                        strRosition = PopUpModel.column00;
-                    }
-                    if (!string.IsNullOrEmpty(strRosition))
-                    {
-                        string strData = strRosition;
-                        Config.dtArray1.Rows[row]["ARRAY" + col.ToString()] = strData;
-                        // Row 6 of the same column always takes PopUpModel.virtual02, even when
-                        // the fallback model is kept.
-                        Config.dtArray1.Rows[6]["ARRAY" + col.ToString()] = PopUpModel.virtual02;
-                    }
-                    else
                     {
                         Config.dtArray1.Rows[row]["ARRAY" + col.ToString()] = PopUpModel.column00;
                         Config.dtArray1.Rows[6]["ARRAY" + col.ToString()] = PopUpModel.virtual02;
@@ -181,9 +165,6 @@ namespace MAIN
 
         private void fpArray2_CellClick(object sender, FarPoint.Win.Spread.CellClickEventArgs e)
         {
-            // This is the fallback model for pass 2, taken from column 1 of row 0.
-            string strRosition = Config.dtArray2.Rows[0]["ARRAY1"].ToString();
-
             if (e.ColumnHeader)
                 return;
 
@@ -218,20 +199,11 @@ namespace MAIN
                     }
                     System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
 
+                    // The picked model and its element area (row 6) go into the clicked column. An
+                    // empty picker result (Cancel) leaves both as they were.
                     if (!string.IsNullOrEmpty(PopUpModel.column00))
                     {
-                        strRosition = PopUpModel.column00;
-                    }
-                    if (!string.IsNullOrEmpty(strRosition))
-                    {
-                        string strData = strRosition;
-                        Config.dtArray2.Rows[row]["ARRAY" + col.ToString()] = strData;
-                        // Row 6 takes PopUpModel.virtual02 for the same column.
-                        Config.dtArray2.Rows[6]["ARRAY" + col.ToString()] = PopUpModel.virtual02;
-                    }
-                    else
-                    {
-                        Config.dtArray2.Rows[row]["ARRAY" + e.Column.ToString()] = PopUpModel.column00;
+                        Config.dtArray2.Rows[row]["ARRAY" + col.ToString()] = PopUpModel.column00;
                         Config.dtArray2.Rows[6]["ARRAY" + col.ToString()] = PopUpModel.virtual02;
                     }
                     GCalcIon.GCalcAvgFlux(2);

@@ -205,7 +205,7 @@ namespace MAIN
                         // sizes arrays from the new values.
                         if (chkAutoArrayDesign.Checked)
                         {
-                            GGlobalFunc.GAutoDesign();
+                            AutoArrayDesign();
                         }
 
                         // System recovery is taken from pass 1 recovery whichever column was
@@ -321,7 +321,7 @@ namespace MAIN
                         }
                         if (chkAutoArrayDesign.Checked)
                         {
-                            GGlobalFunc.GAutoDesign();
+                            AutoArrayDesign();
                         }
 
                         if (e.Column == 1 && e.Row == 0 && ablnPassReCal == true)

@@ -205,7 +205,7 @@ namespace MAIN
                                 break;
                         }
 
-                        if (chkAutoArrayDesign.Checked) GGlobalFunc.GAutoDesign();
+                        if (chkAutoArrayDesign.Checked) AutoArrayDesign();
 
                         // The row-0/column-1 condition is always true inside this case, so a Pass1
                         // permeate change pushes its permeate into Pass2 feed and recalculates
@@ -336,7 +336,7 @@ namespace MAIN
                                 break;
                         }
 
-                        if (chkAutoArrayDesign.Checked) GGlobalFunc.GAutoDesign();
+                        if (chkAutoArrayDesign.Checked) AutoArrayDesign();
 
                         if ((eColumn == 1) && (eRow == 0) && ablnPassReCal)
                         {    

@@ -399,6 +399,22 @@ namespace MAIN
             // it decides whether to re-run the design.
             Config.bchkAutoArrayDesign = chkAutoArrayDesign.Checked; //체크박스가 체크이면 true, 체크안되어 있으면 false
         }
+
+        /// <summary>
+        /// Runs the automatic array design and shows it as a typed stage count does: the stage
+        /// columns and sketches of each pass (dtPass_OnColumnChanged on row 9, which also turns the
+        /// option off, so it is checked again) and the average flux of each pass on its new array.
+        /// </summary>
+        private void AutoArrayDesign()
+        {
+            GGlobalFunc.GAutoDesign();
+            for (int pass = 1; pass <= Config.iPassQty; pass++)
+            {
+                dtPass_OnColumnChanged(9, pass);
+                GCalcIon.GCalcAvgFlux(pass);
+            }
+            chkAutoArrayDesign.Checked = true;
+        }
         #endregion
         #region 1Pass 농축
         /// <summary>
@@ -602,7 +618,7 @@ namespace MAIN
             if (chkAutoArrayDesign.Checked)
             {
                 //Auto Array Design (계산)
-                GGlobalFunc.GAutoDesign();
+                AutoArrayDesign();
 
                 //Pass 평균 Flux 계산
                 GCalcIon.GCalcAvgFlux(1);

@@ -551,8 +551,9 @@ namespace BRARERIX.EVLAREL.COMMON.Base
 
         /// <summary>
         /// Pass-2 twin of Hybrid1Value: the same steps on dtHybrid2 / dtHybrid2_Init, dtArray2,
-        /// arr2ModelSize, the pass-2 array count (dtPass row 9, "PASS2", or "P2_GPM" while a one-pass
-        /// design leaves PASS2 empty, so that unchecking Hybrid gives the pass-2 array its values back)
+        /// arr2ModelSize, the pass-2 array count (dtPass row 9, "PASS2"; a design that has not had two
+        /// passes leaves it empty, and its pass-2 array is then the one default stage, so that unchecking
+        /// Hybrid gives the pass-2 array its values back)
         /// and the pass-2 hybrid rows of dtCase (250, 265, 280).
         /// </summary>
         public static void Hybrid2Value(BRARERIX.EVLAREL.COMMON.Controls.FpSpread fpHybrid2)
@@ -566,7 +567,7 @@ namespace BRARERIX.EVLAREL.COMMON.Base
 
             int iRow;
             string sArrCnt = Util.GetDtValue(dtPass, 9, "PASS2");
-            switch (sArrCnt != "" ? sArrCnt : Util.GetDtValue(dtPass, 9, "P2_GPM"))
+            switch (sArrCnt != "" ? sArrCnt : "1")
             {
                 case "1":
 
