@@ -84,6 +84,7 @@ namespace EVLAREL.Tests
                     for (int s = 1; s <= stages; s++)
                     {
                         Assert.True(grid.Columns[s].Width > 0, "stage " + s + " of pass " + p + " is hidden");
+                        Assert.Equal(Util.GetDtValue(array, 0, "ARRAY1"), Util.GetDtValue(array, 0, "ARRAY" + s));
                         m2 += D(array, 1, "ARRAY" + s) * D(array, 2, "ARRAY" + s) * D(array, 6, "ARRAY" + s) * 0.09290304;
                     }
                     Assert.Equal(0, grid.Columns[stages + 1].Width);

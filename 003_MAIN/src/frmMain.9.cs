@@ -354,7 +354,7 @@ namespace MAIN
 						for (i = 2; i < 3; i++)
 						{
 							// 이전값들은 유지시키고 추가 된 값들은 초기값으로 설정
-							Config.dtArray2.Rows[0][i] = Util.GetDtValue(Config.dtArray1, 0, i);
+							Config.dtArray2.Rows[0][i] = Util.GetDtValue(Config.dtArray2, 0, i);
 
 							// The quantity is taken from Config.dtArray2 itself, truncated, and
 							// raised to 1 when zero.
@@ -364,7 +364,7 @@ namespace MAIN
 								iOrder = 1;
 							}
 							Config.dtArray2.Rows[1][i] = iOrder; // 수량
-							Config.dtArray2.Rows[2][i] = Util.GetDtValue(Config.dtArray1, 2, i); // Order
+							Config.dtArray2.Rows[2][i] = Util.GetDtValue(Config.dtArray2, 2, i); // Order
 						}
 
 
@@ -383,7 +383,7 @@ namespace MAIN
 						// 이전값들은 유지시키고 추가 된 값들은 초기값으로 설정
 						for (i = 2; i < 4; i++)
 						{
-							Config.dtArray2.Rows[0][i] = Util.GetDtValue(Config.dtArray1, 0, i);
+							Config.dtArray2.Rows[0][i] = Util.GetDtValue(Config.dtArray2, 0, i);
 
 							iOrder = (int)Util.String2Double(Util.GetDtValue(Config.dtArray2, 1, i));
 							if (iOrder == 0)
@@ -391,7 +391,7 @@ namespace MAIN
 								iOrder = 1;
 							}
 							Config.dtArray2.Rows[1][i] = iOrder; // 수량
-							Config.dtArray2.Rows[2][i] = Util.GetDtValue(Config.dtArray1, 2, i); // Order
+							Config.dtArray2.Rows[2][i] = Util.GetDtValue(Config.dtArray2, 2, i); // Order
 						}
 
 						for (i = 4; i < 9; i++)
@@ -409,7 +409,7 @@ namespace MAIN
 						for (i = 2; i < 5; i++)
 						{
 							// 이전값들은 유지시키고 추가 된 값들은 초기값으로 설정
-							Config.dtArray2.Rows[0][i] = Util.GetDtValue(Config.dtArray1, 0, i);
+							Config.dtArray2.Rows[0][i] = Util.GetDtValue(Config.dtArray2, 0, i);
 
 							iOrder = (int)Util.String2Double(Util.GetDtValue(Config.dtArray2, 1, i));
 							if (iOrder == 0)
@@ -417,7 +417,7 @@ namespace MAIN
 								iOrder = 1;
 							}
 							Config.dtArray2.Rows[1][i] = iOrder; // 수량
-							Config.dtArray2.Rows[2][i] = Util.GetDtValue(Config.dtArray1, 2, i); // Order
+							Config.dtArray2.Rows[2][i] = Util.GetDtValue(Config.dtArray2, 2, i); // Order
 						}
 
 						for (i = 5; i < 9; i++)
@@ -435,7 +435,7 @@ namespace MAIN
 						for (i = 2; i < 6; i++)
 						{
 							// 이전값들은 유지시키고 추가 된 값들은 초기값으로 설정
-							Config.dtArray2.Rows[0][i] = Util.GetDtValue(Config.dtArray1, 0, i);
+							Config.dtArray2.Rows[0][i] = Util.GetDtValue(Config.dtArray2, 0, i);
 
 							iOrder = (int)Util.String2Double(Util.GetDtValue(Config.dtArray2, 1, i));
 							if (iOrder == 0)
@@ -443,7 +443,7 @@ namespace MAIN
 								iOrder = 1;
 							}
 							Config.dtArray2.Rows[1][i] = iOrder; // 수량
-							Config.dtArray2.Rows[2][i] = Util.GetDtValue(Config.dtArray1, 2, i); // Order
+							Config.dtArray2.Rows[2][i] = Util.GetDtValue(Config.dtArray2, 2, i); // Order
 						}
 
 						for (i = 6; i < 9; i++)
@@ -461,7 +461,7 @@ namespace MAIN
 						for (i = 2; i < 7; i++)
 						{
 							// 이전값들은 유지시키고 추가 된 값들은 초기값으로 설정
-							Config.dtArray2.Rows[0][i] = Util.GetDtValue(Config.dtArray1, 0, i);
+							Config.dtArray2.Rows[0][i] = Util.GetDtValue(Config.dtArray2, 0, i);
 
 							iOrder = (int)Util.String2Double(Util.GetDtValue(Config.dtArray2, 1, i));
 							if (iOrder == 0)
@@ -469,7 +469,7 @@ namespace MAIN
 								iOrder = 1;
 							}
 							Config.dtArray2.Rows[1][i] = iOrder; // 수량
-							Config.dtArray2.Rows[2][i] = Util.GetDtValue(Config.dtArray1, 2, i); // Order
+							Config.dtArray2.Rows[2][i] = Util.GetDtValue(Config.dtArray2, 2, i); // Order
 						}
 
 						for (i = 7; i < 9; i++)
@@ -487,7 +487,7 @@ namespace MAIN
 						for (i = 2; i < 8; i++)
 						{
 							// 이전값들은 유지시키고 추가 된 값들은 초기값으로 설정
-							Config.dtArray2.Rows[0][i] = Util.GetDtValue(Config.dtArray1, 0, i);
+							Config.dtArray2.Rows[0][i] = Util.GetDtValue(Config.dtArray2, 0, i);
 
 							iOrder = (int)Util.String2Double(Util.GetDtValue(Config.dtArray2, 1, i));
 							if (iOrder == 0)
@@ -495,7 +495,7 @@ namespace MAIN
 								iOrder = 1;
 							}
 							Config.dtArray2.Rows[1][i] = iOrder; // 수량
-							Config.dtArray2.Rows[2][i] = Util.GetDtValue(Config.dtArray1, 2, i); // Order
+							Config.dtArray2.Rows[2][i] = Util.GetDtValue(Config.dtArray2, 2, i); // Order
 						}
 
 						for (i = 8; i < 9; i++)
