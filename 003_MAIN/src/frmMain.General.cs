@@ -617,11 +617,8 @@ namespace MAIN
             // Auto Array Design 체크되어 있으면 실행.
             if (chkAutoArrayDesign.Checked)
             {
-                //Auto Array Design (계산)
+                //Auto Array Design (계산), Pass 평균 Flux 계산 included
                 AutoArrayDesign();
-
-                //Pass 평균 Flux 계산
-                GCalcIon.GCalcAvgFlux(1);
 
                 // gblnPassLogic is read after GAutoDesign and GCalcAvgFlux. A false value only
                 // shows a message; the computed design is kept.

@@ -95,14 +95,18 @@ namespace BRARERIX.EVLAREL.COMMON.Base
             ArrToTable(Config.gArrLesSCRes, Config.dtLesSCRes);
         }
 
-        /// <summary>Rebuilds a result table in place with the Comm.Prod_GDsInit layout and anRows labelled rows.</summary>
-        private static void Rebuild(DataTable dt, int aintCols, bool ablnFPC, string[] aLabels, int anRows)
+        /// <summary>
+        /// Rebuilds a result table in place with the Comm.Prod_GDsInit layout of aintCols columns, padded with
+        /// unnamed columns up to aintMinCols, and anRows labelled rows.
+        /// </summary>
+        private static void Rebuild(DataTable dt, int aintCols, bool ablnFPC, string[] aLabels, int anRows, int aintMinCols = 0)
         {
             if (dt == null) return;
             dt.Clear();
             dt.Columns.Clear();
             dt.PrimaryKey = null;
             Comm.Prod_GDsInit(dt, aintCols, ablnFPC);
+            for (int j = dt.Columns.Count; j <= aintMinCols; j++) dt.Columns.Add("COLUMN" + j.ToString(), typeof(string));
             for (int i = 0; i < anRows; i++)
             {
                 DataRow row = dt.NewRow();
@@ -136,12 +140,9 @@ namespace BRARERIX.EVLAREL.COMMON.Base
             for (int i = 0; i < NROW; i++) lbl[i] = i < sRowLabel.Length ? sRowLabel[i] : "";
             lbl[R_NDP] = "NDP";
 
-            Rebuild(Config.dtpArray, nSt * 3, true, lbl, NROW);   // stage columns named 1_1FEED ... as the batch export looks them up
-            for (int j = Config.dtpArray.Columns.Count; j <= 48; j++)   // 16 stages wide as Config.SetdtpArray; the split view reads column 9
-            {
-                Config.dtpArray.Columns.Add("COLUMN" + j.ToString(), typeof(string));
-                foreach (DataRow row in Config.dtpArray.Rows) row[j] = "0";
-            }
+            // stage columns named 1_1FEED ... as the batch export looks them up, 16 stages wide as Config.SetdtpArray
+            // (the split view reads column 9)
+            Rebuild(Config.dtpArray, nSt * 3, true, lbl, NROW, 48);
             Rebuild(Config.dtpVessel, nSt * 3, true, lbl, NROW);
             Rebuild(Config.dtpElement, Math.Max(nEl, 1) * 3, true, lbl, NROW);
             Rebuild(Config.dtpArrayRes, nSt, false, new string[] { "Pass", "Stage", "Vessels", "Elements per PV", "Recovery(%)", "Average Flux(gfd)", "Vessel Index", "Average NDP(psi)", "Pressure Drop(psi)" }, 9);

@@ -314,8 +314,11 @@ namespace BRARERIX.EVLAREL.COMMON.Base
                 all.AddRange(st2);
                 WriteDetail(all);
                 // pass-1 stage 1 without the split, which GDraw, frmResult and GPrint add back from dtpMain column 35
-                if (split != null) PutStream(Config.dtpArray, 2, Less(st1[0].Pm, split), Util.String2Double(Util.GetDtValue(Config.dtpArray, R_NDP, 2)));
-                if (split != null) PutSplitView(st1[0].Pm, all.Count);
+                if (split != null)
+                {
+                    PutStream(Config.dtpArray, 2, Less(st1[0].Pm, split), Util.String2Double(Util.GetDtValue(Config.dtpArray, R_NDP, 2)));
+                    PutSplitView(st1[0].Pm, all.Count);
+                }
                 WriteMainRes(p1, p2, intPassQty, dBlend1, dBlend2, dSplit, raw, product);
                 WriteScale(p1, p2, raw);
                 WriteEnergy(p1, p2, product);
