@@ -56,6 +56,36 @@ namespace EVLAREL.Tests
         }
 
         [Fact]
+        public void OutOfRangeValuesInThePassGridLeaveThePassAsItWas()
+        {
+            using (var form = OpenMain())
+            {
+                Field<TabControl>(form, "tabMain").SelectedIndex = 2;
+                Type(form, "fpPass", 0, 1, "50");
+                Type(form, "fpPass", 9, 1, "2");
+                var grid = Field<FpSpread>(form, "fpPass").Controls.OfType<DataGridView>().Single();
+                // Typed into the grid's cell and ended with Enter, as a user types; the grid reports the edit once it has moved on.
+                Func<int, string, List<string>> typeIn = (row, text) => While(() =>
+                {
+                    grid.CurrentCell = grid[1, row];
+                    grid.BeginEdit(true);
+                    grid.EditingControl.Text = text;
+                    Call(grid, "ProcessDialogKey", Keys.Enter);
+                    Application.DoEvents();
+                });
+                Func<string> pass = () => string.Join(" ", new[] { 1, 2, 9 }.Select(r => Util.GetDtValue(Config.dtPass, r, "PASS1") + "/" + grid[1, r].FormattedValue))
+                    + " " + string.Join(" ", Config.dtArray1.Rows.Cast<System.Data.DataRow>().Select(r => string.Join(",", r.ItemArray)));
+                string before = pass();
+
+                Assert.Equal(new[] { "message: The value must be between 0 and 99.99." }, typeIn(1, "150"));
+                Assert.Equal(before, pass());
+                Assert.Equal(66.67, D(Config.dtPass, 2, "PASS1"), 2);
+                Assert.Equal(new[] { "message: The value must be between 1 and 8." }, typeIn(9, "9"));
+                Assert.Equal(before, pass());
+            }
+        }
+
+        [Fact]
         public void AutomaticArrayDesignPutsTheDefaultModelsAndTheirVesselsIntoTheArrays()
         {
             using (var form = OpenMain())

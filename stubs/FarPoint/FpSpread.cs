@@ -453,18 +453,20 @@ namespace FarPoint.Win.Spread
                 bool v = e.Value is CheckState cs ? cs == CheckState.Checked : CheckBoxCellType.ToBool(e.Value);
                 sv.Cells[e.RowIndex, e.ColumnIndex].Value = v;
             }
-            else sv.Cells[e.RowIndex, e.ColumnIndex].Text = e.Value?.ToString() ?? "";
+            else sv.Edit(r, c, e.Value?.ToString() ?? "");
             if (sv.GetText(Area.Data, r, c) == before) return;
             int row = e.RowIndex, col = e.ColumnIndex;
             bool check = grid.Columns[col] is DataGridViewCheckBoxColumn, focused = grid.ContainsFocus;
             SpreadView view = View;
             Control editor = editingControl;
-            // The handlers read the edited cell's Text, so the edit is reported once it is in the cell; and as they may
-            // show a box and reset the cell, only once the grid has ended its commit and move (Enter, Tab).
+            // The handlers read the edited cell's Text and a bound table's value from before the edit, so the edit is
+            // reported once it is in the cell and goes into the table after them; and as they may show a box and reset
+            // the cell, only once the grid has ended its commit and move (Enter, Tab).
             Action raise = () =>
             {
                 Change?.Invoke(this, new ChangeEventArgs(view, row, col));
                 if (!check) EditChange?.Invoke(this, new EditorNotifyEventArgs(view, editor, row, col));
+                sv.EndEdit();
                 // Mono leaves no control focused once a box has closed; the keys go back to the grid.
                 if (focused && FindForm()?.ContainsFocus == false) grid.Focus();
             };

@@ -33,6 +33,10 @@ namespace FarPoint.Win.Spread
         private bool dirty;
         private int activeRow, activeColumn;
         private int updating;
+        // A value typed into a bound cell: the cell shows it while the bound row keeps the value from before the edit, until EndEdit.
+        private Row editRow;
+        private Column editColumn;
+        private object editValue;
         internal SheetSkin skin;
 
         /// <summary>Raised on any model change; the argument tells whether the layout (not only values) changed.</summary>
@@ -211,6 +215,7 @@ namespace FarPoint.Win.Spread
 
         internal object GetValue(Area area, Row r, Column c)
         {
+            if (area == Area.Data && r == editRow && c == editColumn) return editValue;
             if (area == Area.Data && r.dataRow != null)
             {
                 DataColumn dc = Bound(c);
@@ -228,12 +233,33 @@ namespace FarPoint.Win.Spread
         internal void SetValue(Area area, Row r, Column c, object value)
         {
             if (value is DBNull) value = null;
+            if (r == editRow && c == editColumn) editRow = null;
             if (area == Area.Data && r.dataRow != null)
             {
                 DataColumn dc = Bound(c);
                 if (dc != null) { WriteField(r, dc, value); return; }
             }
             Data(r, c, true).Value = value;
+        }
+
+        /// <summary>Puts typed text into a cell; a bound row takes it only at EndEdit, unless the cell or field is set before.</summary>
+        internal void Edit(Row r, Column c, string text)
+        {
+            object v = EffectiveCellType(Area.Data, r, c).Parse(text);
+            if (r.dataRow == null || Bound(c) == null) SetValue(Area.Data, r, c, v);
+            else if (EffectiveCellType(Area.Data, r, c).Format(v) != GetText(Area.Data, r, c))
+            {
+                if (r != editRow || c != editColumn) EndEdit();
+                editRow = r; editColumn = c; editValue = v;
+            }
+            Changed(false);
+        }
+
+        internal void EndEdit()
+        {
+            if (editRow == null) return;
+            SetValue(Area.Data, editRow, editColumn, editValue);
+            Changed(false);
         }
 
         private void WriteField(Row r, DataColumn dc, object value)
@@ -460,7 +486,7 @@ namespace FarPoint.Win.Spread
                     foreach (var c in columns) { object v = GetValue(Area.Data, r, c); if (Bound(c) != null) Data(r, c, true).Value = v; }
                 r.dataRow = null;
             }
-            table = null; dataSource = null; pending.Clear(); dirty = false;
+            table = null; dataSource = null; pending.Clear(); dirty = false; editRow = null;
         }
 
         private void OnRowChanged(object sender, DataRowChangeEventArgs e)
@@ -469,7 +495,11 @@ namespace FarPoint.Win.Spread
                 Changed(false);
             else { dirty = true; Changed(false); }
         }
-        private void OnColumnChanged(object sender, DataColumnChangeEventArgs e) => Changed(false);
+        private void OnColumnChanged(object sender, DataColumnChangeEventArgs e)
+        {
+            if (editRow != null && e.Row == editRow.dataRow && e.Column == Bound(editColumn)) editRow = null;
+            Changed(false);
+        }
         private void OnTableCleared(object sender, DataTableClearEventArgs e) { dirty = true; Changed(false); }
 
         /// <summary>Brings the row list in line with the bound table: one row per live table row, in table order.</summary>
