@@ -98,7 +98,7 @@ namespace EVLAREL.Tests
         }
 
         [Fact]
-        public void BatchOfTheCheckedCaseWritesTheWorkbookColumnAndTheMergedReport()
+        public void BatchOfTheCheckedCasesWritesEachCaseColumnAndTheMergedReport()
         {
             string outDir = Path.Combine(Path.GetTempPath(), "evl-batch-test");
             if (Directory.Exists(outDir)) Directory.Delete(outDir, true);
@@ -106,8 +106,19 @@ namespace EVLAREL.Tests
             Util.WriteRegistry(Config.sREG_Dir, outDir);
             using (MAIN.frmMain main = StartWithFeed())
             {
-                // one calculation from the main window, so the case holds an ion analysis
-                WithDialogs(() => Call(main, "btn_Result_Click", null, EventArgs.Empty), f => f.Close());
+                // Case 1: two passes, pass 2 of 4 vessels, calculated from the main window (so the case holds an
+                // ion analysis) and its pass 2 shown on the result window. Case 2: the same with one pass of two stages.
+                Field<RadioButton>(main, "rdoPass2").Checked = true;
+                Type(main, "fpArray2", 1, 1, "4");
+                WithDialogs(() => Call(main, "btn_Result_Click", null, EventArgs.Empty), f =>
+                {
+                    if (f is BRARERIX.EVLAREL.RESULT.Forms.frmResult) Call(f, "btn_Pass2_Click", null, EventArgs.Empty);
+                    f.Close();
+                });
+                Call(main, "btn_CasePlus_Click", null, EventArgs.Empty);
+                Field<RadioButton>(main, "rdoPass1").Checked = true;
+                Type(main, "fpPass", 9, 1, "2");
+                Type(main, "fpArray1", 2, 2, "6");
 
                 List<string> seen = WithDialogs(() => Call(main, "btn_Manage_Click", null, EventArgs.Empty), f =>
                 {
@@ -115,6 +126,7 @@ namespace EVLAREL.Tests
                     {
                         var sheet = Field<FarPoint.Win.Spread.FpSpread>(f, "fpCaseManage").Sheets[0];
                         sheet.Cells[0, 0].Value = true;
+                        sheet.Cells[1, 0].Value = true;
                         Call(f, "btn_BatchCal_Click", null, EventArgs.Empty);
                         f.Close();
                     }
@@ -128,18 +140,32 @@ namespace EVLAREL.Tests
                 Assert.Equal(Path.GetFileNameWithoutExtension(books[0]), Path.GetFileNameWithoutExtension(pdfs[0]));
                 Assert.StartsWith("%PDF", File.ReadAllText(pdfs[0]));
 
-                // case 1 is column G: its product TDS (dtpMain row 25, column 6) in row 250
+                // Case 1 is column G and case 2, the last calculated, column H.
                 var excel = new Microsoft.Office.Interop.Excel.Application();
                 Workbook wb = excel.Workbooks.Open(books[0]);
                 var ws = (Worksheet)wb.ActiveSheet;
-                double tds = Convert.ToDouble(((Range)ws.Cells[250, 7]).Value2);
-                object feedP = ((Range)ws.Cells[71, 7]).Value2;     // stage 1's feed pressure (dtpArray row 23, column 1)
+                Func<int, int, object> cell = (row, col) => ((Range)ws.Cells[row, col]).Value2;
+                Func<int, int, double> number = (row, col) => Convert.ToDouble(cell(row, col));
+                object[] written = { cell(250, 8), cell(71, 8), cell(257, 8), cell(218, 8), cell(253, 7), cell(120, 8), cell(223, 8) };
+                double[] pass2 = { number(198, 7), number(162, 7), number(152, 7) };
                 wb.Close(false);
-                Assert.Equal(Util.String2Double(Util.GetDtValue(Config.dtpMain, 25, 6)), tds, 6);
-                Assert.True(tds > 0);
-                Assert.NotNull(feedP);
-                Assert.Equal(GGlobalFunc.MChangeUnit(1, Util.String2Double(Util.GetDtValue(Config.dtpArray, 23, 1)), true), Convert.ToDouble(feedP), 6);
-                Assert.True(Convert.ToDouble(feedP) > 0);
+                // case 2's product TDS (dtpMain row 25, column 6) and stage 1's feed pressure (dtpArray row 23, column 1)
+                Assert.Equal(Util.String2Double(Util.GetDtValue(Config.dtpMain, 25, 6)), Convert.ToDouble(written[0]), 6);
+                Assert.True(Convert.ToDouble(written[0]) > 0);
+                Assert.Equal(GGlobalFunc.MChangeUnit(1, Util.String2Double(Util.GetDtValue(Config.dtpArray, 23, 1)), true), Convert.ToDouble(written[1]), 6);
+                Assert.True(Convert.ToDouble(written[1]) > 0);
+                // The one-pass column runs to the end (power) with no pass-2 stage of another case.
+                Assert.True(Convert.ToDouble(written[2]) > 0);
+                Assert.True(string.IsNullOrEmpty(written[3]?.ToString()), "row 218: " + written[3]);
+                // Its stage 2's first element is its own; it has no pass-2 element.
+                Assert.Equal(Util.String2Double(Util.GetDtValue(Config.dtArrRes_12, 7, "COLUMN2")), Convert.ToDouble(written[5]), 6);
+                Assert.True(Convert.ToDouble(written[5]) > 0);
+                Assert.Equal(0, Convert.ToDouble(written[6]));
+                // Pass 2's one stage: its feed per vessel times its 4 vessels is the pass-2 feed.
+                Assert.Equal(4, pass2[1]);
+                Assert.Equal(pass2[2], pass2[0] * pass2[1], 2);
+                // Case 1's warnings with their texts, as the result window lists them: here its pass-2 element recovery.
+                Assert.Contains(Util.GetMessage("RESULTSCAN.SS6R09").Trim(), written[4]?.ToString());
             }
         }
     }

@@ -546,7 +546,7 @@ namespace MAIN.Forms
                     ws.Cells[93, i] = Util.GetDtValue(Config.dtCase, 148, "COLUMN_" + caseCnt.ToString());
 
                     // num1 restarts at 0 here, so the second-pass divisors are taken from case
-                    // rows 126, 131 and so on.
+                    // rows 166, 171 and so on (pass 2's vessels per stage).
                     tmp = sColsum + 1;
                     nNum = 198 + sColsum;
                     num1 = 0;
@@ -555,7 +555,7 @@ namespace MAIN.Forms
                         if (Config.dtpArray.Columns.Contains(tmp.ToString() + "_1FEED"))
                         {
                             ws.Cells[j, i] = GGlobalFunc.MChangeUnit(0, double.Parse(Util.GetDtValue(Config.dtpArray, 24, tmp.ToString() + "_1FEED")), true)
-                                            / double.Parse(Util.GetDtValue(Config.dtCase, 126 + num1, "COLUMN_" + caseCnt.ToString()));
+                                            / double.Parse(Util.GetDtValue(Config.dtCase, 166 + num1, "COLUMN_" + caseCnt.ToString()));
                             tmp += 1;
                             num1 += 5;
                         }
@@ -568,7 +568,7 @@ namespace MAIN.Forms
                         if (Config.dtpArray.Columns.Contains(tmp.ToString() + "_2PERM"))
                         {
                             ws.Cells[j, i] = GGlobalFunc.MChangeUnit(0, double.Parse(Util.GetDtValue(Config.dtpArray, 24, tmp.ToString() + "_2PERM")), true)
-                                            / double.Parse(Util.GetDtValue(Config.dtCase, 126 + num1, "COLUMN_" + caseCnt.ToString()));
+                                            / double.Parse(Util.GetDtValue(Config.dtCase, 166 + num1, "COLUMN_" + caseCnt.ToString()));
                             tmp += 1;
                             num1 += 5;
                         }
@@ -581,7 +581,7 @@ namespace MAIN.Forms
                         if (Config.dtpArray.Columns.Contains(tmp.ToString() + "_3CONC"))
                         {
                             ws.Cells[j, i] = GGlobalFunc.MChangeUnit(0, double.Parse(Util.GetDtValue(Config.dtpArray, 24, tmp.ToString() + "_3CONC")), true)
-                                            / double.Parse(Util.GetDtValue(Config.dtCase, 126 + num1, "COLUMN_" + caseCnt.ToString()));
+                                            / double.Parse(Util.GetDtValue(Config.dtCase, 166 + num1, "COLUMN_" + caseCnt.ToString()));
                             tmp += 1;
                             num1 += 5;
                         }
@@ -599,11 +599,11 @@ namespace MAIN.Forms
                     }
                     tmp = 0;
                     nNum = 218 + sColsum;
-                    // The second-pass results are filled only when dtPassRes_2 has rows, in the
-                    // same way as the first pass.
+                    // The second-pass results are filled from the rows dtPassRes_2 holds, one per
+                    // pass-2 stage of this case, in the same way as the first pass.
                     if (Config.dtPassRes_2.Rows.Count > 0)
                     {
-                        for (int j = 218; j < nNum; j++)
+                        for (int j = 218; j < nNum && tmp < Config.dtPassRes_2.Rows.Count; j++)
                         {
                             ws.Cells[j, i] = Util.GetDtValue(Config.dtPassRes_2, tmp, "COLUMN12");
                             tmp += 1;

@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Windows.Forms;
 using BRARERIX.EVLAREL.COMMON.Base;
 using FarPoint.Win.Spread;
@@ -316,8 +317,9 @@ namespace MAIN.Forms
 
                 Config.dtEWMsg.Clear();
                 // The message table is cleared and built again, so MsgShow reads only messages
-                // from this run.
+                // from this run; the texts that start each message go into column 0 again.
                 Config.SetdtEWMsg();
+                Util.MLanSelRes();
 
                 // Feed Water Sheet 의 edit Control 의 유효성 을 체크하는 루틴
                 rowCount = Config.dtIonsP.Rows.Count;
@@ -440,10 +442,20 @@ namespace MAIN.Forms
             {
                 GDraw.MDiagramTag(parentObj, nPass, nP1DR, nP2DR, resultObj);
                 GDraw.MDiagramArrTag(parentObj, nPass, nP1DR, nP2DR, printObj);
+                // The stage tables hold this case alone: the pass sheets are emptied before their
+                // rows are added, and every element sheet is set back to its zeros before this
+                // case's stages fill theirs.
+                Config.dtPassRes_1.Clear();
+                Config.dtPassRes_2.Clear();
                 GDraw.MResSheetSet(nPass, nP1DR, nP2DR);
                 GDraw.MResArrSet(1, nP1DR);
+                if (nPass == 2) GDraw.MResArrSet(2, nP2DR);
                 GDraw.MResLESSet(1);
-                GDraw.MResElemSet(1, 1);
+                foreach (DataTable dtArrRes in new[] { Config.dtArrRes_11, Config.dtArrRes_12, Config.dtArrRes_13, Config.dtArrRes_14, Config.dtArrRes_15, Config.dtArrRes_16, Config.dtArrRes_17, Config.dtArrRes_18,
+                    Config.dtArrRes_21, Config.dtArrRes_22, Config.dtArrRes_23, Config.dtArrRes_24, Config.dtArrRes_25, Config.dtArrRes_26, Config.dtArrRes_27, Config.dtArrRes_28 })
+                    foreach (DataRow row in dtArrRes.Rows) for (int col = 1; col < dtArrRes.Columns.Count; col++) row[col] = "0";
+                for (int stage = 1; stage <= nP1DR; stage++) GDraw.MResElemSet(1, stage);
+                for (int stage = 1; nPass == 2 && stage <= nP2DR; stage++) GDraw.MResElemSet(2, stage);
                 GDraw.MResIonSet(Config.dtpMain, 8, false);
             }
         }
