@@ -74,6 +74,10 @@ namespace EVLAREL.Tests
         {
             foreach (Form f in Application.OpenForms.Cast<Form>().Reverse().ToList()) f.Dispose();
             Application.DoEvents();
+            // The fonts and images a test left behind are finalized now, while no window draws, not on the
+            // finalizer thread during the next test: libgdiplus has aborted the run in such a race (GdipDeleteFont).
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
         }
 
         /// <summary>The main window as the program opens it, shown and loaded.</summary>
