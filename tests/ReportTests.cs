@@ -146,26 +146,27 @@ namespace EVLAREL.Tests
                 var ws = (Worksheet)wb.ActiveSheet;
                 Func<int, int, object> cell = (row, col) => ((Range)ws.Cells[row, col]).Value2;
                 Func<int, int, double> number = (row, col) => Convert.ToDouble(cell(row, col));
-                object[] written = { cell(250, 8), cell(71, 8), cell(257, 8), cell(218, 8), cell(253, 7), cell(120, 8), cell(223, 8) };
-                double[] pass2 = { number(198, 7), number(162, 7), number(152, 7) };
+                object tds = cell(250, 8), feedP = cell(71, 8), power = cell(257, 8), pass2Stage = cell(218, 8);
+                object stage2Element = cell(120, 8), pass2Element = cell(223, 8), warnings = cell(253, 7);
+                double pass2FeedPerVessel = number(198, 7), pass2Vessels = number(162, 7), pass2Feed = number(152, 7);
                 wb.Close(false);
                 // case 2's product TDS (dtpMain row 25, column 6) and stage 1's feed pressure (dtpArray row 23, column 1)
-                Assert.Equal(Util.String2Double(Util.GetDtValue(Config.dtpMain, 25, 6)), Convert.ToDouble(written[0]), 6);
-                Assert.True(Convert.ToDouble(written[0]) > 0);
-                Assert.Equal(GGlobalFunc.MChangeUnit(1, Util.String2Double(Util.GetDtValue(Config.dtpArray, 23, 1)), true), Convert.ToDouble(written[1]), 6);
-                Assert.True(Convert.ToDouble(written[1]) > 0);
+                Assert.Equal(Util.String2Double(Util.GetDtValue(Config.dtpMain, 25, 6)), Convert.ToDouble(tds), 6);
+                Assert.True(Convert.ToDouble(tds) > 0);
+                Assert.Equal(GGlobalFunc.MChangeUnit(1, Util.String2Double(Util.GetDtValue(Config.dtpArray, 23, 1)), true), Convert.ToDouble(feedP), 6);
+                Assert.True(Convert.ToDouble(feedP) > 0);
                 // The one-pass column runs to the end (power) with no pass-2 stage of another case.
-                Assert.True(Convert.ToDouble(written[2]) > 0);
-                Assert.True(string.IsNullOrEmpty(written[3]?.ToString()), "row 218: " + written[3]);
+                Assert.True(Convert.ToDouble(power) > 0);
+                Assert.True(string.IsNullOrEmpty(pass2Stage?.ToString()), "row 218: " + pass2Stage);
                 // Its stage 2's first element is its own; it has no pass-2 element.
-                Assert.Equal(Util.String2Double(Util.GetDtValue(Config.dtArrRes_12, 7, "COLUMN2")), Convert.ToDouble(written[5]), 6);
-                Assert.True(Convert.ToDouble(written[5]) > 0);
-                Assert.Equal(0, Convert.ToDouble(written[6]));
+                Assert.Equal(Util.String2Double(Util.GetDtValue(Config.dtArrRes_12, 7, "COLUMN2")), Convert.ToDouble(stage2Element), 6);
+                Assert.True(Convert.ToDouble(stage2Element) > 0);
+                Assert.Equal(0, Convert.ToDouble(pass2Element));
                 // Pass 2's one stage: its feed per vessel times its 4 vessels is the pass-2 feed.
-                Assert.Equal(4, pass2[1]);
-                Assert.Equal(pass2[2], pass2[0] * pass2[1], 2);
+                Assert.Equal(4, pass2Vessels);
+                Assert.Equal(pass2Feed, pass2FeedPerVessel * pass2Vessels, 2);
                 // Case 1's warnings with their texts, as the result window lists them: here its pass-2 element recovery.
-                Assert.Contains(Util.GetMessage("RESULTSCAN.SS6R09").Trim(), written[4]?.ToString());
+                Assert.Contains(Util.GetMessage("RESULTSCAN.SS6R09").Trim(), warnings?.ToString());
             }
         }
     }
