@@ -106,13 +106,20 @@ namespace EVLAREL.Tests
             Util.WriteRegistry(Config.sREG_Dir, outDir);
             using (MAIN.frmMain main = StartWithFeed())
             {
-                // Case 1: two passes, pass 2 of 4 vessels, calculated from the main window (so the case holds an
-                // ion analysis) and its pass 2 shown on the result window. Case 2: the same with one pass of two stages.
+                // Case 1: two passes, pass 2 of two stages (one more than pass 1), 4 vessels in its stage 1, calculated
+                // from the main window (so the case holds an ion analysis) and its pass 2 shown on the result window.
+                // Case 2: the same with one pass of two stages.
                 Field<RadioButton>(main, "rdoPass2").Checked = true;
+                Type(main, "fpPass", 9, 2, "2");
                 Type(main, "fpArray2", 1, 1, "4");
+                string pass2Stage2Shown = null;
                 WithDialogs(() => Call(main, "btn_Result_Click", null, EventArgs.Empty), f =>
                 {
-                    if (f is BRARERIX.EVLAREL.RESULT.Forms.frmResult) Call(f, "btn_Pass2_Click", null, EventArgs.Empty);
+                    if (f is BRARERIX.EVLAREL.RESULT.Forms.frmResult)
+                    {
+                        Call(f, "btn_Pass2_Click", null, EventArgs.Empty);
+                        pass2Stage2Shown = Util.GetDtValue(Config.dtPassRes_2, 1, "COLUMN12");
+                    }
                     f.Close();
                 });
                 Call(main, "btn_CasePlus_Click", null, EventArgs.Empty);
@@ -147,7 +154,7 @@ namespace EVLAREL.Tests
                 Func<int, int, object> cell = (row, col) => ((Range)ws.Cells[row, col]).Value2;
                 Func<int, int, double> number = (row, col) => Convert.ToDouble(cell(row, col));
                 object tds = cell(250, 8), feedP = cell(71, 8), power = cell(257, 8), pass2Stage = cell(218, 8);
-                object stage2Element = cell(120, 8), pass2Element = cell(223, 8), warnings = cell(253, 7);
+                object stage2Element = cell(120, 8), pass2Element = cell(223, 8), warnings = cell(253, 7), pass2Stage2 = cell(219, 7);
                 double pass2FeedPerVessel = number(198, 7), pass2Vessels = number(162, 7), pass2Feed = number(152, 7);
                 wb.Close(false);
                 // case 2's product TDS (dtpMain row 25, column 6) and stage 1's feed pressure (dtpArray row 23, column 1)
@@ -165,6 +172,9 @@ namespace EVLAREL.Tests
                 // Pass 2's one stage: its feed per vessel times its 4 vessels is the pass-2 feed.
                 Assert.Equal(4, pass2Vessels);
                 Assert.Equal(pass2Feed, pass2FeedPerVessel * pass2Vessels, 2);
+                // Pass 2's stage 2, past pass 1's one stage, as its result window showed it.
+                Assert.False(string.IsNullOrEmpty(pass2Stage2Shown));
+                Assert.Equal(pass2Stage2Shown, pass2Stage2?.ToString());
                 // Case 1's warnings with their texts, as the result window lists them: here its pass-2 element recovery.
                 Assert.Contains(Util.GetMessage("RESULTSCAN.SS6R09").Trim(), warnings?.ToString());
             }

@@ -22,10 +22,12 @@ namespace MAIN.Forms
             int lastCol = targetCol + 1;
             int tmp = 0;
             int nNum = 0;
-            // sColsum is read from case row 56 and sets how many stage rows each per-stage block
+            // sColsum is read from case row 56 and sets how many stage rows each first-pass block
             // fills. For example, with sColsum = 3 the first-pass feed block fills rows 71 to 73,
-            // and the second pass starts its stage numbering at 4.
+            // and the second pass starts its stage numbering at 4. sColsum2 (case row 66, pass 2's
+            // stage count) sets how many stage rows each second-pass block fills.
             int sColsum = Convert.ToInt32(Util.GetDtValue(Config.dtCase, 56, "COLUMN_" + caseCnt.ToString()));
+            int sColsum2 = Convert.ToInt32(Util.GetDtValue(Config.dtCase, 66, "COLUMN_" + caseCnt.ToString()));
             double dbTmpFeed;
             double dbTmpCon;
             String[] arrCom = null;
@@ -497,9 +499,9 @@ namespace MAIN.Forms
                                                         * double.Parse(String.IsNullOrEmpty(Util.GetDtValue(Config.dtCase, 202, "COLUMN_" + caseCnt.ToString())) ? "0" : Util.GetDtValue(Config.dtCase, 202, "COLUMN_" + caseCnt.ToString()));
                     ws.Cells[174, i] = "";
                     // Second-pass stages carry on numbering after the first pass. For example,
-                    // with sColsum = 3 this reads "4_1FEED", "5_1FEED" and so on.
+                    // with sColsum = 3 this reads "4_1FEED", "5_1FEED" and so on, for sColsum2 stages.
                     tmp = sColsum + 1;
-                    nNum = 175 + sColsum;
+                    nNum = 175 + sColsum2;
                     for (int j = 175; j < nNum; j++)
                     {
                         if (Config.dtpArray.Columns.Contains(tmp.ToString() + "_1FEED"))
@@ -509,7 +511,7 @@ namespace MAIN.Forms
                         }
                     }
                     tmp = sColsum + 1;
-                    nNum = 180 + sColsum;
+                    nNum = 180 + sColsum2;
                     for (int j = 180; j < nNum; j++)
                     {
                         if (Config.dtpArray.Columns.Contains(tmp.ToString() + "_3CONC"))
@@ -519,7 +521,7 @@ namespace MAIN.Forms
                         }
                     }
                     tmp = sColsum + 1;
-                    nNum = 185 + sColsum;
+                    nNum = 185 + sColsum2;
                     for (int j = 185; j < nNum; j++)
                     {
                         if (Config.dtpArray.Columns.Contains(tmp.ToString() + "_1FEED") && Config.dtpArray.Columns.Contains(tmp.ToString() + "_3CONC"))
@@ -530,7 +532,7 @@ namespace MAIN.Forms
                         }
                     }
                     tmp = sColsum + 1;
-                    nNum = 189 + sColsum;
+                    nNum = 189 + sColsum2;
                     for (int j = 189; j < nNum; j++)
                     {
                         if (Config.dtpArray.Columns.Contains(tmp.ToString() + "_2PERM"))
@@ -548,7 +550,7 @@ namespace MAIN.Forms
                     // num1 restarts at 0 here, so the second-pass divisors are taken from case
                     // rows 166, 171 and so on (pass 2's vessels per stage).
                     tmp = sColsum + 1;
-                    nNum = 198 + sColsum;
+                    nNum = 198 + sColsum2;
                     num1 = 0;
                     for (int j = 198; j < nNum; j++)
                     {
@@ -561,7 +563,7 @@ namespace MAIN.Forms
                         }
                     }
                     tmp = sColsum + 1;
-                    nNum = 203 + sColsum;
+                    nNum = 203 + sColsum2;
                     num1 = 0;
                     for (int j = 203; j < nNum; j++)
                     {
@@ -574,7 +576,7 @@ namespace MAIN.Forms
                         }
                     }
                     tmp = sColsum + 1;
-                    nNum = 208 + sColsum;
+                    nNum = 208 + sColsum2;
                     num1 = 0;
                     for (int j = 208; j < nNum; j++)
                     {
@@ -587,7 +589,7 @@ namespace MAIN.Forms
                         }
                     }
                     tmp = sColsum + 1;
-                    nNum = 213 + sColsum;
+                    nNum = 213 + sColsum2;
                     for (int j = 213; j < nNum; j++)
                     {
                         if (Config.dtpArray.Columns.Contains(tmp.ToString() + "_2PERM") && Config.dtpArray.Columns.Contains(tmp.ToString() + "_1FEED"))
@@ -598,7 +600,7 @@ namespace MAIN.Forms
                         }
                     }
                     tmp = 0;
-                    nNum = 218 + sColsum;
+                    nNum = 218 + sColsum2;
                     // The second-pass results are filled from the rows dtPassRes_2 holds, one per
                     // pass-2 stage of this case, in the same way as the first pass.
                     if (Config.dtPassRes_2.Rows.Count > 0)

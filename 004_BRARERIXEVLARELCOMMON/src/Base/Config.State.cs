@@ -157,7 +157,7 @@ namespace BRARERIX.EVLAREL.COMMON.Base
         public static int cboPressureIndex = 0;
         public static string cboTempValue = "";
         public static int cboTempIndex = 0;
-        public static string cboUnitValue = "";
+        public static string cboUnitValue = "SI";
         public static int cboDoChemIndex = 0;
         public static int cbo2ndChemicalIndex = 0;
         public static int cboPostChemicalIndex = 0;
