@@ -90,6 +90,29 @@ namespace EVLAREL.Tests
         }
 
         [Fact]
+        public void IonTypedAndLeftForTheNaButtonKeepsItsValueThroughTheBalance()
+        {
+            using (var form = OpenFeedTab())
+            {
+                EnterBrackishWater(form);
+                var grid = Field<FpSpread>(form, "fpCation").Controls.OfType<DataGridView>().Single();
+                var na = Field<Button>(form, "btn_AdjustNa");
+                grid.Focus();
+                grid.CurrentCell = grid[1, 4];
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = "20";
+                // Mg typed, then a click on Na+: the click takes the focus from the grid before the button's code runs.
+                na.Focus();
+                na.PerformClick();
+                Application.DoEvents();
+
+                Assert.Equal(20.0, Util.String2Double(Config.dtIonsP.Rows[4][1].ToString()), 2);
+                Assert.Equal("20.00", Field<FpSpread>(form, "fpCation").Sheets[0].Cells[4, 1].Text);
+                Assert.Equal("0.00", Field<TextBox>(form, "txtExtraIon").Text);
+            }
+        }
+
+        [Fact]
         public void NaClButtonBalancesAnExcessOfCations()
         {
             using (var form = OpenFeedTab())

@@ -42,6 +42,8 @@ namespace FarPoint.Win.Spread
         private int initCount;
         private object dataSource;
         private Control editingControl;
+        // The Change / EditChange of a pushed edit, until they are raised (true: the grid may take the focus back).
+        private Action<bool> pendingRaise;
         private string tabSignature;
 
         public FpSpread()
@@ -70,6 +72,8 @@ namespace FarPoint.Win.Spread
             grid.CellMouseClick += (s, e) => { if (e.RowIndex != -1) Grid_CellMouseClick(s, e); };
             grid.ColumnHeaderMouseClick += Grid_CellMouseClick;
             grid.CellLeave += Grid_CellLeave;
+            // The grid has ended its edit when the focus leaves it: its events are raised before the new control's code runs.
+            grid.Leave += (s, e) => RaisePending(false);
             grid.CurrentCellChanged += Grid_CurrentCellChanged;
             grid.SelectionChanged += Grid_SelectionChanged;
             grid.EditingControlShowing += Grid_EditingControlShowing;
@@ -447,6 +451,7 @@ namespace FarPoint.Win.Spread
         private void Grid_CellValuePushed(object sender, DataGridViewCellValueEventArgs e)
         {
             if (syncing || !TryCell(e.RowIndex, e.ColumnIndex, out var sv, out var r, out var c)) return;
+            RaisePending(true);
             string before = sv.GetText(Area.Data, r, c);
             if (grid.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn)
             {
@@ -461,16 +466,24 @@ namespace FarPoint.Win.Spread
             Control editor = editingControl;
             // The handlers read the edited cell's Text and a bound table's value from before the edit, so the edit is
             // reported once it is in the cell and goes into the table after them; and as they may show a box and reset
-            // the cell, only once the grid has ended its commit and move (Enter, Tab).
-            Action raise = () =>
+            // the cell, only once the grid has ended its commit and move (Enter, Tab), or as the focus leaves the grid.
+            pendingRaise = refocus =>
             {
                 Change?.Invoke(this, new ChangeEventArgs(view, row, col));
                 if (!check) EditChange?.Invoke(this, new EditorNotifyEventArgs(view, editor, row, col));
                 sv.EndEdit();
-                // Mono leaves no control focused once a box has closed; the keys go back to the grid.
-                if (focused && FindForm()?.ContainsFocus == false) grid.Focus();
+                // Mono leaves no control focused once a box has closed; the keys go back to the grid, or to the
+                // control that was taking the focus from it.
+                if (focused && FindForm()?.ContainsFocus == false) (refocus ? grid : FindForm().ActiveControl)?.Focus();
             };
-            if (IsHandleCreated) BeginInvoke(raise); else raise();
+            if (IsHandleCreated) BeginInvoke((Action)(() => RaisePending(true))); else RaisePending(true);
+        }
+
+        private void RaisePending(bool refocus)
+        {
+            Action<bool> raise = pendingRaise;
+            pendingRaise = null;
+            raise?.Invoke(refocus);
         }
 
         private void Grid_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
