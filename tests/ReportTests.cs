@@ -106,9 +106,13 @@ namespace EVLAREL.Tests
             Util.WriteRegistry(Config.sREG_Dir, outDir);
             using (MAIN.frmMain main = StartWithFeed())
             {
-                // Case 1: two passes, pass 2 of two stages (one more than pass 1), 4 vessels in its stage 1, calculated
-                // from the main window (so the case holds an ion analysis) and its pass 2 shown on the result window.
-                // Case 2: the same with one pass of two stages.
+                // Case 1: the default design, calculated from the main window (so the case holds an ion analysis),
+                // never given two passes (its pass-2 stage count, case row 66, is empty).
+                // Case 2: two passes, pass 2 of two stages (one more than pass 1), 4 vessels in its stage 1, its pass 2
+                // shown on the result window. Case 3: the same with one pass of two stages.
+                WithDialogs(() => Call(main, "btn_Result_Click", null, EventArgs.Empty), f => f.Close());
+                Call(main, "btn_CasePlus_Click", null, EventArgs.Empty);
+                Assert.Equal("", Util.GetDtValue(Config.dtCase, 66, "COLUMN_1"));
                 Field<RadioButton>(main, "rdoPass2").Checked = true;
                 Type(main, "fpPass", 9, 2, "2");
                 Type(main, "fpArray2", 1, 1, "4");
@@ -134,6 +138,7 @@ namespace EVLAREL.Tests
                         var sheet = Field<FarPoint.Win.Spread.FpSpread>(f, "fpCaseManage").Sheets[0];
                         sheet.Cells[0, 0].Value = true;
                         sheet.Cells[1, 0].Value = true;
+                        sheet.Cells[2, 0].Value = true;
                         Call(f, "btn_BatchCal_Click", null, EventArgs.Empty);
                         f.Close();
                     }
@@ -147,21 +152,23 @@ namespace EVLAREL.Tests
                 Assert.Equal(Path.GetFileNameWithoutExtension(books[0]), Path.GetFileNameWithoutExtension(pdfs[0]));
                 Assert.StartsWith("%PDF", File.ReadAllText(pdfs[0]));
 
-                // Case 1 is column G and case 2, the last calculated, column H.
+                // Case 1 is column G, case 2 column H and case 3, the last calculated, column I.
                 var excel = new Microsoft.Office.Interop.Excel.Application();
                 Workbook wb = excel.Workbooks.Open(books[0]);
                 var ws = (Worksheet)wb.ActiveSheet;
                 Func<int, int, object> cell = (row, col) => ((Range)ws.Cells[row, col]).Value2;
                 Func<int, int, double> number = (row, col) => Convert.ToDouble(cell(row, col));
-                object tds = cell(250, 8), feedP = cell(71, 8), power = cell(257, 8), pass2Stage = cell(218, 8);
-                object stage2Element = cell(120, 8), pass2Element = cell(223, 8), warnings = cell(253, 7), pass2Stage2 = cell(219, 7);
-                double pass2FeedPerVessel = number(198, 7), pass2Vessels = number(162, 7), pass2Feed = number(152, 7);
+                object tds = cell(250, 9), feedP = cell(71, 9), power = cell(257, 9), pass2Stage = cell(218, 9);
+                object stage2Element = cell(120, 9), pass2Element = cell(223, 9), warnings = cell(253, 8), pass2Stage2 = cell(219, 8);
+                double case1FeedP = number(71, 7), pass2FeedPerVessel = number(198, 8), pass2Vessels = number(162, 8), pass2Feed = number(152, 8);
                 wb.Close(false);
-                // case 2's product TDS (dtpMain row 25, column 6) and stage 1's feed pressure (dtpArray row 23, column 1)
+                // case 3's product TDS (dtpMain row 25, column 6) and stage 1's feed pressure (dtpArray row 23, column 1)
                 Assert.Equal(Util.String2Double(Util.GetDtValue(Config.dtpMain, 25, 6)), Convert.ToDouble(tds), 6);
                 Assert.True(Convert.ToDouble(tds) > 0);
                 Assert.Equal(GGlobalFunc.MChangeUnit(1, Util.String2Double(Util.GetDtValue(Config.dtpArray, 23, 1)), true), Convert.ToDouble(feedP), 6);
                 Assert.True(Convert.ToDouble(feedP) > 0);
+                // The case that never had two passes is written too: its stage 1's feed pressure.
+                Assert.True(case1FeedP > 0);
                 // The one-pass column runs to the end (power) with no pass-2 stage of another case.
                 Assert.True(Convert.ToDouble(power) > 0);
                 Assert.True(string.IsNullOrEmpty(pass2Stage?.ToString()), "row 218: " + pass2Stage);
@@ -175,7 +182,7 @@ namespace EVLAREL.Tests
                 // Pass 2's stage 2, past pass 1's one stage, as its result window showed it.
                 Assert.False(string.IsNullOrEmpty(pass2Stage2Shown));
                 Assert.Equal(pass2Stage2Shown, pass2Stage2?.ToString());
-                // Case 1's warnings with their texts, as the result window lists them: here its pass-2 element recovery.
+                // Case 2's warnings with their texts, as the result window lists them: here its pass-2 element recovery.
                 Assert.Contains(Util.GetMessage("RESULTSCAN.SS6R09").Trim(), warnings?.ToString());
             }
         }
