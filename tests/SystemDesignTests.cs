@@ -167,6 +167,9 @@ namespace EVLAREL.Tests
                 Type(form, "fpArray1", 2, 1, "3");
                 Func<string[]> pass2 = () => new[] { Util.GetDtValue(Config.dtArray2, 1, "ARRAY1"), Util.GetDtValue(Config.dtArray2, 3, "ARRAY1") };
                 string[] before = pass2();
+                // Hybrid design can't be ticked before the panel has been applied.
+                var hybrid = Field<CheckBox>(form, "chkHybrid");
+                Assert.False(hybrid.Enabled);
                 Call(form, "btn_Hybrid_Click", null, EventArgs.Empty);
                 // The first slot keeps the stage's model with 1 element; the second gets 2 of another.
                 ClickAndPick(form, "fpHybrid1", 0, 2, "EV-LE8040-400");
@@ -174,6 +177,7 @@ namespace EVLAREL.Tests
                 Assert.Empty(While(() => Call(form, "btn_Apply_Click", null, EventArgs.Empty)));
 
                 Assert.True(Config.bchkHybrid);
+                Assert.True(hybrid.Enabled && hybrid.Checked);
                 Assert.Equal("Hybrid", Util.GetDtValue(Config.dtArray1, 0, "ARRAY1"));
                 // What the engine reads per slot: model in row 0, elements in row 1.
                 Assert.Equal(new[] { "EV-BW8040-400", "1", "EV-LE8040-400", "2" }, new[] {
@@ -183,7 +187,7 @@ namespace EVLAREL.Tests
                 Assert.Equal(22.5 * Funcdef.gdblm3Hr / (3 * 37.161216) * 1000, D(Config.dtPass, 6, "PASS1"), 1);
 
                 // Unchecking Hybrid gives the arrays back; the pass-2 array of this one-pass design keeps its vessels and boost.
-                Field<CheckBox>(form, "chkHybrid").Checked = false;
+                hybrid.Checked = false;
                 Assert.False(Config.bchkHybrid);
                 Assert.Equal("3", Util.GetDtValue(Config.dtArray1, 2, "ARRAY1"));
                 Assert.DoesNotContain("", before);

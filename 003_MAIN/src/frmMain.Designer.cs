@@ -2724,6 +2724,7 @@
             // chkHybrid
             // 
             this.chkHybrid.UseVisualStyleBackColor = true;
+            this.chkHybrid.Enabled = false;
             this.chkHybrid.Location = new System.Drawing.Point(5, 100);
             this.chkHybrid.Size = new System.Drawing.Size(18, 20);
             this.chkHybrid.Name = "chkHybrid";
@@ -2737,7 +2738,7 @@
             // 
             this.lblHybrid.BackColor = System.Drawing.SystemColors.Control;
             this.lblHybrid.BorderStyle = System.Windows.Forms.BorderStyle.None;
-            this.lblHybrid.ForeColor = System.Drawing.Color.FromArgb(31, 88, 178);
+            this.lblHybrid.ForeColor = System.Drawing.Color.Gray;
             this.lblHybrid.ReadOnly = true;
             this.lblHybrid.TabStop = false;
             this.lblHybrid.Location = new System.Drawing.Point(26, 101);
