@@ -473,8 +473,15 @@ namespace FarPoint.Win.Spread
                 if (!check) EditChange?.Invoke(this, new EditorNotifyEventArgs(view, editor, row, col));
                 sv.EndEdit();
                 // Mono leaves no control focused once a box has closed; the keys go back to the grid, or to the
-                // control that was taking the focus from it.
-                if (focused && FindForm()?.ContainsFocus == false) (refocus ? grid : FindForm().ActiveControl)?.Focus();
+                // control that was taking the focus from it. That control was pressed by the click the box ended, whose
+                // release and leave went to the box: they are handed to it once its press is handled, so it lets the
+                // mouse go and the next click reaches the control under the mouse.
+                if (!focused || FindForm()?.ContainsFocus != false) return;
+                Control taking = refocus ? grid : FindForm();
+                while (taking is ContainerControl box && box.ActiveControl != null) taking = box.ActiveControl;
+                taking?.Focus();
+                Action<string, EventArgs> hand = (name, args) => typeof(Control).GetMethod(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(taking, new object[] { args });
+                if (!refocus && taking != null) BeginInvoke((Action)(() => { hand("OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, -1, -1, 0)); hand("OnMouseLeave", EventArgs.Empty); }));
             };
             if (IsHandleCreated) BeginInvoke((Action)(() => RaisePending(true))); else RaisePending(true);
         }
