@@ -477,11 +477,12 @@ namespace FarPoint.Win.Spread
                 // release and leave went to the box: they are handed to it once its press is handled, so it lets the
                 // mouse go and the next click reaches the control under the mouse.
                 if (!focused || FindForm()?.ContainsFocus != false) return;
-                Control taking = refocus ? grid : FindForm();
+                if (refocus) { grid.Focus(); return; }
+                Control taking = FindForm();
                 while (taking is ContainerControl box && box.ActiveControl != null) taking = box.ActiveControl;
-                taking?.Focus();
+                taking.Focus();
                 Action<string, EventArgs> hand = (name, args) => typeof(Control).GetMethod(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(taking, new object[] { args });
-                if (!refocus && taking != null) BeginInvoke((Action)(() => { hand("OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, -1, -1, 0)); hand("OnMouseLeave", EventArgs.Empty); }));
+                BeginInvoke((Action)(() => { hand("OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, -1, -1, 0)); hand("OnMouseLeave", EventArgs.Empty); }));
             };
             if (IsHandleCreated) BeginInvoke((Action)(() => RaisePending(true))); else RaisePending(true);
         }

@@ -25,8 +25,8 @@ namespace MAIN.Forms
             // sColsum is read from case row 56 and sets how many stage rows each first-pass block
             // fills. For example, with sColsum = 3 the first-pass feed block fills rows 71 to 73,
             // and the second pass starts its stage numbering at 4. sColsum2 (case row 66, pass 2's
-            // stage count, empty and so 0 for a case that never had two passes) sets how many stage rows each
-            // second-pass block fills.
+            // stage count; empty, so 0, for a case that never had two passes) sets how many stage
+            // rows each second-pass block fills.
             int sColsum = Convert.ToInt32(Util.GetDtValue(Config.dtCase, 56, "COLUMN_" + caseCnt.ToString()));
             int sColsum2 = (int)Util.String2Double(Util.GetDtValue(Config.dtCase, 66, "COLUMN_" + caseCnt.ToString()));
             double dbTmpFeed;
