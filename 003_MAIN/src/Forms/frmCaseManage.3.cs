@@ -408,7 +408,7 @@ namespace MAIN.Forms
                     }
                 }
             }
-            catch (Exception) { }
+            catch (Exception ex) { MessageBox.Show(ex.Message); }
             finally
             {
                 this.Cursor = Cursors.Default;
