@@ -131,18 +131,13 @@ namespace MAIN.Forms
 
         /// <summary>
         /// The combo index is zero-based and the case number one-based: index 0 becomes case "1".
-        /// Any exception from the reload is swallowed.
+        /// Any exception from the reload goes on to the caller.
         /// </summary>
         private void setCaseDate(int caseIndex)
         {
-            try
-            {
-                Config.cboCaseIndex = caseIndex;
-                Config.cboCaseValue = (caseIndex + 1).ToString();
-                ReloadCaseDataBind(Int32.Parse(Config.cboCaseValue));
-                
-            }
-            catch (Exception) { }
+            Config.cboCaseIndex = caseIndex;
+            Config.cboCaseValue = (caseIndex + 1).ToString();
+            ReloadCaseDataBind(Int32.Parse(Config.cboCaseValue));
         }
 
 

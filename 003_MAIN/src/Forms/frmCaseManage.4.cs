@@ -26,7 +26,7 @@ namespace MAIN.Forms
         {
             // Loads case number CaseCnt from Config.dtCase into the shared working tables and
             // flags. Every value is read from the case column named "COLUMN_" + CaseCnt, and the
-            // row index in dtCase says which setting it is. The outer catch swallows any failure.
+            // row index in dtCase says which setting it is. The outer catch passes any failure on to the caller.
             // A failure midway leaves the tables holding the new case's values up to that point
             // and the previous case's values after it.
             try
@@ -1323,6 +1323,7 @@ namespace MAIN.Forms
             }
             catch (Exception)
             {
+                throw;
             }
         }
 
