@@ -484,8 +484,9 @@ namespace MAIN.Forms
                 #endregion
                 MessageBox.Show(Util.GetMessage("MANAGEMENT.MANAGE04") + "\r\n\r\nPDF FILE Path : " + sOutputDir + @"\" + sFileName + ".pdf","Completed");
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
             finally
             {
