@@ -45,7 +45,7 @@ namespace MAIN.Forms
             double k;
             long j = 0;
             int n = 0;
-            string sName = "";
+            string sName = eColumn == 1 ? "PASS1" : (eColumn == 2 ? "PASS2" : "");
 
 
             if (sName == "PASS1")
@@ -253,14 +253,14 @@ namespace MAIN.Forms
                             {
                                 if (i < 3)
                                 {
-                                    Config.dtArray2.Rows[0][i] = Util.GetDtValue(Config.dtArray1, 0, i);
+                                    Config.dtArray2.Rows[0][i] = Util.GetDtValue(Config.dtArray2, 0, i);
                                     n = (int)Util.String2Double(Util.GetDtValue(Config.dtArray2, 1, i));
                                     if (n == 0)
                                     {
                                         n = 1;
                                     }
                                     Config.dtArray2.Rows[1][i] = n;
-                                    Config.dtArray2.Rows[2][i] = Util.GetDtValue(Config.dtArray1, 2, i);
+                                    Config.dtArray2.Rows[2][i] = Util.GetDtValue(Config.dtArray2, 2, i);
                                 }
                                 else
                                 {
@@ -275,14 +275,14 @@ namespace MAIN.Forms
                             {
                                 if (i < 4)
                                 {
-                                    Config.dtArray2.Rows[0][i] = Util.GetDtValue(Config.dtArray1, 0, i);
+                                    Config.dtArray2.Rows[0][i] = Util.GetDtValue(Config.dtArray2, 0, i);
                                     n = (int)Util.String2Double(Util.GetDtValue(Config.dtArray2, 1, i));
                                     if (n == 0)
                                     {
                                         n = 1;
                                     }
                                     Config.dtArray2.Rows[1][i] = n;
-                                    Config.dtArray2.Rows[2][i] = Util.GetDtValue(Config.dtArray1, 2, i);
+                                    Config.dtArray2.Rows[2][i] = Util.GetDtValue(Config.dtArray2, 2, i);
                                 }
                                 else
                                 {
@@ -297,14 +297,14 @@ namespace MAIN.Forms
                             {
                                 if (i < 5)
                                 {
-                                    Config.dtArray2.Rows[0][i] = Util.GetDtValue(Config.dtArray1, 0, i);
+                                    Config.dtArray2.Rows[0][i] = Util.GetDtValue(Config.dtArray2, 0, i);
                                     n = (int)Util.String2Double(Util.GetDtValue(Config.dtArray2, 1, i));
                                     if (n == 0)
                                     {
                                         n = 1;
                                     }
                                     Config.dtArray2.Rows[1][i] = n;
-                                    Config.dtArray2.Rows[2][i] = Util.GetDtValue(Config.dtArray1, 2, i);
+                                    Config.dtArray2.Rows[2][i] = Util.GetDtValue(Config.dtArray2, 2, i);
                                 }
                                 else
                                 {
@@ -319,14 +319,14 @@ namespace MAIN.Forms
                             {
                                 if (i < 6)
                                 {
-                                    Config.dtArray2.Rows[0][i] = Util.GetDtValue(Config.dtArray1, 0, i);
+                                    Config.dtArray2.Rows[0][i] = Util.GetDtValue(Config.dtArray2, 0, i);
                                     n = (int)Util.String2Double(Util.GetDtValue(Config.dtArray2, 1, i));
                                     if (n == 0)
                                     {
                                         n = 1;
                                     }
                                     Config.dtArray2.Rows[1][i] = n;
-                                    Config.dtArray2.Rows[2][i] = Util.GetDtValue(Config.dtArray1, 2, i);
+                                    Config.dtArray2.Rows[2][i] = Util.GetDtValue(Config.dtArray2, 2, i);
                                 }
                                 else
                                 {
@@ -341,14 +341,14 @@ namespace MAIN.Forms
                             {
                                 if (i < 7)
                                 {
-                                    Config.dtArray2.Rows[0][i] = Util.GetDtValue(Config.dtArray1, 0, i);
+                                    Config.dtArray2.Rows[0][i] = Util.GetDtValue(Config.dtArray2, 0, i);
                                     n = (int)Util.String2Double(Util.GetDtValue(Config.dtArray2, 1, i));
                                     if (n == 0)
                                     {
                                         n = 1;
                                     }
                                     Config.dtArray2.Rows[1][i] = n;
-                                    Config.dtArray2.Rows[2][i] = Util.GetDtValue(Config.dtArray1, 2, i);
+                                    Config.dtArray2.Rows[2][i] = Util.GetDtValue(Config.dtArray2, 2, i);
                                 }
                                 else
                                 {
@@ -363,14 +363,14 @@ namespace MAIN.Forms
                             {
                                 if (i < 8)
                                 {
-                                    Config.dtArray2.Rows[0][i] = Util.GetDtValue(Config.dtArray1, 0, i);
+                                    Config.dtArray2.Rows[0][i] = Util.GetDtValue(Config.dtArray2, 0, i);
                                     n = (int)Util.String2Double(Util.GetDtValue(Config.dtArray2, 1, i));
                                     if (n == 0)
                                     {
                                         n = 1;
                                     }
                                     Config.dtArray2.Rows[1][i] = n;
-                                    Config.dtArray2.Rows[2][i] = Util.GetDtValue(Config.dtArray1, 2, i);
+                                    Config.dtArray2.Rows[2][i] = Util.GetDtValue(Config.dtArray2, 2, i);
                                 }
                                 else
                                 {
