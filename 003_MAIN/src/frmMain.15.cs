@@ -360,6 +360,7 @@ namespace MAIN
 
         public void ReadXmlData(string xmlFileName)
         {
+            System.Data.DataTable prevCase = Config.dtCase;
             try
             {
                 System.Data.DataTable dt = new DataTable();
@@ -409,8 +410,8 @@ namespace MAIN
 
                 // Row 468 is reset to "false" for every case on each load, including current files
                 // whose saved value would otherwise be kept. A file with fewer than 469 rows and
-                // no upgrade path makes this throw, and the empty catch then leaves dtCase already
-                // replaced by the partly read table.
+                // no upgrade path makes this throw, and the catch then restores the previous dtCase
+                // and passes the error on.
                 for (int i = 2; i < Config.dtCase.Columns.Count; i++)
                 {
                     Config.dtCase.Rows[468][i] = "false";
@@ -418,6 +419,8 @@ namespace MAIN
             }
             catch (Exception e)
             {
+                Config.dtCase = prevCase;
+                throw;
             }
         }
 
@@ -488,6 +491,7 @@ namespace MAIN
                 Config.Hybrid1Value(fpHybrid1);
                 Config.Hybrid2Value(fpHybrid2);
                
+                this.fpHybrid2.Visible = true;
                 this.fpHybrid2.Top = 115;
                 this.panelHybrid.Height = 255;
                 this.btn_Apply.Top = 220;
