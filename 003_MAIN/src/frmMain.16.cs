@@ -231,7 +231,7 @@ namespace MAIN
 
 		private void fpHybrid2_CellClick(object sender, CellClickEventArgs e)
 		{
-			if (e.Row == 0)
+			if (e.Row == 0 && !e.ColumnHeader && e.Column != 0)
 			{
 				if (e.Column == 1 || e.Column == 4 || e.Column == 7)
 				{
