@@ -25,16 +25,15 @@ namespace MAIN
             PassQty = COMMON.Base.Config.iPassQty;
 
             // Check
-            if (COMMON.Base.Config.iPassQty == 1)
+            if (COMMON.Base.Config.iPassQty >= 1)
             {
                 // Column 0 is skipped, so only columns 1 and up are checked. Row 0 and row 1 of
                 // each column must be both filled or both empty. A filled row 0 with an empty row
                 // 1 shows PMSG033; the reverse shows PMSG034.
                 for (int i = 1; i < COMMON.Base.Config.dtHybrid1.Columns.Count; i++)
                 {
-                    // With one pass only dtHybrid1 is checked here. With any other pass count only
-                    // dtHybrid2 is checked, and dtHybrid1 gets only the sum and order checks
-                    // below.
+                    // dtHybrid1 is checked here for one or more passes. With any pass count other
+                    // than one, dtHybrid2 is checked as well.
                     if (!string.IsNullOrEmpty(COMMON.Base.Util.GetDtValue(COMMON.Base.Config.dtHybrid1, 0, i)))
                     {
                         if (string.IsNullOrEmpty(COMMON.Base.Util.GetDtValue(COMMON.Base.Config.dtHybrid1, 1, i)))
@@ -53,7 +52,7 @@ namespace MAIN
                     }
                 }
             }
-            else
+            if (COMMON.Base.Config.iPassQty != 1)
             {
                 for (int i = 1; i < COMMON.Base.Config.dtHybrid2.Columns.Count; i++)
                 {
