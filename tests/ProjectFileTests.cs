@@ -47,6 +47,16 @@ namespace EVLAREL.Tests
                 Assert.Equal(new[] { "Plant A", "Alice", "ACME", "a@b.c", "two trains" },
                     new[] { Config.ProjectName, Config.ProjectedBy, Config.Company, Config.EMail, Config.ProjectNote });
 
+                // The date is kept as the short date that an opened project reads back with the culture's pattern.
+                var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+                try
+                {
+                    Field<DateTimePicker>(form, "edtPJTDate").Value = new DateTime(2026, 1, 5);
+                    Assert.Equal(new DateTime(2026, 1, 5), DateTime.ParseExact(Config.PJTDate, "M/d/yyyy", System.Globalization.CultureInfo.InvariantCulture));
+                }
+                finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+
                 Call(form, "btn_ClearProjectInfo_Click", null, EventArgs.Empty);
                 Assert.Equal(new[] { "", "", "", "", "" },
                     new[] { Config.ProjectName, Config.ProjectedBy, Config.Company, Config.EMail, Config.ProjectNote });

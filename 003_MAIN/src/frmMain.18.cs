@@ -762,9 +762,8 @@ namespace MAIN
 
         private void edtPJTDate_ValueChanged(object sender, EventArgs e)
         {
-            // This keeps the first ten characters of the culture-formatted date and time. That is
-            // the date alone only where the short date is ten characters wide.
-            Config.PJTDate = edtPJTDate.Value.ToString().Substring(0, 10);
+            // This keeps the culture-formatted short date, without the time.
+            Config.PJTDate = edtPJTDate.Value.ToShortDateString();
         }
 
         private void txtCaseInfo_TextChanged(object sender, EventArgs e)
