@@ -322,8 +322,9 @@ namespace MAIN
                 Config.dtCase.WriteXml(xmlFileName, XmlWriteMode.WriteSchema);
                 return true;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, Util.GetMessage("PROJECT.PB00"), MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
         }
