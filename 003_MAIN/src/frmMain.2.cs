@@ -737,9 +737,9 @@ namespace MAIN
 
         private void fpP1Oper1_EditChange(object sender, FarPoint.Win.Spread.EditorNotifyEventArgs e)
         {
-            // This reads the cell's Value rather than its Text, so the cell must hold a non-null
-            // value when this runs.
-            string strValue = fpP1Oper1.Sheets[0].Cells[e.Row, e.Column].Value.ToString();
+            // This reads the cell's Value rather than its Text. An empty cell is read as an
+            // empty string.
+            string strValue = Convert.ToString(fpP1Oper1.Sheets[0].Cells[e.Row, e.Column].Value);
 
             double dbValue = 0;
             string[] aMinMax;
@@ -904,7 +904,7 @@ namespace MAIN
         /// </summary>
         private void fpP2Oper1_EditChange(object sender, FarPoint.Win.Spread.EditorNotifyEventArgs e)
         {
-            string strValue = fpP2Oper1.Sheets[0].Cells[e.Row, e.Column].Value.ToString();
+            string strValue = Convert.ToString(fpP2Oper1.Sheets[0].Cells[e.Row, e.Column].Value);
 
             double dbValue = 0;
             string[] aMinMax;
