@@ -17,8 +17,8 @@ namespace MAIN
         #region ○ Spread Event
         private void fpCation_EditChange(object sender, EditorNotifyEventArgs e)
         {
-            // Any exception ends the recalculation with no message. Steps already applied stay in
-            // the tables.
+            // Any exception ends the recalculation and is shown through ShowErrMsg. Steps already
+            // applied stay in the tables.
             try
             {
                 double dValue = 0, dValue1 = 0, dValue2 = 0, dValue3 = 0, dValue4 = 0, dValue5 = 0;
@@ -128,8 +128,9 @@ namespace MAIN
                 // The handler ignores sender and e, so nulls are accepted.
                 btn_ScaleCal_Click(null, null);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                ShowErrMsg(ex);
             }
         }
         /// <summary>
@@ -231,8 +232,9 @@ namespace MAIN
 
                 btn_ScaleCal_Click(null, null);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                ShowErrMsg(ex);
             }
         }
         #endregion
