@@ -439,7 +439,7 @@ namespace MAIN
             // stored.
             if (string.IsNullOrEmpty(cboDosingChemical.Text)) return;
             Config.sDosingChemicalName = cboDosingChemical.Text;
-            Config.sDosingChemicalCode = cboDosingChemical.ValueMember;
+            Config.sDosingChemicalCode = Convert.ToString(cboDosingChemical.SelectedValue);
             Config.cboDoChemIndex = cboDosingChemical.SelectedIndex;
 
             // Indices 0, 1 and 2 set default concentrations of 98, 37 and 100; any other index
@@ -469,6 +469,8 @@ namespace MAIN
             try
             {
                 if (string.IsNullOrEmpty(txtChemicalDosingrate.Text)) return;
+                double dDosingrate;
+                if (!double.TryParse(txtChemicalDosingrate.Text, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.CurrentCulture, out dDosingrate)) return;
 
                 txtChemicalDosingrate.Text = string.Format(CultureInfo.CurrentCulture, "{0:N}", txtChemicalDosingrate.Text);
                 Config.dChemicalDosingrate = double.Parse(txtChemicalDosingrate.Text);
@@ -489,8 +491,10 @@ namespace MAIN
                 // Rounds to two places and formats with the group separators of the current
                 // culture, e.g. 1234.567 becomes "1,234.57" under en-US, which double.Parse with
                 // the same culture reads back. Writing Text raises this handler again, which
-                // yields the same text; text that does not parse throws out of the handler.
-                txtExtraIon.Text = string.Format(CultureInfo.CurrentCulture, "{0:N}", Math.Round(double.Parse(txtExtraIon.Text), 2));
+                // yields the same text; text that does not parse is left as typed.
+                double dExtraIon;
+                if (!double.TryParse(txtExtraIon.Text, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.CurrentCulture, out dExtraIon)) return;
+                txtExtraIon.Text = string.Format(CultureInfo.CurrentCulture, "{0:N}", Math.Round(dExtraIon, 2));
                 Config.dExtraIon = double.Parse(txtExtraIon.Text);
 
             }
@@ -570,7 +574,7 @@ namespace MAIN
                 chkSplit.Enabled = true;
                 chk2PassConcentrate.Enabled = true;
 
-                fpHybrid1.Sheets[0].Columns[1, 3].Width = 95.0F;
+                fpHybrid2.Sheets[0].Columns[1, 3].Width = 95.0F;
 
                 // Pass 2 starts with one default element model in its first array column and 1 in
                 // rows 1 and 2; the one pass branch blanks these cells.
