@@ -52,6 +52,11 @@ namespace EVLAREL.Tests
                 Assert.Equal(10 * D(Config.dtPass, 1, "PASS2") / 100, D(Config.dtPass, 0, "PASS2"), 6);
                 // Average flux in lmh on the one default element of 400 ft2 (37.16 m2).
                 Assert.Equal(10 / 37.161216 * 1000, D(Config.dtPass, 6, "PASS1"), 1);
+
+                // A pass 2 feed typed in stays, and the pass 2 product follows at the pass 2 recovery.
+                Type(form, "fpPass", 2, 2, "20");
+                Assert.Equal(20, D(Config.dtPass, 2, "PASS2"), 6);
+                Assert.Equal(20 * D(Config.dtPass, 1, "PASS2") / 100, D(Config.dtPass, 0, "PASS2"), 6);
             }
         }
 
@@ -81,6 +86,9 @@ namespace EVLAREL.Tests
                 Assert.Equal(before, pass());
                 Assert.Equal(66.67, D(Config.dtPass, 2, "PASS1"), 2);
                 Assert.Equal(new[] { "message: The value must be between 1 and 8." }, typeIn(9, "9"));
+                Assert.Equal(before, pass());
+                // A recovery of 0 would make the feed endless, so it is not taken either.
+                Assert.Empty(typeIn(1, "0"));
                 Assert.Equal(before, pass());
             }
         }

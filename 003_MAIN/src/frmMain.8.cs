@@ -82,7 +82,7 @@ namespace MAIN
                                 // recovery 50, blend 10, split 0 gives (90 × 100 / 50) + 10 = 190.
                                 dTempData = ((dFlow - dPers + dSplit) * 100 / dConc) + dPers;
                                 Config.dtPass.Rows[2][e.Column] = dTempData;
-                                fpPass.Sheets[0].Cells[0, e.Column].Value = dFlow;
+                                fpPass.Sheets[0].Cells[2, e.Column].Value = dTempData;
 
                                 // Product plus split goes to the converted column, so column 4
                                 // shows the full pass 1 product.
@@ -238,7 +238,7 @@ namespace MAIN
                                 double.TryParse(strNewValue, out dConc);
 
                                 strValue = GGlobalFunc.GValidateCheck(dConc.ToString(), 0, 99.99);
-                                if (strValue[1] == "FALSE") { dConc = double.Parse(strOldValue); }
+                                if (strValue[1] == "FALSE" || dConc == 0) { dConc = double.Parse(strOldValue); }
 
                                 Config.dtPass.Rows[1][e.Column] = dConc;
 
@@ -280,7 +280,7 @@ namespace MAIN
 
                                     double.TryParse(strNewValue, out dConc);
                                     strValue = GGlobalFunc.GValidateCheck(dConc.ToString(), 0, 99.99);
-                                    if (strValue[1] == "FALSE") { dConc = double.Parse(strOldValue); }
+                                    if (strValue[1] == "FALSE" || dConc == 0) { dConc = double.Parse(strOldValue); }
                                     Config.dtPass.Rows[1][e.Column] = dConc;
 
                                     if (chkPermeateBlending.Checked == false) dPers = 0;
@@ -413,10 +413,10 @@ namespace MAIN
                         }
                         else if (e.Column == 2)
                         {
-                            // For pass 2 the computed value is written back into row 2, the row
-                            // just edited, not into row 0.
-                            Config.dtPass.Rows[2][e.Column] = dFlow; //TP1PP_Pass_2_Prod_Flow_Tag;
-                            fpPass.Sheets[0].Cells[2, e.Column].Value = dFlow;
+                            // For pass 2 the computed product is written into row 0, not into
+                            // row 2, the row just edited.
+                            Config.dtPass.Rows[0][e.Column] = dFlow; //TP1PP_Pass_2_Prod_Flow_Tag;
+                            fpPass.Sheets[0].Cells[0, e.Column].Value = dFlow;
                             dTP0 = GGlobalFunc.MChangeUnit(0, dFlow);
                         }
 
@@ -543,7 +543,7 @@ namespace MAIN
                         // then shifted by the old and new blend amounts instead of being
                         // recomputed from scratch.
                         dSplit = Funcdef.Pass_1_Perm_Blend_Tag;
-                        Funcdef.Pass_1_Perm_Blend_Tag = dPers;
+                        if (e.Column == 1) Funcdef.Pass_1_Perm_Blend_Tag = dPers;
 
                         if (e.Column == 1)
                         {
