@@ -107,9 +107,12 @@ namespace MAIN
                 case "HYBRID1":
                     fpHybrid1.Sheets[0].DataSource = Config.dtHybrid1;                    
                     // Keeps only the first two rows visible. With fewer than three rows the end
-                    // index is below the start (for 1 row, Get(2, 0)), and unlike HYBRID2 there is
-                    // no row-count guard here.
-                    fpHybrid1.Sheets[0].Rows.Get(2, Config.dtHybrid1.Rows.Count-1).Height = 0;
+                    // index is below the start (for 1 row, Get(2, 0)), so the range is only taken
+                    // when there are at least three rows.
+                    if (Config.dtHybrid1.Rows.Count > 2)
+                    {
+                        fpHybrid1.Sheets[0].Rows.Get(2, Config.dtHybrid1.Rows.Count-1).Height = 0;
+                    }
                     break;
 
                 case "HYBRID2":
