@@ -176,7 +176,7 @@ namespace MAIN
                                     Config.dtPass.Rows[0][eColumn - 1] = dInitData;
 
                                     dTemp1 = GGlobalFunc.MChangeUnit(0, dInitData + dRowPassReturnFlow1, false);  // Unit Change
-                                    dTemp2 = GGlobalFunc.MChangeUnit(0, dRowPassFeedFlow2, false);  // Unit Change
+                                    dTemp2 = GGlobalFunc.MChangeUnit(0, dInitData, false);  // Unit Change
 
 
                                     // Captured before the permeate variable is overwritten with
@@ -315,7 +315,7 @@ namespace MAIN
                                     Config.dtPass.Rows[0][eColumn - 1] = dInitData;
 
                                     dTemp1 = GGlobalFunc.MChangeUnit(0, dInitData + dRowPassReturnFlow1, false);  // Unit Change
-                                    dTemp2 = GGlobalFunc.MChangeUnit(0, dRowPassFeedFlow2, false);  // Unit Change
+                                    dTemp2 = GGlobalFunc.MChangeUnit(0, dInitData, false);  // Unit Change
 
                                     dTemp3 = GGlobalFunc.MChangeUnit(0, dRowPassPermeateFlow1-dRowPassReturnFlow1, false);  // Unit Change
 
@@ -568,7 +568,7 @@ namespace MAIN
                         // row from dtArrRec; zero clears those cells.
                         if (dParam != 0)  
                         {   
-                            dParamA = Util.String2Double(Util.GetDtValue(Config.dtArrRec, 9, 1));
+                            dParamA = Util.String2Double(Util.GetDtValue(Config.dtPass, 9, 1));
 
                             Config.dtArrRec.Rows[0][1] = dParamA;
                             Config.dtArrRec.Rows[1][1] = 1;
