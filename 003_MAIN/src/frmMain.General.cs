@@ -39,7 +39,7 @@ namespace MAIN
             // The flag is stored before any table change, so other code sees the new state even if
             // neither branch runs.
             Config.bchkSameVessellength = chkSameVessellength.Checked;
-            int iVtyp = 0;
+            int iVtyp = Config.iPassQty;
             int j = 0;
             int kl;
             int nelm;
