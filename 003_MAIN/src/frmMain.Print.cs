@@ -802,10 +802,10 @@ namespace MAIN
 
                 //Date
                 this.edtPJTDate.Text = Util.GetDtValue(Config.dtCase, (int)CaseValue.ProjectDate, "COLUMN_" + CaseCnt.ToString());
-                // This second read of the project date always uses Convert.ToDateTime and the
-                // current culture, whatever ShortDatePattern holds. It replaces the value set
-                // earlier.
-                this.edtPJTDate.Value = Convert.ToDateTime(Util.GetDtValue(Config.dtCase, (int)CaseValue.ProjectDate, "COLUMN_" + CaseCnt.ToString()));
+                // This second read of the project date follows the same rule as the first one: the
+                // stored pattern when present, otherwise Convert.ToDateTime. It replaces the value
+                // set earlier.
+                this.edtPJTDate.Value = string.IsNullOrEmpty(Config.ShortDatePattern) ? Convert.ToDateTime(strTemp) : DateTime.ParseExact(strTemp, Config.ShortDatePattern, System.Globalization.CultureInfo.InvariantCulture);
 
                 //Flow
                 this.cboFlow.SelectedValue = Util.GetDtValue(Config.dtCase, (int)CaseValue.FlowUnit, "COLUMN_" + CaseCnt.ToString());
