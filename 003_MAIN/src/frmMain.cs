@@ -604,12 +604,12 @@ namespace MAIN
                         if (dNaOH == 0.0)
                         {
                             MessageBox.Show(BRARERIX.EVLAREL.COMMON.Base.Util.GetMessage("MESSAGE.PMSG029"));
-                            // The previous value is put back only when it parses as a non-zero
-                            // integer; if it was 0, the cell keeps the new entry. An empty or
-                            // decimal oldValue makes int.Parse throw after the message has been
-                            // shown. The catch then returns false and leaves the cell unchanged.
-                            if (int.Parse(oldValue) != 0)
+                            // The previous value is put back only when it reads as a non-zero
+                            // number through Util.String2Double; if it was 0, the cell keeps the
+                            // new entry.
+                            if (BRARERIX.EVLAREL.COMMON.Base.Util.String2Double(oldValue) != 0.0)
                             {
+                                BRARERIX.EVLAREL.COMMON.Base.Config.dtIonsP.Rows[eRow][eColumn] = oldValue;
                                 // Value and Text are both set so the cell's stored value and its
                                 // displayed text agree.
                                 fpCation.Sheets[0].Cells[eRow, eColumn].Value = oldValue;
