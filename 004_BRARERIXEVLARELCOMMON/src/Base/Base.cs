@@ -153,7 +153,7 @@ namespace BRARERIX.EVLAREL.COMMON.Base
                 // /s makes regsvr32 silent. Quotes are stripped from the name, and the whole path
                 // is wrapped in quotes so it can contain spaces. A null name becomes "" and
                 // registers the REPORT folder path itself.
-                string exe_str = "/s\"" + current_path + (sDllfile ?? "").Replace("\"", "") + "\"";
+                string exe_str = "/s \"" + current_path + (sDllfile ?? "").Replace("\"", "") + "\"";
                 System.Diagnostics.Process regr = new System.Diagnostics.Process();
                 regr.StartInfo.FileName = "regsvr32.exe";
                 regr.StartInfo.Arguments = exe_str;
@@ -257,8 +257,8 @@ namespace BRARERIX.EVLAREL.COMMON.Base
                 {
                     sDeciSpraValue = sValue.Substring(0, sValue.LastIndexOf(Config.CSMDecimalSeperator));
                     sDeciSpraValue = sDeciSpraValue.Replace(Config.CSMDecimalSeperator, "");
-                    sDeciSpraValue = sDeciSpraValue.ToString() + sValue.Substring(sValue.LastIndexOf(Config.CSMDecimalSeperator));
-                    sDeciSpraValue = sDeciSpraValue.Replace(Config.CSMDecimalSeperator, Config.DecimalSeperator);
+                    sValue = sDeciSpraValue.ToString() + sValue.Substring(sValue.LastIndexOf(Config.CSMDecimalSeperator));
+                    sDeciSpraValue = sValue.Replace(Config.CSMDecimalSeperator, Config.DecimalSeperator);
                 }
                 else
                 {
