@@ -554,6 +554,7 @@ namespace BRARERIX.EVLAREL.COMMON.Base
             }
             catch
             {
+                throw;
             }
             finally
             {
@@ -624,6 +625,7 @@ namespace BRARERIX.EVLAREL.COMMON.Base
             }
             catch
             {
+                throw;
             }
             finally
             {
