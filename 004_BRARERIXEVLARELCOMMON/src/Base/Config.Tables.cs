@@ -699,8 +699,7 @@ namespace BRARERIX.EVLAREL.COMMON.Base
         }
 
         /// <summary>
-        /// Pass-1 operating cost, energy rows: COLUMN0 enable flag ("1" = on), COLUMN1 item (COST.SS0P01-08), COLUMN2-COLUMN4 values,
-        /// COLUMN5 row flag ("1" = checked).
+        /// Pass-1 operating cost, energy rows: COLUMN0 enable flag ("True" = on), COLUMN1 item (COST.SS0P01-08), COLUMN2-COLUMN5 values.
         /// </summary>
         public static void SetdtP1Oper0()
         {
@@ -709,7 +708,7 @@ namespace BRARERIX.EVLAREL.COMMON.Base
         }
 
         /// <summary>
-        /// Pass-1 operating cost, cleaning chemicals: COLUMN0 enable flag ("1" = on), COLUMN1 item, COLUMN2-COLUMN5 values, COLUMN6 row flag ("1" = checked).
+        /// Pass-1 operating cost, cleaning chemicals: COLUMN0 enable flag ("True" = on), COLUMN1 item, COLUMN2-COLUMN6 values.
         /// </summary>
         public static void SetdtP1Oper1()
         {
@@ -718,7 +717,7 @@ namespace BRARERIX.EVLAREL.COMMON.Base
         }
 
         /// <summary>
-        /// Pass-1 operating cost, dosing chemicals: COLUMN0 enable flag ("1" = on), COLUMN1 item, COLUMN2-COLUMN4 values, COLUMN5 row flag ("1" = checked).
+        /// Pass-1 operating cost, dosing chemicals: COLUMN0 enable flag ("True" = on), COLUMN1 item, COLUMN2-COLUMN4 values, COLUMN5 text.
         /// </summary>
         public static void SetdtP1Oper2()
         {
@@ -750,8 +749,7 @@ namespace BRARERIX.EVLAREL.COMMON.Base
         }
 
         /// <summary>
-        /// Pass-2 operating cost, energy rows: COLUMN0 enable flag ("1" = on), COLUMN1 item (COST.SS0P01-08), COLUMN2-COLUMN4 values,
-        /// COLUMN5 row flag ("1" = checked).
+        /// Pass-2 operating cost, energy rows: COLUMN0 enable flag ("True" = on), COLUMN1 item (COST.SS0P01-08), COLUMN2-COLUMN5 values.
         /// </summary>
         public static void SetdtP2Oper0()
         {
@@ -760,7 +758,7 @@ namespace BRARERIX.EVLAREL.COMMON.Base
         }
 
         /// <summary>
-        /// Pass-2 operating cost, cleaning chemicals: COLUMN0 enable flag ("1" = on), COLUMN1 item, COLUMN2-COLUMN5 values, COLUMN6 row flag ("1" = checked).
+        /// Pass-2 operating cost, cleaning chemicals: COLUMN0 enable flag ("True" = on), COLUMN1 item, COLUMN2-COLUMN6 values.
         /// </summary>
         public static void SetdtP2Oper1()
         {
@@ -769,7 +767,7 @@ namespace BRARERIX.EVLAREL.COMMON.Base
         }
 
         /// <summary>
-        /// Pass-2 operating cost, dosing chemicals: COLUMN0 enable flag ("1" = on), COLUMN1 item, COLUMN2-COLUMN4 values, COLUMN5 row flag ("1" = checked).
+        /// Pass-2 operating cost, dosing chemicals: COLUMN0 enable flag ("True" = on), COLUMN1 item, COLUMN2-COLUMN4 values, COLUMN5 text.
         /// </summary>
         public static void SetdtP2Oper2()
         {

@@ -123,16 +123,15 @@ namespace BRARERIX.EVLAREL.COMMON.Base
 
                 for (i = 0; i < r; i++)
                 {
-                    // The cleaning table keeps its row flag in COLUMN6. The other two keep it in
-                    // COLUMN5.
+                    // All three tables keep their row flag in COLUMN0.
                     if (j == 1)
-                        strValue = Util.GetDtValue(dtInput, i, "COLUMN6");
+                        strValue = Util.GetDtValue(dtInput, i, "COLUMN0");
                     else
-                        strValue = Util.GetDtValue(dtInput, i, "COLUMN5");
+                        strValue = Util.GetDtValue(dtInput, i, "COLUMN0");
 
-                    // Only rows whose flag reads exactly "1" after trimming are checked. Any other
-                    // text, including "True", skips the row.
-                    if (strValue.Trim() == "1")
+                    // Only rows whose flag reads "true" in any case after trimming are checked.
+                    // Any other text skips the row.
+                    if (strValue.Trim().ToUpper() == "TRUE")
 
                     {
                         for (c = 1; c <= cols; c++)
@@ -193,11 +192,11 @@ namespace BRARERIX.EVLAREL.COMMON.Base
                 for (i = 0; i < r; i++)
                 {
                     if (j == 1)
-                        strValue = Util.GetDtValue(dtInput, i, "COLUMN6");
+                        strValue = Util.GetDtValue(dtInput, i, "COLUMN0");
                     else
-                        strValue = Util.GetDtValue(dtInput, i, "COLUMN5");
+                        strValue = Util.GetDtValue(dtInput, i, "COLUMN0");
 
-                    if (strValue.Trim() == "1")
+                    if (strValue.Trim().ToUpper() == "TRUE")
 
                     {
                         for (c = 1; c <= cols; c++)
@@ -539,9 +538,9 @@ namespace BRARERIX.EVLAREL.COMMON.Base
                         else
                             strValue = Util.GetDtValue(Config.dtP1Oper1, i, "COLUMN0");
 
-                        // Any COLUMN0 value other than "1" counts as off. Passing false makes
-                        // GrdSSOperRowActivate blank that row's inputs.
-                        if (strValue != "1")
+                        // Any COLUMN0 value other than "true" in any case counts as off. Passing
+                        // false makes GrdSSOperRowActivate blank that row's inputs.
+                        if (strValue.ToUpper() != "TRUE")
                             GrdSSOperRowActivate(1, j, 2, cols, i, false);   //비활성화
                     }
                 }
@@ -669,7 +668,7 @@ namespace BRARERIX.EVLAREL.COMMON.Base
                             strValue = Util.GetDtValue(Config.dtP2Oper1, i, "COLUMN0");
 
 
-                        if (strValue != "1")
+                        if (strValue.ToUpper() != "TRUE")
                             GrdSSOperRowActivate(2, j, 2, cols, i, false);   //비활성화
                     }
                 }
@@ -962,8 +961,7 @@ namespace BRARERIX.EVLAREL.COMMON.Base
                         strValue = Util.GetDtValue(dtInput, k, "COLUMN" + 0).ToUpper();
 
                     // Here a row counts as enabled only when COLUMN0 reads "true" in any case.
-                    // This differs from the input check, which looks for "1" in COLUMN5 or
-                    // COLUMN6.
+                    // The input check uses the same rule.
                     if (strValue == "TRUE")
                     {
                         switch (i)
@@ -1277,9 +1275,9 @@ namespace BRARERIX.EVLAREL.COMMON.Base
                 Config.dtResCapital1_0.Rows[0]["COLUMN" + 1] = Math.Round(dblResValue, 3);
 
                 // Pass 2 reuses the pass-1 locals. The two counts here are read from dtBase1_0
-                // COLUMN2 and COLUMN1.
+                // COLUMN2 and dtBase1_1 COLUMN1.
                 pass1CIPNF = (int)Util.String2Double(Util.GetDtValue(Config.dtBase1_0, 0, "COLUMN2"));
-                pass1CIPTF = (int)Util.String2Double(Util.GetDtValue(Config.dtBase1_0, 0, "COLUMN1"));
+                pass1CIPTF = (int)Util.String2Double(Util.GetDtValue(Config.dtBase1_1, 0, "COLUMN1"));
 
                 dblResValue *= pass1CIPNF + pass1CIPTF;
                 Config.dtResCapital1_0.Rows[0]["COLUMN" + 2] = Math.Round(dblResValue, 3);
@@ -1325,6 +1323,7 @@ namespace BRARERIX.EVLAREL.COMMON.Base
 
                 //Operation
                 intStageOffset = (int)Util.String2Double(Util.GetDtValue(Config.dtPass, 9, 1));
+                intCount = (int)Util.String2Double(Util.GetDtValue(Config.dtBase1_0, 0, "COLUMN2"));
 
                 for (k = 0; k <= 2; k++)
                 {
@@ -1365,8 +1364,8 @@ namespace BRARERIX.EVLAREL.COMMON.Base
                                         else
                                             dblElectric = 0;
 
-                                        // intCount still holds the pass-1 count set for the Other
-                                        // row, until the cleaning rows reset it.
+                                        // intCount holds the pass-2 count read before this
+                                        // loop.
                                         dblElectric1 = dblElectric * intCount;
 
                                         if (mPass2Perm != 0 && dblYears != 0)
