@@ -2490,8 +2490,7 @@ namespace BRARERIX.EVLAREL.COMMON.Base
             }
 
             // With split, row 1 of dtIonRes_1 is overwritten from source rows 25 to 39 of column
-            // 9, and COLUMN11 gets the split flux. Source rows 13 and 14 map to columns 2 and 3
-            // again through intI − 11.
+            // 9, and COLUMN11 gets the split flux. Each source row goes to column intI + 2.
             if (ablnSplit)
             {
 
@@ -2510,8 +2509,8 @@ namespace BRARERIX.EVLAREL.COMMON.Base
                     else
                     {
                         double.TryParse(MDigitFormat(dblData), out retDigit);
-                        Config.dtIonRes_1.Rows[intJ - 1][intI - 11] = retDigit;
-                        Config.dtIonResTag_1.Rows[intJ - 1][intI - 11] = retDigit;
+                        Config.dtIonRes_1.Rows[intJ - 1][intI + 2] = retDigit;
+                        Config.dtIonResTag_1.Rows[intJ - 1][intI + 2] = retDigit;
 
                     }
                 }
