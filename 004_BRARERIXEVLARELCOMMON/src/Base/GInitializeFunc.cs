@@ -326,29 +326,29 @@ namespace BRARERIX.EVLAREL.COMMON.Base
             Config.dtHybrid1.Rows[3][1] = 0;                                // PE MODEL NO1
             Config.dtHybrid1.Rows[4][1] = 0;                                // PE MODEL NO2
             Config.dtHybrid1.Rows[5][1] = 1;                                // FRP MATERIAL TYPE
-            // Every hybrid row here is filled from column 2 of the first element, unlike dtArray1
-            // and dtArray2, which read columns 8 to 24.
+            // Every hybrid row here is filled from the same element columns as dtArray1 and
+            // dtArray2.
             strValue = Util.GetDtValue(Config.dsData.Tables["dtElementProperty"], 0, 2);
             Config.dtHybrid1.Rows[6][1] = strValue;         // PASS1 PRODUCT FLOW
-            strValue = Util.GetDtValue(Config.dsData.Tables["dtElementProperty"], 0, 2);
+            strValue = Util.GetDtValue(Config.dsData.Tables["dtElementProperty"], 0, 8);
             Config.dtHybrid1.Rows[7][1] = strValue;         // PASS1 ARRAY1 AREA
-            strValue = Util.GetDtValue(Config.dsData.Tables["dtElementProperty"], 0, 2);
+            strValue = Util.GetDtValue(Config.dsData.Tables["dtElementProperty"], 0, 9);
             Config.dtHybrid1.Rows[8][1] = strValue;         // PASS1 ARRAY1 RATIO
-            strValue = Util.GetDtValue(Config.dsData.Tables["dtElementProperty"], 0, 2);
+            strValue = Util.GetDtValue(Config.dsData.Tables["dtElementProperty"], 0, 10);
             Config.dtHybrid1.Rows[9][1] = strValue;         // PASS1 ARRAY2 THRU
-            strValue = Util.GetDtValue(Config.dsData.Tables["dtElementProperty"], 0, 2);
+            strValue = Util.GetDtValue(Config.dsData.Tables["dtElementProperty"], 0, 11);
             Config.dtHybrid1.Rows[10][1] = strValue;         // PASS1 ARRAY2 RECOVERY
-            strValue = Util.GetDtValue(Config.dsData.Tables["dtElementProperty"], 0, 2);
+            strValue = Util.GetDtValue(Config.dsData.Tables["dtElementProperty"], 0, 22);
             Config.dtHybrid1.Rows[11][1] = strValue;        // PASS1 ARRAY2 FEED CL-
-            strValue = Util.GetDtValue(Config.dsData.Tables["dtElementProperty"], 0, 2);
+            strValue = Util.GetDtValue(Config.dsData.Tables["dtElementProperty"], 0, 18);
             Config.dtHybrid1.Rows[12][1] = strValue;        // PASS1 ARRAY2 PERM CL-
-            strValue = Util.GetDtValue(Config.dsData.Tables["dtElementProperty"], 0, 2);
+            strValue = Util.GetDtValue(Config.dsData.Tables["dtElementProperty"], 0, 24);
             Config.dtHybrid1.Rows[14][1] = strValue;        // PASS1 ARRAY2 FEED F-
-            strValue = Util.GetDtValue(Config.dsData.Tables["dtElementProperty"], 0, 2);
+            strValue = Util.GetDtValue(Config.dsData.Tables["dtElementProperty"], 0, 19);
             Config.dtHybrid1.Rows[15][1] = strValue;        // PASS1 ARRAY2 PERM F-
             Config.dtHybrid1.Rows[16][1] = 0;               // PASS1 ARRAY2 FEED SILICA
             Config.dtHybrid1.Rows[17][1] = 0;               // PASS1 ARRAY2 PERM SILICA
-            strValue = Util.GetDtValue(Config.dsData.Tables["dtElementProperty"], 0, 2);
+            strValue = Util.GetDtValue(Config.dsData.Tables["dtElementProperty"], 0, 80);
             Config.dtHybrid1.Rows[20][1] = strValue;
 
             if (string.IsNullOrEmpty(Config.dSystemTempUserData.ToString())) Config.dSystemTempUserData = 25;
@@ -411,25 +411,25 @@ namespace BRARERIX.EVLAREL.COMMON.Base
             Config.dtHybrid2.Rows[5][1] = 1;                                // FRP MATERIAL TYPE
             strValue = Util.GetDtValue(Config.dsData.Tables["dtElementProperty"], 0, 2);
             Config.dtHybrid2.Rows[6][1] = strValue;         // PASS1 PRODUCT FLOW
-            strValue = Util.GetDtValue(Config.dsData.Tables["dtElementProperty"], 0, 2);
+            strValue = Util.GetDtValue(Config.dsData.Tables["dtElementProperty"], 0, 8);
             Config.dtHybrid2.Rows[7][1] = strValue;         // PASS1 ARRAY1 AREA
-            strValue = Util.GetDtValue(Config.dsData.Tables["dtElementProperty"], 0, 2);
+            strValue = Util.GetDtValue(Config.dsData.Tables["dtElementProperty"], 0, 9);
             Config.dtHybrid2.Rows[8][1] = strValue;         // PASS1 ARRAY1 RATIO
-            strValue = Util.GetDtValue(Config.dsData.Tables["dtElementProperty"], 0, 2);
+            strValue = Util.GetDtValue(Config.dsData.Tables["dtElementProperty"], 0, 10);
             Config.dtHybrid2.Rows[9][1] = strValue;         // PASS1 ARRAY2 THRU
-            strValue = Util.GetDtValue(Config.dsData.Tables["dtElementProperty"], 0, 2);
+            strValue = Util.GetDtValue(Config.dsData.Tables["dtElementProperty"], 0, 11);
             Config.dtHybrid2.Rows[10][1] = strValue;        // PASS1 ARRAY2 RECOVERY
-            strValue = Util.GetDtValue(Config.dsData.Tables["dtElementProperty"], 0, 2);
+            strValue = Util.GetDtValue(Config.dsData.Tables["dtElementProperty"], 0, 22);
             Config.dtHybrid2.Rows[11][1] = strValue;        // PASS1 ARRAY2 FEED CL-
-            strValue = Util.GetDtValue(Config.dsData.Tables["dtElementProperty"], 0, 2);
+            strValue = Util.GetDtValue(Config.dsData.Tables["dtElementProperty"], 0, 18);
             Config.dtHybrid2.Rows[12][1] = strValue;        // PASS1 ARRAY2 PERM CL-
-            strValue = Util.GetDtValue(Config.dsData.Tables["dtElementProperty"], 0, 2);
+            strValue = Util.GetDtValue(Config.dsData.Tables["dtElementProperty"], 0, 24);
             Config.dtHybrid2.Rows[14][1] = strValue;        // PASS1 ARRAY2 FEED F-
-            strValue = Util.GetDtValue(Config.dsData.Tables["dtElementProperty"], 0, 2);
+            strValue = Util.GetDtValue(Config.dsData.Tables["dtElementProperty"], 0, 19);
             Config.dtHybrid2.Rows[15][1] = strValue;        // PASS1 ARRAY2 PERM F-
             Config.dtHybrid2.Rows[16][1] = 0;                               // PASS1 ARRAY2 FEED SILICA
             Config.dtHybrid2.Rows[17][1] = 0;                               // PASS1 ARRAY2 PERM SILICA
-            strValue = Util.GetDtValue(Config.dsData.Tables["dtElementProperty"], 0, 2);
+            strValue = Util.GetDtValue(Config.dsData.Tables["dtElementProperty"], 0, 80);
             Config.dtHybrid2.Rows[20][1] = strValue;        // MAX PRESS
             if (string.IsNullOrEmpty(Config.dSystemTempUserData.ToString())) Config.dSystemTempUserData = 25;
             if (Config.dSystemTempUserData < 25)
