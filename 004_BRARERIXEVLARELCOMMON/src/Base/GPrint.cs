@@ -611,9 +611,9 @@ namespace BRARERIX.EVLAREL.COMMON.Base
 								for (slot = 1; slot <= 3; slot++)
 								{
 									hybridIdx = (stage - 1) * 3 + slot;
-									// This branch reads dtHybrid1 for both passes, unlike the
-									// split branch, which uses dtHybrid2 for pass 2.
-									text = Util.GetDtValue(Config.dtHybrid1, 0, hybridIdx);
+									// This branch reads dtHybrid1 for pass 1 and dtHybrid2 for
+									// pass 2, like the split branch.
+									text = Util.GetDtValue((pass == 1) ? Config.dtHybrid1 : Config.dtHybrid2, 0, hybridIdx);
 									if (text.Trim() != "")
 									{
 										if (slot == 1)
@@ -2319,11 +2319,9 @@ namespace BRARERIX.EVLAREL.COMMON.Base
 											if (stage == 1)
 											{
 												hardness[10 + stage] += GGlobalFunc.GConvertIon_Rpt(splitValue, 2, ion);
-												// This assignment replaces the sum made on the line
-												// above: slot 11 becomes slot 12 plus the split
-												// value, so the earlier += for slot 11 has no
-												// lasting effect.
-												hardness[10 + stage] = hardness[10 + stage + 1] + GGlobalFunc.GConvertIon_Rpt(splitValue, 2, ion);
+												// Slot 11 sums the split stream and slot 12 the
+												// stage 1 permeate, matching columns 12 and 13.
+												hardness[10 + stage + 1] += GGlobalFunc.GConvertIon_Rpt(value, 2, ion);
 											}
 											else
 											{
