@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Collections;
 using System.Collections.Specialized ;
+using System.Runtime.Serialization;
 
 namespace BRARERIX.EVLAREL.COMMON.Base
 {
@@ -41,6 +42,49 @@ namespace BRARERIX.EVLAREL.COMMON.Base
 			itemValue = new ArrayList();
 			dt = new DataTable();
 
+		}
+
+		/// <summary>
+		/// Constructor used when the message is deserialized.
+		/// </summary>
+		protected Message( SerializationInfo info , StreamingContext context ) : base( info , context )
+		{
+			itemName = (ArrayList)info.GetValue( "itemName" , typeof( ArrayList ) );
+			itemValue = (ArrayList)info.GetValue( "itemValue" , typeof( ArrayList ) );
+			dt = (DataTable)info.GetValue( "dt" , typeof( DataTable ) );
+			messageName = info.GetString( "messageName" );
+			tests = info.GetString( "tests" );
+			eifID = info.GetString( "eifID" );
+			clientID = info.GetString( "clientID" );
+			eqpID = info.GetString( "eqpID" );
+			userID = info.GetString( "userID" );
+			hasError = info.GetBoolean( "hasError" );
+			errorCode = info.GetInt32( "errorCode" );
+			errorMessage = info.GetString( "errorMessage" );
+			isConnected = info.GetBoolean( "isConnected" );
+			dataTable = (DataTable)info.GetValue( "dataTable" , typeof( DataTable ) );
+		}
+
+		/// <summary>
+		/// Writes the message fields along with the base collection entries.
+		/// </summary>
+		public override void GetObjectData( SerializationInfo info , StreamingContext context )
+		{
+			base.GetObjectData( info , context );
+			info.AddValue( "itemName" , itemName , typeof( ArrayList ) );
+			info.AddValue( "itemValue" , itemValue , typeof( ArrayList ) );
+			info.AddValue( "dt" , dt , typeof( DataTable ) );
+			info.AddValue( "messageName" , messageName );
+			info.AddValue( "tests" , tests );
+			info.AddValue( "eifID" , eifID );
+			info.AddValue( "clientID" , clientID );
+			info.AddValue( "eqpID" , eqpID );
+			info.AddValue( "userID" , userID );
+			info.AddValue( "hasError" , hasError );
+			info.AddValue( "errorCode" , errorCode );
+			info.AddValue( "errorMessage" , errorMessage );
+			info.AddValue( "isConnected" , isConnected );
+			info.AddValue( "dataTable" , dataTable , typeof( DataTable ) );
 		}
 
 		#region Properties
