@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Collections;
 using System.Collections.Specialized;
+using System.Runtime.Serialization;
 
 namespace BRARERIX.EVLAREL.COMMON.Base
 {
@@ -36,6 +37,24 @@ namespace BRARERIX.EVLAREL.COMMON.Base
         /// constructors.
         /// </summary>
         public MultiMessage() { }
+
+        protected MultiMessage(SerializationInfo info, StreamingContext context) : base(info, context)
+        {
+            _inTableName = (ArrayList)info.GetValue("_inTableName", typeof(ArrayList));
+            _itemName = (ArrayList[])info.GetValue("_itemName", typeof(ArrayList[]));
+            _itemValue = (ArrayList[])info.GetValue("_itemValue", typeof(ArrayList[]));
+            _outTableName = (ArrayList)info.GetValue("_outTableName", typeof(ArrayList));
+            _dataSet = (DataSet)info.GetValue("_dataSet", typeof(DataSet));
+            messageName = info.GetString("messageName");
+            eifID = info.GetString("eifID");
+            clientID = info.GetString("clientID");
+            eqpID = info.GetString("eqpID");
+            userID = info.GetString("userID");
+            errorCode = info.GetInt32("errorCode");
+            errorMessage = info.GetString("errorMessage");
+            isConnected = info.GetBoolean("isConnected");
+            hasError = info.GetBoolean("hasError");
+        }
 
         public MultiMessage(int inTableCount)
         {
@@ -546,13 +565,13 @@ namespace BRARERIX.EVLAREL.COMMON.Base
             if (colum < 0)
             {
                 _itemName[tableIndex].Add(name);
-                rows.Add(value);
+                rows.Add(value.ToString());
                 _itemValue[tableIndex].Add(rows);
             }
             else
             {
                 rows = (ArrayList)_itemValue[tableIndex][colum];
-                rows.Add(value);
+                rows.Add(value.ToString());
                 _itemValue[tableIndex][colum] = rows;
             }
         }
@@ -692,6 +711,25 @@ namespace BRARERIX.EVLAREL.COMMON.Base
             return _itemName[tableIndex][columnIndex].ToString();
         }
         #endregion
+
+        public override void GetObjectData(SerializationInfo info, StreamingContext context)
+        {
+            base.GetObjectData(info, context);
+            info.AddValue("_inTableName", _inTableName);
+            info.AddValue("_itemName", _itemName);
+            info.AddValue("_itemValue", _itemValue);
+            info.AddValue("_outTableName", _outTableName);
+            info.AddValue("_dataSet", _dataSet);
+            info.AddValue("messageName", messageName);
+            info.AddValue("eifID", eifID);
+            info.AddValue("clientID", clientID);
+            info.AddValue("eqpID", eqpID);
+            info.AddValue("userID", userID);
+            info.AddValue("errorCode", errorCode);
+            info.AddValue("errorMessage", errorMessage);
+            info.AddValue("isConnected", isConnected);
+            info.AddValue("hasError", hasError);
+        }
 
         #region Private Method...
         private void Initialize(string[] inTableNames, string[] outTableNames)
