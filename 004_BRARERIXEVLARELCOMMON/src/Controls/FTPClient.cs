@@ -313,12 +313,13 @@ namespace BRARERIX.EVLAREL.COMMON.Controls
 
         public void UploadFile(string filename, string remote_filename, bool resume)
         {
+            FileStream input = null;
             try
             {
                 Connect();
                 SetBinaryMode(true);
                 OpenDataSocket();
-                FileStream input = new FileStream(filename, FileMode.Open);
+                input = new FileStream(filename, FileMode.Open);
                 long size = input.Length;
                 if (resume)
                 {
@@ -368,6 +369,8 @@ namespace BRARERIX.EVLAREL.COMMON.Controls
             }
             catch (Exception ex)
             {
+                if (input != null)
+                    input.Close();
                 throw ex;
             }
         }
@@ -447,6 +450,8 @@ namespace BRARERIX.EVLAREL.COMMON.Controls
                 {
                     Byte[] buffer = new Byte[1024];
                     int rbytes = _data_sock.Receive(buffer, buffer.Length, SocketFlags.None);
+                    if (rbytes <= 0)
+                        break;
                     output.Write(buffer, 0, rbytes);
                     offset += rbytes;
                 }
@@ -499,12 +504,13 @@ namespace BRARERIX.EVLAREL.COMMON.Controls
                     }
                 }
                 string raw = "";
-                while (_data_sock.Available > 0)
+                while (true)
                 {
                     Byte[] buffer = new Byte[1024];
                     int rec = _data_sock.Receive(buffer, buffer.Length, SocketFlags.None);
+                    if (rec <= 0)
+                        break;
                     raw += System.Text.Encoding.ASCII.GetString(buffer, 0, rec);
-                    System.Threading.Thread.Sleep(100);
                 }
                 CloseDataSocket();
                 if (ReadResponse() != 226)
@@ -591,6 +597,8 @@ namespace BRARERIX.EVLAREL.COMMON.Controls
                 SendCommand("USER " + _user);
                 switch (ReadResponse())
                 {
+                    case 230:
+                        break;
                     case 331:
                         if (_pass == "")
                         {
