@@ -152,7 +152,7 @@ namespace BRARERIX.EVLAREL.COMMON.Controls
                     }
                     else
                     {
-                        this.ActiveSheet.SortRows(e.Column, !(column.SortIndicator == FarPoint.Win.Spread.Model.SortIndicator.Ascending), false);
+                        this.ActiveSheet.SortRows(e.Column, column.SortIndicator == FarPoint.Win.Spread.Model.SortIndicator.Ascending, false);
                     }
 
                 }
@@ -178,6 +178,7 @@ namespace BRARERIX.EVLAREL.COMMON.Controls
             // The operation mode is restored after the paste, including when an error is shown in
             // the catch block.
             OperationMode om = this.ActiveSheet.OperationMode;
+            e.Handled = true;
 
             try
             {
