@@ -1028,6 +1028,7 @@ namespace BRARERIX.EVLAREL.COMMON.Controls
                 this.btnSetting.Enabled = FormPrivilege > 0;
                 // The custom button needs full privilege, whatever action its subscriber performs.
                 this.btnDefine.Enabled = FormPrivilege > 1;
+                this.btnPrint.Enabled = FormPrivilege > 1;
             }
             catch (System.Exception ex)
             {
