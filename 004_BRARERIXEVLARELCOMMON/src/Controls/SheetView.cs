@@ -147,7 +147,7 @@ namespace BRARERIX.EVLAREL.COMMON.Controls
                 bc.Type = new FarPoint.Win.Spread.CellType.BarCode.Code39("Code39");
                 bc.DisplayCheckDigit = false;        // 바코드값에 코드확인 필드값 추가 여부
 
-                AddColumn(bc, sLabel, sDataField, iColWidth, hAlignment, false, bVisible);
+                AddColumn(bc, sLabel, sDataField, iColWidth, hAlignment, bLocked, bVisible);
             }
             catch (Exception ex)
             {
@@ -332,7 +332,7 @@ namespace BRARERIX.EVLAREL.COMMON.Controls
             {
                 FarPoint.Win.Spread.CellType.DateTimeCellType dtc = new FarPoint.Win.Spread.CellType.DateTimeCellType();
 
-                dtc.DateTimeFormat = FarPoint.Win.Spread.CellType.DateTimeFormat.ShortTime; // 날자형식
+                dtc.DateTimeFormat = string.IsNullOrEmpty(sDateTimeFormat) ? FarPoint.Win.Spread.CellType.DateTimeFormat.ShortTime : FarPoint.Win.Spread.CellType.DateTimeFormat.UserDefined; // 날자형식
                 dtc.DropDownButton = false;                                 // 드롭다운 표시 상태
                 dtc.TimeDefault = DateTime.Now;
                 dtc.UserDefinedFormat = sDateTimeFormat;
@@ -875,11 +875,12 @@ namespace BRARERIX.EVLAREL.COMMON.Controls
                 // active row lands here and throws.
                 if (row < 0 || row >= this.Rows.Count) throw new System.Exception("RowIndex 값이 데이터의 범위를 벋어 납니다.");
                 if (col < 0 || col >= this.Columns.Count) throw new System.Exception("ColumnIndex 값이 데이터의 범위를 벋어납니다.");
-                // The number is parsed from the displayed text after commas are stripped, so
-                // "1,234.50" becomes 1234.50. An empty cell counts as 0. Any other non-numeric
+                // The number is parsed from the displayed text after the thousands separator is
+                // stripped (a dot under "es-ES", a comma otherwise), so "1,234.50" becomes 1234.50.
+                // An empty cell counts as 0. Any other non-numeric
                 // text makes decimal.Parse throw, and decimal.Parse reads the text using the
                 // current culture.
-                string value = this.Cells[row, col].Text.Replace(",", "");
+                string value = this.Cells[row, col].Text.Replace(CultureInfo.CurrentCulture.Name == "es-ES" ? "." : ",", "");
                 if (value == "") value = "0";
                 return decimal.Parse(value);
             }
