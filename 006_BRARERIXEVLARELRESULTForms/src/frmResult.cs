@@ -547,7 +547,7 @@ namespace BRARERIX.EVLAREL.RESULT.Forms
             v = GDraw.MDigitFormat(e);
             mskSysRes2.Text = v;
 
-            e = Util.String2Double(Util.GetDtValue(Config.dtpMain, 23, 8)); //IIonE
+            e = Util.String2Double(Util.GetDtValue(Config.dtpMain, 23, 4)); //IIonE
             f = GGlobalFunc.MChangeUnit(1, e, true);
             v = GDraw.MDigitFormat(f);
             mskSysRes3.Text = v;
