@@ -1,5 +1,5 @@
 // Placeholders for namespaces of the print part that other parts import but take no type from
-// (frmMain.2.cs, frmMain.11.cs, frmMain.18.cs, frmMain.Variable.cs, frmResult.3.cs, frmResult.5.cs).
+// (frmMain.OperatingCost.cs, frmMain.CaseBind.cs, frmMain.NumericInput.cs, frmCaseManage.PassHandlers.cs, frmResult.SheetSetup.cs, frmResult.CellEvents.cs).
 namespace BRARERIX.EVLAREL.PRINT
 {
     /// <summary>Placeholder so that <c>using BRARERIX.EVLAREL.PRINT;</c> resolves.</summary>

@@ -1,8 +1,8 @@
 namespace MAIN
 {
     /// <summary>
-    /// Rows of Config.dtCase: each value is the row that SetCaseDataBind (frmMain.11.cs) writes for
-    /// the same control and frmMain.Print.cs reads back.
+    /// Rows of Config.dtCase: each value is the row that SetCaseDataBind (frmMain.CaseBind.cs) writes for
+    /// the same control and frmMain.CaseReload.cs reads back.
     /// </summary>
     public enum CaseValue
     {

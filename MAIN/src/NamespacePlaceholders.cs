@@ -1,2 +1,2 @@
-// A namespace that frmMain.Variable.cs only imports with a using directive; no type of it is used.
+// A namespace that frmCaseManage.PassHandlers.cs only imports with a using directive; no type of it is used.
 namespace MAIN.Base { public static class NamespacePlaceholder { } }

@@ -1,5 +1,5 @@
 // Stand-in for Excel automation (Microsoft.Office.Interop.Excel): a small replacement that offers only
-// the members the project calls (ExcelAutoMation.cs, frmCaseManage.2.cs). There is no Excel process:
+// the members the project calls (ExcelAutoMation.cs, frmCaseManage.ExcelExport.cs). There is no Excel process:
 // workbooks are read, edited and saved with NPOI (HSSF for .xls, XSSF for .xlsx). No Excel window is
 // shown; Application.Visible only stores the flag.
 using System;

@@ -1,6 +1,6 @@
 namespace BRARERIX.EVLAREL.COMMON.Base
 {
-    // Classes that are only named by using-alias / using-static directives (frmMain.18.cs,
+    // Classes that are only named by using-alias / using-static directives (frmMain.NumericInput.cs,
     // frmMain.General.cs); no member of them is used.
     public static class GConfigExec { }
     public static class GConfigFoulingInfo { }
