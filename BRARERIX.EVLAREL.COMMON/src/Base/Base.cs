@@ -257,7 +257,7 @@ namespace BRARERIX.EVLAREL.COMMON.Base
                 {
                     sDeciSpraValue = sValue.Substring(0, sValue.LastIndexOf(Config.CSMDecimalSeperator));
                     sDeciSpraValue = sDeciSpraValue.Replace(Config.CSMDecimalSeperator, "");
-                    sValue = sDeciSpraValue.ToString() + sValue.Substring(sValue.LastIndexOf(Config.CSMDecimalSeperator));
+                    sValue = sDeciSpraValue + sValue.Substring(sValue.LastIndexOf(Config.CSMDecimalSeperator));
                     sDeciSpraValue = sValue.Replace(Config.CSMDecimalSeperator, Config.DecimalSeperator);
                 }
                 else

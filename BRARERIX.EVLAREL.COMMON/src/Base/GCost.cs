@@ -124,10 +124,7 @@ namespace BRARERIX.EVLAREL.COMMON.Base
                 for (i = 0; i < r; i++)
                 {
                     // All three tables keep their row flag in COLUMN0.
-                    if (j == 1)
-                        strValue = Util.GetDtValue(dtInput, i, "COLUMN0");
-                    else
-                        strValue = Util.GetDtValue(dtInput, i, "COLUMN0");
+                    strValue = Util.GetDtValue(dtInput, i, "COLUMN0");
 
                     // Only rows whose flag reads "true" in any case after trimming are checked.
                     // Any other text skips the row.
@@ -191,10 +188,7 @@ namespace BRARERIX.EVLAREL.COMMON.Base
 
                 for (i = 0; i < r; i++)
                 {
-                    if (j == 1)
-                        strValue = Util.GetDtValue(dtInput, i, "COLUMN0");
-                    else
-                        strValue = Util.GetDtValue(dtInput, i, "COLUMN0");
+                    strValue = Util.GetDtValue(dtInput, i, "COLUMN0");
 
                     if (strValue.Trim().ToUpper() == "TRUE")
 
@@ -955,10 +949,7 @@ namespace BRARERIX.EVLAREL.COMMON.Base
                 r = dtInput.Rows.Count;
                 for (k = 0; k < r; k++)
                 {
-                    if (i == 1)
-                        strValue = Util.GetDtValue(dtInput, k, "COLUMN" + 0).ToUpper();
-                    else
-                        strValue = Util.GetDtValue(dtInput, k, "COLUMN" + 0).ToUpper();
+                    strValue = Util.GetDtValue(dtInput, k, "COLUMN" + 0).ToUpper();
 
                     // Here a row counts as enabled only when COLUMN0 reads "true" in any case.
                     // The input check uses the same rule.
@@ -1337,10 +1328,7 @@ namespace BRARERIX.EVLAREL.COMMON.Base
                     r = dtInput.Rows.Count;
                     for (i = 0; i < r; i++)
                     {
-                        if (k == 1)
-                            strValue = Util.GetDtValue(dtInput, i, "COLUMN" + 0).ToUpper();
-                        else
-                            strValue = Util.GetDtValue(dtInput, i, "COLUMN" + 0).ToUpper();
+                        strValue = Util.GetDtValue(dtInput, i, "COLUMN" + 0).ToUpper();
 
                         if (strValue == "TRUE")
                         {

@@ -2500,19 +2500,9 @@ namespace BRARERIX.EVLAREL.COMMON.Base
 
                     dblData = Util.String2Double(Util.GetDtValue(aobjSS, intI + 25, 9));
 
-                    if (intI < 13)
-                    {
-                        double.TryParse(MDigitFormat(dblData), out retDigit);
-                        Config.dtIonRes_1.Rows[intJ - 1][intI + 2] = retDigit;
-                        Config.dtIonResTag_1.Rows[intJ - 1][intI + 2] = retDigit;
-                    }
-                    else
-                    {
-                        double.TryParse(MDigitFormat(dblData), out retDigit);
-                        Config.dtIonRes_1.Rows[intJ - 1][intI + 2] = retDigit;
-                        Config.dtIonResTag_1.Rows[intJ - 1][intI + 2] = retDigit;
-
-                    }
+                    double.TryParse(MDigitFormat(dblData), out retDigit);
+                    Config.dtIonRes_1.Rows[intJ - 1][intI + 2] = retDigit;
+                    Config.dtIonResTag_1.Rows[intJ - 1][intI + 2] = retDigit;
                 }
 
                 intJ = 2;
