@@ -473,7 +473,7 @@ namespace MAIN
                 if (!double.TryParse(txtChemicalDosingrate.Text, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.CurrentCulture, out dDosingrate)) return;
 
                 txtChemicalDosingrate.Text = string.Format(CultureInfo.CurrentCulture, "{0:N}", txtChemicalDosingrate.Text);
-                Config.dChemicalDosingrate = double.Parse(txtChemicalDosingrate.Text);
+                Config.dChemicalDosingrate = dDosingrate;
 
             }
             catch (Exception ex)
