@@ -434,8 +434,9 @@ namespace MAIN
                     }
                 }
             }
-            catch(Exception)
+            catch(Exception ex)
             {
+                ShowErrMsg(ex);
             }
             finally
             {

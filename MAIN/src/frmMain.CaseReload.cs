@@ -13,10 +13,9 @@ namespace MAIN
         /// <summary>
         /// Loads saved case number CaseCnt into the form by reading column "COLUMN_" + CaseCnt of
         /// Config.dtCase, row by CaseValue index, into controls and the shared Config tables. The
-        /// whole body sits in one try with an empty catch. If any step throws, such as a bad date,
-        /// a missing column or a control rejecting a value, the load stops silently and every
-        /// assignment made before that point stays in place. The form can therefore hold a mix of
-        /// the new case and the previous one.
+        /// whole body sits in one try. If any step throws, such as a bad date, a missing column or
+        /// a control rejecting a value, the load stops with the error shown, and every assignment
+        /// made before that point stays in place.
         /// </summary>
         public void ReloadCaseDataBind(int CaseCnt)
         {
@@ -26,9 +25,10 @@ namespace MAIN
                 string[] sCaseInfo = null;
                 StringBuilder sbCaseInfo = new StringBuilder();
 
-                // Fewer than three columns means there is no saved case column to read. Returning
-                // here leaves the form and the Config tables exactly as they were.
-                if (Config.dtCase.Columns.Count < 3) return;
+                // Fewer than three columns, or none for this case (a case just added, which keeps
+                // the values shown), means there is no saved case column to read. Returning here
+                // leaves the form and the Config tables exactly as they were.
+                if (Config.dtCase.Columns.Count < 3 || !Config.dtCase.Columns.Contains("COLUMN_" + CaseCnt.ToString())) return;
 
                 // The separators are cleared and then reloaded from the case before any numeric
                 // field below goes through CSMCultureDeciSprate, so every later conversion in this
@@ -189,7 +189,7 @@ namespace MAIN
                 this.numMgLeakage.Value = (decimal)Util.String2Double(Util.CSMCultureDeciSprate(Util.GetDtValue(Config.dtCase, (int)CaseValue.MgLeakage, "COLUMN_" + CaseCnt.ToString())));
                 this.cboDosingChemical.SelectedValue = Util.CSMCultureDeciSprate(Util.GetDtValue(Config.dtCase, (int)CaseValue.DosingChemical, "COLUMN_" + CaseCnt.ToString()));
                 this.numChemicalConcentration.Value = (decimal)Util.String2Double(Util.CSMCultureDeciSprate(Util.GetDtValue(Config.dtCase, (int)CaseValue.ChemicalConcentration, "COLUMN_" + CaseCnt.ToString())));
-                this.num2ndChemDoRate.Value = (decimal)Util.String2Double(Util.CSMCultureDeciSprate(Util.GetDtValue(Config.dtCase, (int)CaseValue.ChemicalDoRate, "COLUMN_" + CaseCnt.ToString())));
+                this.txtChemicalDosingrate.Text = Util.CSMCultureDeciSprate(Util.GetDtValue(Config.dtCase, (int)CaseValue.ChemicalDoRate, "COLUMN_" + CaseCnt.ToString()));
                 Config.iPassQty = (int)Util.String2Double(Util.CSMCultureDeciSprate(Util.GetDtValue(Config.dtCase, (int)CaseValue.PassQty, "COLUMN_" + CaseCnt.ToString())));
                 // Only a stored value of exactly 1 selects one pass. Zero, 2, or text that parses
                 // to anything else all select the second radio button.
@@ -422,7 +422,7 @@ namespace MAIN
                 this.numMR.Value = (decimal)Util.String2Double(Util.CSMCultureDeciSprate(Util.GetDtValue(Config.dtCase, (int)CaseValue.MinRecirculation, "COLUMN_" + CaseCnt.ToString())));
                 this.cbo2ndChemical.SelectedValue = Util.GetDtValue(Config.dtCase, (int)CaseValue.CHDP2nd, "COLUMN_" + CaseCnt.ToString());
                 this.num2ndConcentration.Value = (decimal)Util.String2Double(Util.CSMCultureDeciSprate(Util.GetDtValue(Config.dtCase, (int)CaseValue.CHDP2ndConc, "COLUMN_" + CaseCnt.ToString())));
-                this.numPostAdjustedpH.Value = (decimal)Util.String2Double(Util.CSMCultureDeciSprate(Util.GetDtValue(Config.dtCase, (int)CaseValue.Adjustedph2nd, "COLUMN_" + CaseCnt.ToString())));
+                this.num2ndAdjustedpH.Value = (decimal)Util.String2Double(Util.CSMCultureDeciSprate(Util.GetDtValue(Config.dtCase, (int)CaseValue.Adjustedph2nd, "COLUMN_" + CaseCnt.ToString())));
                 this.num2ndChemDoRate.Value = (decimal)Util.String2Double(Util.CSMCultureDeciSprate(Util.GetDtValue(Config.dtCase, (int)CaseValue.CHDP2ndDORate, "COLUMN_" + CaseCnt.ToString())));
                 this.cboPostChemical.SelectedValue = Util.GetDtValue(Config.dtCase, (int)CaseValue.ChemicalPost, "COLUMN_" + CaseCnt.ToString()).ToUpper();
                 this.numPostConcentration.Value = (decimal)Util.String2Double(Util.CSMCultureDeciSprate(Util.GetDtValue(Config.dtCase, (int)CaseValue.ConcentrationPost, "COLUMN_" + CaseCnt.ToString())));
@@ -932,7 +932,7 @@ namespace MAIN
 
                 #endregion
             }
-            catch (System.Exception) { }
+            catch (System.Exception ex) { ShowErrMsg(ex); }
         }
     }
 }
