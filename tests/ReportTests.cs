@@ -116,6 +116,7 @@ namespace EVLAREL.Tests
                 Field<RadioButton>(main, "rdoPass2").Checked = true;
                 Type(main, "fpPass", 9, 2, "2");
                 Type(main, "fpArray2", 1, 1, "4");
+                Type(main, "fpArray2", 3, 2, "1.5");
                 string pass2Stage2Shown = null;
                 WithDialogs(() => Call(main, "btn_Result_Click", null, EventArgs.Empty), f =>
                 {
@@ -159,7 +160,7 @@ namespace EVLAREL.Tests
                 Func<int, int, object> cell = (row, col) => ((Range)ws.Cells[row, col]).Value2;
                 Func<int, int, double> number = (row, col) => Convert.ToDouble(cell(row, col));
                 object tds = cell(250, 9), feedP = cell(71, 9), power = cell(257, 9), pass2Stage = cell(218, 9);
-                object stage2Element = cell(120, 9), pass2Element = cell(223, 9), warnings = cell(253, 8), pass2Stage2 = cell(219, 8);
+                object stage2Element = cell(120, 9), pass2Element = cell(223, 9), warnings = cell(253, 8), pass2Stage2 = cell(219, 8), pass2Boost = cell(194, 8);
                 double case1FeedP = number(71, 7), pass2FeedPerVessel = number(198, 8), pass2Vessels = number(162, 8), pass2Feed = number(152, 8);
                 wb.Close(false);
                 // case 3's product TDS (dtpMain row 25, column 6) and stage 1's feed pressure (dtpArray row 23, column 1)
@@ -182,6 +183,8 @@ namespace EVLAREL.Tests
                 // Pass 2's stage 2, past pass 1's one stage, as its result window showed it.
                 Assert.False(string.IsNullOrEmpty(pass2Stage2Shown));
                 Assert.Equal(pass2Stage2Shown, pass2Stage2?.ToString());
+                // Pass 2's booster before its stage 2, in pass 2's block (row 194; case row 173).
+                Assert.Equal("1.5", pass2Boost?.ToString());
                 // Case 2's warnings with their texts, as the result window lists them: here its pass-2 element recovery.
                 Assert.Contains(Util.GetMessage("RESULTSCAN.SS6R09").Trim(), warnings?.ToString());
             }

@@ -543,10 +543,10 @@ namespace MAIN.Forms
                         }
                     }
 
-                    ws.Cells[90, i] = Util.GetDtValue(Config.dtCase, 133, "COLUMN_" + caseCnt.ToString());
-                    ws.Cells[91, i] = Util.GetDtValue(Config.dtCase, 138, "COLUMN_" + caseCnt.ToString());
-                    ws.Cells[92, i] = Util.GetDtValue(Config.dtCase, 143, "COLUMN_" + caseCnt.ToString());
-                    ws.Cells[93, i] = Util.GetDtValue(Config.dtCase, 148, "COLUMN_" + caseCnt.ToString());
+                    ws.Cells[194, i] = Util.GetDtValue(Config.dtCase, 173, "COLUMN_" + caseCnt.ToString());
+                    ws.Cells[195, i] = Util.GetDtValue(Config.dtCase, 178, "COLUMN_" + caseCnt.ToString());
+                    ws.Cells[196, i] = Util.GetDtValue(Config.dtCase, 183, "COLUMN_" + caseCnt.ToString());
+                    ws.Cells[197, i] = Util.GetDtValue(Config.dtCase, 188, "COLUMN_" + caseCnt.ToString());
 
                     // num1 restarts at 0 here, so the second-pass divisors are taken from case
                     // rows 166, 171 and so on (pass 2's vessels per stage).
@@ -662,9 +662,9 @@ namespace MAIN.Forms
                     ws.Cells[263, i] = Config.EVLAREL_DB_VERSION;
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-
+                throw;
             }
             finally
             {
