@@ -81,9 +81,11 @@ namespace EVLAREL.Tests
         [InlineData(1, 1, 1, 14.5038)]
         // Flux lmh -> gfd and back.
         [InlineData(2, 0, 16.97674, 10)]
+        // Feed temperature °F -> °C and back.
+        [InlineData(3, 1, 77, 25)]
         public void UnitChangeTurnsDisplayValuesIntoInternalOnesAndBack(int kind, int index, double display, double inner)
         {
-            Config.cboFlowIndex = Config.cboPressureIndex = Config.cboFluxIndex = index;
+            Config.cboFlowIndex = Config.cboPressureIndex = Config.cboFluxIndex = Config.cboTempIndex = index;
 
             Assert.Equal(inner, GGlobalFunc.MChangeUnit(kind, display), 3);
             Assert.Equal(display, GGlobalFunc.MChangeUnit(kind, inner, true), 3);

@@ -317,10 +317,9 @@ namespace BRARERIX.EVLAREL.COMMON.Base
                     switch (Config.cboTempIndex)
                     {
                         case 0: dReturn = adVal; break; //°C
-                        // The forward °F branch computes adVal/1.8 − 32, which is not the inverse
-                        // of the reverse branch 32 + 1.8·adVal. A round trip does not return the
-                        // starting value.
-                        case 1: dReturn = (adVal / 1.8) - 32; break; //F
+                        // The forward °F branch is the inverse of the reverse branch 32 + 1.8·adVal,
+                        // e.g. 77 °F gives 25 °C.
+                        case 1: dReturn = (adVal - 32) / 1.8; break; //F
                         default: dReturn = adVal; break;
                     }
                 }
