@@ -73,6 +73,20 @@ namespace EVLAREL.Tests
         }
 
         [Fact]
+        public void IonUnitConvertsEachIonOfBothSheetsWithItsOwnFactor()
+        {
+            WithResultWindow(frm =>
+            {
+                Field<ComboBox>(frm, "cboResScanUnit").SelectedIndex = 1;
+                // ppm as CaCO3: the feed's Na on the first sheet, its PO4 (ion row 13) on the second.
+                DataTable ions = Config.dsData.Tables["dtIonInfo"];
+                Assert.Equal(Math.Round(Num(Config.dtIonResTag_0.Rows[0]["COLUMN2"].ToString()) * Num(ions.Rows[0]["PPM"].ToString()), 2), Num(Config.dtIonRes_0.Rows[0]["COLUMN2"].ToString()));
+                Assert.Equal(Math.Round(Num(Config.dtIonResTag_1.Rows[0]["COLUMN2"].ToString()) * Num(ions.Rows[13]["PPM"].ToString()), 2), Num(Config.dtIonRes_1.Rows[0]["COLUMN2"].ToString()));
+                Assert.True(Num(Config.dtIonResTag_1.Rows[0]["COLUMN2"].ToString()) > 0);
+            }, main => Type(main, "fpCation", 13, 1, "10"));
+        }
+
+        [Fact]
         public void SplitStageOneViewShowsTheStagesWholePermeate()
         {
             WithResultWindow(frm =>

@@ -1441,7 +1441,7 @@ namespace BRARERIX.EVLAREL.COMMON.Base
                 dtValue = new DataTable();
                 #region Anion or Cation
                 // Table 0 holds 13 ion columns (2 to 14) mapped to ion rows 0 to 12, and table 1
-                // holds 7. Both are indexed from ion row 0, since iRow0 is never applied.
+                // holds 7, mapped from ion row iRow0 = 13 on (PO4 to CO3).
                 if (j == 0) { dt = Config.dtIonResTag_0; dtValue = Config.dtIonRes_0; } //mg/l표시
                 else if (j == 1) { dt = Config.dtIonResTag_1; dtValue = Config.dtIonRes_1; }
                 #endregion
@@ -1458,7 +1458,7 @@ namespace BRARERIX.EVLAREL.COMMON.Base
                         case 1:
                             iRow = iRow2;
                             // Row 시작 번호
-                            iRow0 = iRow1;
+                            iRow0 = iRow1 - 1;
                             break;
                     }
 
@@ -1466,9 +1466,9 @@ namespace BRARERIX.EVLAREL.COMMON.Base
                     {
                         dblVal = Util.String2Double(Util.GetDtValue(dt, i - 1, iCol));
                         dValue0 = dblVal;
-                        dblVal = Util.String2Double(Util.GetDtValue(Config.dsData.Tables["dtIonInfo"], iCol - 2, 3));
+                        dblVal = Util.String2Double(Util.GetDtValue(Config.dsData.Tables["dtIonInfo"], iCol - 2 + iRow0, 3));
                         dfValue = dblVal;
-                        dblVal = Util.String2Double(Util.GetDtValue(Config.dsData.Tables["dtIonInfo"], iCol - 2, 4));
+                        dblVal = Util.String2Double(Util.GetDtValue(Config.dsData.Tables["dtIonInfo"], iCol - 2 + iRow0, 4));
                         drValue = dblVal;
 
                         switch (aintUnit)
