@@ -28,6 +28,8 @@ namespace EVLAREL.Tests
                 Type(form, "fpCation", ion.Item1, 1, ion.Item2);
         }
 
+        static double D(object value) { return Util.String2Double(value.ToString()); }
+
         static double Cell(MAIN.frmMain form, string grid, int row, int col)
         {
             return Util.String2Double(Field<FpSpread>(form, grid).Sheets[0].Cells[row, col].Text);
@@ -53,6 +55,8 @@ namespace EVLAREL.Tests
                 Assert.Equal(7.0, Cell(form, "fpScale", 0, 1), 2);
                 double lsi7 = Cell(form, "fpScale", 1, 1);
                 Assert.InRange(lsi7, -2.0, 0.0);
+                // The concentrate holds at least the feed's carbonate (CO3, mg/l), not a trace.
+                Assert.True(D(Config.dtScale.Rows[6]["CONCENTRATE"]) >= 0.99 * D(Config.dtScale.Rows[6]["RAWFEED"]));
 
                 // A new feed pH, typed and left: boron splits anew and the LSI rises.
                 Field<NumericUpDown>(form, "numFeedpH").Text = "8.00";
@@ -148,6 +152,12 @@ namespace EVLAREL.Tests
                 Assert.True(Cell(form, "fpScale", 1, 2) < Cell(form, "fpScale", 1, 1));
                 // H2SO4 (98 %): about 49 mg/L per meq/L of HCO3 turned into CO2.
                 Assert.InRange(Config.dChemicalDosingrate, 20, 80);
+
+                // With the softener's leakage on, the acid still splits the same carbonate at 6.5.
+                double hco3 = D(Config.dtScale.Rows[5]["ADJFEED"]);
+                Field<CheckBox>(form, "chkScale_0").Checked = true;
+                Field<Button>(form, "btn_Calculation").PerformClick();
+                Assert.Equal(hco3, D(Config.dtScale.Rows[5]["ADJFEED"]), 2);
             }
         }
 

@@ -1556,7 +1556,8 @@ namespace BRARERIX.EVLAREL.COMMON.Base
             adblCO3_Conc = dMg;
 
             double dT3 = adblCO2_Conc / 44 / 1000 + adblHCO3_Conc / 61 / 1000 + adblCO3_Conc / 60 / 1000;
-            double dT4 = 1 / (adblpH * adblpH / (adblK1 * adblK2) + 1 + adblpH / adblK2);
+            // adblOH_Conc is the hydrogen-ion concentration whose log gave adblpH.
+            double dT4 = 1 / (adblOH_Conc * adblOH_Conc / (adblK1 * adblK2) + 1 + adblOH_Conc / adblK2);
             adblLSI = dT4 * dT3 * 60 * 1000;
             x = GCalcLSI_Stiff(adblMSum, adblpH, adblT, adblLSI, 5, false, false, null);
 
@@ -2325,7 +2326,7 @@ namespace BRARERIX.EVLAREL.COMMON.Base
                     }
                     Config.dtIonsP.Rows[intLoop]["IONCONC"] = dMg;
                 }
-                GCalcIS(0, adblTempC, 1, true, false, null);
+                adblIS = GCalcIS(0, adblTempC, 1, true, false, null)[0];
             }
             else
             {
@@ -2621,8 +2622,6 @@ namespace BRARERIX.EVLAREL.COMMON.Base
             double[] dISValue = new double[7];
             double[] a = new double[2];
 
-            adblpHa = 1 / Math.Pow(10, adblpH);
-
             for (intLoop = 0; intLoop <= 20; intLoop++)
             {
                 dMg = Util.String2Double(Util.GetDtValue(Config.dtIonsP, intLoop, "MG"));
@@ -2676,6 +2675,7 @@ namespace BRARERIX.EVLAREL.COMMON.Base
             //'**Calc OH-Conc**'
             adblOH_Conc = adblK1 * adblCO2_Conc / 44 / (adblHCO3_Conc / 61);
             adblpH = -1 * (Math.Log10(adblOH_Conc));
+            adblpHa = 1 / Math.Pow(10, adblpH);
 
             dBaSO4 = GCalcBaSO4(adblMSum, 5, 0, false, null);
             dCaF2 = GCalcCaF2(adblMSum, 5, false, null);
@@ -2688,7 +2688,7 @@ namespace BRARERIX.EVLAREL.COMMON.Base
             double dT3 = adblCO2_Conc / 44 / 1000 + adblHCO3_Conc / 61 / 1000 + adblCO3_Conc / 60 / 1000;
             double dT4 = 1 / (adblpHa * adblpHa / (adblK1 * adblK2) + 1 + adblpHa / adblK2);
 
-            adblLSI = dT4 * dT3 * 60;
+            adblLSI = dT4 * dT3 * 60 * 1000;
 
             //'**LSI&LSI-STIFF계산**'
             a = GCalcLSI_Stiff(adblMSum, adblpH, adblT, adblLSI, 5, false, false, null);
