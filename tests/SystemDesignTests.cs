@@ -78,7 +78,8 @@ namespace EVLAREL.Tests
                     Call(grid, "ProcessDialogKey", Keys.Enter);
                     Application.DoEvents();
                 });
-                Func<string> pass = () => string.Join(" ", new[] { 1, 2, 9 }.Select(r => Util.GetDtValue(Config.dtPass, r, "PASS1") + "/" + grid[1, r].FormattedValue))
+                // Row 9's count with its mirror column, which the drawing reads.
+                Func<string> pass = () => string.Join(" ", new[] { 1, 2, 9 }.Select(r => Util.GetDtValue(Config.dtPass, r, "PASS1") + "/" + grid[1, r].FormattedValue)) + " " + Util.GetDtValue(Config.dtPass, 9, "P1_GPM")
                     + " " + string.Join(" ", Config.dtArray1.Rows.Cast<System.Data.DataRow>().Select(r => string.Join(",", r.ItemArray)));
                 string before = pass();
 

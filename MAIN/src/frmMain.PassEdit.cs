@@ -664,12 +664,13 @@ namespace MAIN
                         }
 
                         // When invalid, the old text is restored and the column-changed handler is
-                        // rerun. nArray stays at its default of 1 for the rebuild below.
+                        // rerun. nArray takes the old count for the rebuild below.
                         if (strValue[1] == "FALSE")
                         {
                             Config.dtPass.Rows[9][e.Column] = strOldValue;
                             fpPass.Sheets[0].Cells[9, e.Column].Value = strOldValue;
                             dtPass_OnColumnChanged(9, e.Column);
+                            nArray = (int)Util.String2Double(strOldValue);
                         }
                         else
                         {
