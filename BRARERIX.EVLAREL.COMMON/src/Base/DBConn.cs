@@ -423,8 +423,7 @@ namespace BRARERIX.EVLAREL.COMMON.Base
         /// <summary>
         /// When production cannot be reached, ConnectProd is reassigned before the target is
         /// chosen, so a request for Prod can end up running on the fallback connection. Every
-        /// exception is swallowed: on failure the caller gets an empty DataSet, and the statement
-        /// is still logged.
+        /// exception is passed on to the caller, and the statement is still logged.
         /// </summary>
         public static DataSet execSql(CServerInfo.ServerType Server, string sBIZName, string sSQL, bool progressFlag)
         {
@@ -450,8 +449,7 @@ namespace BRARERIX.EVLAREL.COMMON.Base
                                 f.ShowDialog();
 
                                 // The dialog runs the statement itself and saves any exception in
-                                // Err. Rethrowing it here sends it to the catch below, where it is
-                                // discarded.
+                                // Err, which is rethrown here to the caller.
                                 if (f.Err != null) throw f.Err;
 
                                 dsResult = f.dsResult;
@@ -485,6 +483,7 @@ namespace BRARERIX.EVLAREL.COMMON.Base
             }
             catch
             {
+                throw;
             }
             finally
             {
@@ -517,13 +516,15 @@ namespace BRARERIX.EVLAREL.COMMON.Base
                         {
                             using (frmProgress f = new frmProgress(Server, false))
                             {
-                                f.sSql = "sSQL";
+                                f.sProcName = sProcName;
+                                f.DtPara = DtPara;
+                                f.iParaCnt = iParaCnt;
                                 f.Server = CServerInfo.ServerType.Prod;
                                 f.ShowDialog();
 
                                 if (f.Err != null) throw f.Err;
 
-                                dsResult = f.dsResult;
+                                sRet = f.sRet;
                             }
                         }
                         else
@@ -537,13 +538,15 @@ namespace BRARERIX.EVLAREL.COMMON.Base
                     {
                         using (frmProgress f = new frmProgress(Server))
                         {
-                            f.strIndata = "sSQL";
+                            f.sProcName = sProcName;
+                            f.DtPara = DtPara;
+                            f.iParaCnt = iParaCnt;
                             f.Server = CServerInfo.ServerType.Dev;
                             f.ShowDialog();
 
                             if (f.Err != null) throw f.Err;
 
-                            dsResult = f.dsResult;
+                            sRet = f.sRet;
                         }
                     }
                     else
@@ -594,7 +597,7 @@ namespace BRARERIX.EVLAREL.COMMON.Base
 
                                 if (f.Err != null) throw f.Err;
 
-                                dsResult = f.dsResult;
+                                iCnt = f.iCnt;
                             }
                         }
                         else
@@ -614,7 +617,7 @@ namespace BRARERIX.EVLAREL.COMMON.Base
 
                             if (f.Err != null) throw f.Err;
 
-                            dsResult = f.dsResult;
+                            iCnt = f.iCnt;
                         }
                     }
                     else
@@ -655,12 +658,13 @@ namespace BRARERIX.EVLAREL.COMMON.Base
                             using (frmProgress f = new frmProgress(Server, false))
                             {
                                 f.sSql = sSQL;
+                                f.bBlobs = new byte[][] { bTemp };
                                 f.Server = CServerInfo.ServerType.Prod;
                                 f.ShowDialog();
 
                                 if (f.Err != null) throw f.Err;
 
-                                dsResult = f.dsResult;
+                                iCnt = f.iCnt;
                             }
                         }
                         else
@@ -675,12 +679,13 @@ namespace BRARERIX.EVLAREL.COMMON.Base
                         using (frmProgress f = new frmProgress(Server))
                         {
                             f.strIndata = sSQL;
+                            f.bBlobs = new byte[][] { bTemp };
                             f.Server = CServerInfo.ServerType.Dev;
                             f.ShowDialog();
 
                             if (f.Err != null) throw f.Err;
 
-                            dsResult = f.dsResult;
+                            iCnt = f.iCnt;
                         }
                     }
                     else
@@ -691,6 +696,7 @@ namespace BRARERIX.EVLAREL.COMMON.Base
             }
             catch
             {
+                throw;
             }
             finally
             {
@@ -720,12 +726,13 @@ namespace BRARERIX.EVLAREL.COMMON.Base
                             using (frmProgress f = new frmProgress(Server, false))
                             {
                                 f.sSql = sSQL;
+                                f.bBlobs = new byte[][] { bTemp1, bTemp2, bTemp3 };
                                 f.Server = CServerInfo.ServerType.Prod;
                                 f.ShowDialog();
 
                                 if (f.Err != null) throw f.Err;
 
-                                dsResult = f.dsResult;
+                                iCnt = f.iCnt;
                             }
                         }
                         else
@@ -740,12 +747,13 @@ namespace BRARERIX.EVLAREL.COMMON.Base
                         using (frmProgress f = new frmProgress(Server))
                         {
                             f.strIndata = sSQL;
+                            f.bBlobs = new byte[][] { bTemp1, bTemp2, bTemp3 };
                             f.Server = CServerInfo.ServerType.Dev;
                             f.ShowDialog();
 
                             if (f.Err != null) throw f.Err;
 
-                            dsResult = f.dsResult;
+                            iCnt = f.iCnt;
                         }
                     }
                     else
@@ -756,6 +764,7 @@ namespace BRARERIX.EVLAREL.COMMON.Base
             }
             catch
             {
+                throw;
             }
             finally
             {

@@ -8,9 +8,10 @@ namespace BRARERIX.EVLAREL.COMMON.Forms
 {
     /// <summary>
     /// Small modal window shown while one statement runs. The statement (sSql, or strIndata when
-    /// sSql is empty) is executed by the dialog itself through DBConn on a worker thread, against
-    /// Config.ConnectProd for the Prod server and Config.ConnectDev otherwise. The dialog closes
-    /// by itself; any exception is kept in Err and a query result in dsResult.
+    /// sSql is empty), or the stored procedure sProcName, is executed by the dialog itself through
+    /// DBConn on a worker thread, against Config.ConnectProd for the Prod server and
+    /// Config.ConnectDev otherwise. The dialog closes by itself; any exception is kept in Err, a
+    /// query result in dsResult, a procedure's output in sRet and a DML row count in iCnt.
     /// </summary>
     public class frmProgress : Form
     {
@@ -19,6 +20,16 @@ namespace BRARERIX.EVLAREL.COMMON.Forms
         public CServerInfo.ServerType Server;
         public Exception Err;
         public DataSet dsResult = new DataSet();
+
+        /// <summary>A stored procedure to run (DBConn.ExecuteProc) with its INDATA parameters.</summary>
+        public string sProcName;
+        public DataSet DtPara;
+        public int iParaCnt;
+        public string sRet = string.Empty;
+
+        /// <summary>The BLOBs bound to the DML (DBConn.ExecuteBlobDBQuery): one, or three.</summary>
+        public byte[][] bBlobs;
+        public int iCnt;
 
         /// <summary>
         /// true: the statement returns rows (DBConn.ExecuteDBQuery); false: DML (DBConn.ExecuteNonDBQuery).
@@ -96,10 +107,16 @@ namespace BRARERIX.EVLAREL.COMMON.Forms
                 string statement = string.IsNullOrEmpty(sSql) ? strIndata : sSql;
                 string connect = (Server == CServerInfo.ServerType.Prod) ? Config.ConnectProd : Config.ConnectDev;
 
-                if (_bQuery)
+                if (sProcName != null)
+                    sRet = DBConn.ExecuteProc(connect, sProcName, DtPara, iParaCnt);
+                else if (_bQuery)
                     dsResult = DBConn.ExecuteDBQuery(connect, statement);
+                else if (bBlobs != null && bBlobs.Length == 3)
+                    iCnt = DBConn.ExecuteBlobDBQuery(connect, statement, bBlobs[0], bBlobs[1], bBlobs[2]);
+                else if (bBlobs != null)
+                    iCnt = DBConn.ExecuteBlobDBQuery(connect, statement, bBlobs[0]);
                 else
-                    DBConn.ExecuteNonDBQuery(connect, statement);
+                    iCnt = DBConn.ExecuteNonDBQuery(connect, statement);
             }
             catch (Exception ex)
             {
