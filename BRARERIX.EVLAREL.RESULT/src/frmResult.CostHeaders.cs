@@ -14,8 +14,8 @@ namespace BRARERIX.EVLAREL.RESULT.Forms
         /// <summary>
         /// Fills the unit-bearing captions of the cost tables. Pass 1 writes the dtBase_4, dtBase_5
         /// and dtResCapital_0 tables and the fpResOper_0 caption, and every later pass writes the
-        /// "1" tables and grid. With aintPass = 3, the second-pass tables get the same text twice. With aintPass of 0 or less, the loop
-        /// is skipped and only the dtCost_0 labels are set.
+        /// "1" tables and grid. With aintPass = 3, the second-pass tables get the same text twice.
+        /// With aintPass of 0 or less, the loop is skipped and only the dtCost_0 labels are set.
         /// </summary>
         public void MCostHeaderSetUnit(int aintPass)
         {

@@ -499,7 +499,6 @@ namespace BRARERIX.EVLAREL.COMMON.Base
         /// </summary>
         public static string execNonDBProc(CServerInfo.ServerType Server, string sProcName, DataSet DtPara, int iParaCnt, bool progressFlag)
         {
-            DataSet dsResult = new DataSet();
             string sRet = string.Empty;
 
             try
@@ -574,7 +573,6 @@ namespace BRARERIX.EVLAREL.COMMON.Base
         /// </summary>
         public static int execNonDBSql(CServerInfo.ServerType Server, string sBizName, string sSQL, bool progressFlag)
         {
-            DataSet dsResult = new DataSet();
             int iCnt = 0;
 
             try
@@ -640,7 +638,6 @@ namespace BRARERIX.EVLAREL.COMMON.Base
 
         public static int execNonDBSql(CServerInfo.ServerType Server, string sBizName, string sSQL, byte[] bTemp, bool progressFlag)
         {
-            DataSet dsResult = new DataSet();
             int iCnt = 0;
 
             try
@@ -708,7 +705,6 @@ namespace BRARERIX.EVLAREL.COMMON.Base
 
         public static int execNonDBSql(CServerInfo.ServerType Server, string sBizName, string sSQL, byte[] bTemp1, byte[] bTemp2, byte[] bTemp3, bool progressFlag)
         {
-            DataSet dsResult = new DataSet();
             int iCnt = 0;
 
             try
